@@ -1,0 +1,75 @@
+using System;
+using System.Windows;
+using MindFusion.Scheduling;
+
+namespace MindFusion.Scheduling.Wpf.Samples.CS.DualView
+{
+    /// <summary>
+    /// Interaction logic for MainWindow.xaml
+    /// </summary>
+
+    public partial class MainWindow : System.Windows.Window
+    {
+        public MainWindow()
+        {
+            InitializeComponent();
+
+            // One shared schedule lets both views see the same items.
+            this._schedule.Schedule = this._calendar.Schedule;
+            this._calendar.Selection.Set(DateTime.Today);
+        }
+
+        private void _calendar_CellPresenterCreated(object sender, CellPresenterEventArgs e)
+        {
+            Style oStyle = this.FindResource("myStyle") as Style;
+            DateTime oStart = e.CellPresenter.StartTime;
+            DateTime oEnd = e.CellPresenter.StartTime;
+            // Query to 23:59:59 of the cell's day, so items anywhere in that day count; a cell
+            // starting at 5 March 00:00 queries up to 5 March 23:59:59.
+            oEnd = new DateTime(oEnd.Year, oEnd.Month, oEnd.Day, 23, 59, 59);
+                    
+            int iCount = _schedule.Schedule.GetAllItems(oStart, oEnd).Count;
+                    
+            if (iCount > 0)
+                e.CellPresenter.Style = oStyle;
+        }
+        
+        private void _schedule_ItemDeleted(object sender, ItemEventArgs e)
+        {
+            DateTime oStart = e.Item.StartTime.Date;
+            DateTime oEnd = e.Item.EndTime;
+            oEnd = new DateTime(oEnd.Year, oEnd.Month, oEnd.Day, 23, 59, 59);
+
+            // Refresh only when the deleted item's days hold no other items, since otherwise their
+            // highlighting stays the same.
+            if (_schedule.Schedule.GetAllItems(oStart, oEnd).Count == 0)
+            {
+                _calendar.BeginInit();
+                _calendar.EndInit();
+            }
+        }
+
+        private void _schedule_ItemCreated(object sender, ItemEventArgs e)
+        {
+            _calendar.BeginInit();
+            _calendar.EndInit();
+        }
+
+        private void Selection_Changed(object sender, EventArgs e)
+        {
+            if (this._calendar.Selection.IsEmpty)
+            {
+                this._schedule.TimetableSettings.Dates.Clear();
+
+                return;
+            }
+
+            this._schedule.BeginInit();
+            this._schedule.TimetableSettings.Dates.Clear();
+            // Only the first selected range reaches the timetable.
+            this._schedule.TimetableSettings.Dates.Add(this._calendar.Selection.Ranges[0]);
+            this._schedule.EndInit();
+
+        }
+    }
+}

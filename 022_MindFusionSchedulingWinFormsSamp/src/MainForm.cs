@@ -1,0 +1,129 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using MindFusion.Scheduling;
+using MindFusion.Scheduling.WinForms;
+using MindFusion.Text;
+
+namespace MindFusion.Scheduling.WinForms.Samples.CS.InfoHeader {
+    public partial class MainForm : BaseForm {
+        /// <summary>
+        /// One parsed note per contact per day; the draw and tooltip handlers choose among these
+        /// four.
+        /// </summary>
+        private MindFusion.Text.StyledText aText1 = new MindFusion.Text.StyledText();
+        private MindFusion.Text.StyledText aText2 = new MindFusion.Text.StyledText();
+        private MindFusion.Text.StyledText aText3 = new MindFusion.Text.StyledText();
+        private MindFusion.Text.StyledText aText4 = new MindFusion.Text.StyledText();
+        private MindFusion.Text.Layout aLayout = new MindFusion.Text.Layout();
+        private System.Drawing.Font aFont = new System.Drawing.Font("Tahoma", 8.0f);
+
+        public MainForm() {
+            InitializeComponent();
+        }
+    
+        private void MainForm_Load(object sender, EventArgs e) {
+            // Setup needs a graphics object to measure text; it is used only here and disposed
+            // after.
+            MindFusion.Drawing.GdiGraphics gg = new MindFusion.Drawing.GdiGraphics(CreateGraphics());
+
+            aText1.Setup("This is a <b>formatted</b> string.", gg, aFont);
+            aText2.Setup("This is <color=#009900>another</color> formatted string.", gg, aFont);
+            aText3.Setup("<i>Info message</i>.", gg, aFont);
+            aText4.Setup("This is <color=#ff0000><u>important</u></color>.", gg, aFont);
+
+            gg.Dispose();
+        }
+
+        // Draws formatted info text in calendar rectangle
+        private void Calendar_Draw(object sender, DrawEventArgs e) {
+            if (e.Element == MindFusion.Scheduling.WinForms.CustomDrawElements.TimetableInfoHeader) {
+                Rectangle drawRect = e.Bounds;
+                // DrawRectangle paints one pixel past width and height, so shrink first; bounds
+                // 100x20 become 97x17 at (1,1).
+                drawRect.Width = drawRect.Width - 1;
+                drawRect.Height = drawRect.Height - 1;
+                drawRect.Inflate(-1, -1);
+                e.Graphics.DrawRectangle(Pens.Yellow, drawRect);
+
+                RectangleF dest = new RectangleF(drawRect.X, drawRect.Y, drawRect.Width, drawRect.Height);
+                LayoutOptions options = new LayoutOptions();
+                options.Alignment = StringAlignment.Near;
+                options.LineAlignment = StringAlignment.Near;
+
+                MindFusion.Text.Text text = null;
+                // Compare dates only, ignoring time, against the two days set in
+                // TimetableSettings.Dates.
+                if (e.Date.Date == new System.DateTime(2007, 5, 8)) {
+                    // Matched by Name, which the designer sets; renaming a contact leaves its cell
+                    // empty.
+                    if (e.Resource.Name == "contact1") {
+                        text = aText1;
+                    }
+                    if (e.Resource.Name == "contact2") {
+                        text = aText2;
+                    }
+                }
+                else if (e.Date.Date == new System.DateTime(2007, 5, 9)) {
+                    if (e.Resource.Name == "contact1") {
+                        text = aText3;
+                    }
+                    if (e.Resource.Name == "contact2") {
+                        text = aText4;
+                    }
+                }
+                // Other cells keep the yellow border but get no text.
+                if (text == null) {
+                    return;
+                }
+
+                // aLayout is shared by all cells, so each layout must be drawn before the next
+                // cell's layout.
+                aLayout.LayoutInRectangle(text, dest, options, e.Graphics, aFont);
+                // Offset is zero because the layout already holds dest's position.
+                aLayout.Draw(0.0f, 0.0f, new RenderTextCallback(RenderText), new DrawTextHint(e.Graphics, aFont, Brushes.Black, StringFormat.GenericDefault, true));
+            }
+        }
+
+        private void RenderText(string text, RectangleF dest, DrawTextHint hint) {
+            hint.Graphics.DrawString(text, hint.Font, hint.Brush, dest.X, dest.Y);
+        }
+
+        // Supports tooltips for the formatted info text
+        private void Calendar_TooltipDisplaying(object sender, TooltipEventArgs e) {
+            // Same date and contact mapping as Calendar_Draw; keep both in step.
+            if (e.Element == CalendarElement.TimetableInfoHeader) {
+                MindFusion.Text.Text text = null;
+                if (e.Time.Date == new System.DateTime(2007, 5, 8)) {
+                    if (e.Resource.Name == "contact1") {
+                        text = aText1;
+                    }
+                    if (e.Resource.Name == "contact2") {
+                        text = aText2;
+                    }
+                }
+                else if (e.Time.Date == new System.DateTime(2007, 5, 9)) {
+                    if (e.Resource.Name == "contact1") {
+                        text = aText3;
+                    }
+                    if (e.Resource.Name == "contact2") {
+                        text = aText4;
+                    }
+                }
+
+                e.Tooltip = text.PlainText;
+            }
+        }
+
+        // Toggles visibility of the info header
+        private void Button1_Click(object sender, EventArgs e) {
+            // Any state other than Checked turns the header on.
+            if (calendar.TimetableSettings.ShowInfoHeader == State.Checked) {
+                calendar.TimetableSettings.ShowInfoHeader = State.Unchecked;
+            }
+            else {
+                calendar.TimetableSettings.ShowInfoHeader = State.Checked;
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace MindFusion.Scheduling.Compact
+{
+	/// <summary>
+   /// Specifies the preset color theme of a <see cref="WeekRangeView"/>.
+   /// </summary>
+	public enum ThemeType
+   {
+      /// <summary>
+      /// Standard.
+      /// </summary>
+      Standard = 0,
+
+		/// <summary>
+      /// Light blue.
+		/// </summary>
+		LightBlue = 1,
+
+		/// <summary>
+      /// Light brown.
+		/// </summary>
+		LightBrown = 2
+	}
+}
