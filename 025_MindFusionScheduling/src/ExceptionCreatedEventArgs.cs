@@ -1,6 +1,6 @@
 namespace MindFusion.Scheduling
 {
-	using MindFusion.Scheduling.Compact;
+	using MindFusion.Scheduling.WinForms;
 	using MindFusion.Drawing;
 	using System.Windows.Forms;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 namespace MindFusion.Scheduling
 {
-    using Task = MindFusion.Scheduling.Task;
     /// <summary>
     /// Represents the state of an item.
     /// </summary>

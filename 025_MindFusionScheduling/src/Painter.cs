@@ -6,6 +6,7 @@ namespace MindFusion.Scheduling
 	using System.Drawing.Drawing2D;
 
 	using MindFusion.Drawing;
+	using SolidBrush = System.Drawing.SolidBrush;
 
 	/// <summary>
 	/// Turns Style settings into GDI+ brushes and pens and paints them through a GraphicsEx. Each

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Xml;
 using System.Drawing;
-using MindFusion.Scheduling.Compact;
+using MindFusion.Scheduling.WinForms;
 
 namespace MindFusion.Scheduling
 {

@@ -3,9 +3,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Globalization;
 using System.Windows.Forms;
-using MindFusion.Specialized;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Partial class providing property accessors.
@@ -789,11 +788,11 @@ namespace MindFusion.Scheduling.Compact
 			{
 				// Themes are matched by reference against the built-in instances. A custom theme
 				// applied through ApplyTheme reads back as Standard.
-				if (_theme == MindFusion.Scheduling.Compact.Theme.Standard)
+				if (_theme == MindFusion.Scheduling.WinForms.Theme.Standard)
 					return ThemeType.Standard;
-				else if (_theme == MindFusion.Scheduling.Compact.Theme.LightBlue)
+				else if (_theme == MindFusion.Scheduling.WinForms.Theme.LightBlue)
 					return ThemeType.LightBlue;
-				else if (_theme == MindFusion.Scheduling.Compact.Theme.LightBrown)
+				else if (_theme == MindFusion.Scheduling.WinForms.Theme.LightBrown)
 					return ThemeType.LightBrown;
 
 				return ThemeType.Standard;
@@ -804,13 +803,13 @@ namespace MindFusion.Scheduling.Compact
 				switch (value)
 				{
 					case ThemeType.Standard:
-						ApplyTheme(MindFusion.Scheduling.Compact.Theme.Standard, false);
+						ApplyTheme(MindFusion.Scheduling.WinForms.Theme.Standard, false);
 						break;
 					case ThemeType.LightBlue:
-						ApplyTheme(MindFusion.Scheduling.Compact.Theme.LightBlue, false);
+						ApplyTheme(MindFusion.Scheduling.WinForms.Theme.LightBlue, false);
 						break;
 					case ThemeType.LightBrown:
-						ApplyTheme(MindFusion.Scheduling.Compact.Theme.LightBrown, false);
+						ApplyTheme(MindFusion.Scheduling.WinForms.Theme.LightBrown, false);
 						break;
 				}
 			}

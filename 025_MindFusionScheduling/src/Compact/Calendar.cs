@@ -10,7 +10,7 @@ using System.Reflection;
 using System.Globalization;
 using System.Text;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	public partial class Calendar : Control, ISupportInitialize
 	{
@@ -119,7 +119,7 @@ namespace MindFusion.Scheduling.Compact
 			// helper must exist before Culture and Schedule are assigned, because both setters
 			// call UpdateView, and UpdateView builds _root from them.
 			_initializing = false;
-			_theme = MindFusion.Scheduling.Compact.Theme.Standard;
+			_theme = MindFusion.Scheduling.WinForms.Theme.Standard;
 			_images = new ResourceCache();
 			_dayStyles = new DateStyleCollection();
 			_monthStyles = new DateStyleCollection();

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
     /// <summary>
     /// Item in Calendar.DisplayedItems array.

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Time range with its screen rectangle and counts of items shown or hidden within it.

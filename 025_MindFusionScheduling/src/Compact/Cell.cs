@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Defines common behavior for cells in a calendar.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// A list of cells that adds quick access to both ends of the list.

@@ -1,9 +1,9 @@
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	using System;
 	using System.Drawing;
 
-	using MindFusion.Scheduling.Compact;
+	using MindFusion.Scheduling.WinForms;
 
 	/// <summary>
 	/// Static factory only; the private constructor prevents instances.

@@ -1,4 +1,4 @@
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Updates bounds only for the cell kinds selected in the flags mask.

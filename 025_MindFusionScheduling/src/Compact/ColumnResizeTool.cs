@@ -1,6 +1,6 @@
 using System;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
     /// <summary>
     /// Implements the interactive resizing of the visible columns in the timetable control.

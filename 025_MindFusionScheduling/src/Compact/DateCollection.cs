@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Runtime;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Represents an aggregation of DateTime values.

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	public class DateStyle
 	{

@@ -4,7 +4,7 @@ using System.ComponentModel.Design;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Holds a collection of weekday styles.

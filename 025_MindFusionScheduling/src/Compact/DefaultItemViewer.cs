@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
     /// <summary>
     /// Default item renderer. All-day items are laid out along a strip, and timed items as a box

@@ -4,7 +4,7 @@ using MindFusion.Drawing;
 using Brush = MindFusion.Drawing.Brush;
 using SolidBrush = MindFusion.Drawing.SolidBrush;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Stores information about a paint operation: target graphics,

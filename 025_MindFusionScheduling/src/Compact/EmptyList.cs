@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
     /// <summary>
     /// A shared, always-empty, read-only list of cells. Count is 0, Contains is false, IndexOf is

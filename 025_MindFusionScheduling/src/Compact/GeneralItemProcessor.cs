@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.Serialization.Formatters;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
     /// <summary>Reusable component for building common layout algorithms based on multiple criteria.</summary>
     /// <exclude/>

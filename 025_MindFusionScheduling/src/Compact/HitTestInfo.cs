@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Contains information that describes the location of an item in the

@@ -1,7 +1,7 @@
 using System;
 using System.Xml;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	// internal attached data class
 	internal sealed class ItemAttachedData : ICloneable

@@ -1,4 +1,4 @@
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	public class ItemConfirmEventArgs : ItemEventArgs
 	{

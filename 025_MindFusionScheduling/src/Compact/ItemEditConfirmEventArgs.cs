@@ -1,4 +1,4 @@
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Holds information about an item edit validation event.

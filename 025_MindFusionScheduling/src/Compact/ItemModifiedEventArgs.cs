@@ -1,6 +1,6 @@
 using System;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Carries the item's times and resources before the change, plus which end, if any, was

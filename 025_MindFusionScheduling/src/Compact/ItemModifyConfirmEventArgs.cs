@@ -1,7 +1,7 @@
 using System;
 using MindFusion.Drawing;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Represents arguments for modify events, when one or more items or events are dragged

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Provides data for the item mouse events.

@@ -1,4 +1,4 @@
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Provides data for the ItemSelectedChanged event.

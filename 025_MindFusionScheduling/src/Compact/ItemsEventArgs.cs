@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Provides data for the <see cref="Calendar.ItemsMoved"/> event.

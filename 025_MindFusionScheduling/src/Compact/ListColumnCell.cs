@@ -4,7 +4,7 @@ using System.Drawing;
 
 using MindFusion.Drawing;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <exclude/>
 	internal class ListColumnCell : Cell

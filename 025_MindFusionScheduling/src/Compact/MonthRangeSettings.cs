@@ -3,7 +3,7 @@ using System.Text;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
     /// <summary>
     /// Layout settings for the month range view. Each value-typed property keeps a sentinel meaning

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	#region NullEnumerator
 

@@ -1,6 +1,6 @@
 using System.Drawing;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Shared pens are created once per process; callers must not dispose them or change them.

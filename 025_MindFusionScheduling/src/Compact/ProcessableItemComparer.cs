@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	// comparer class, used to compare if item l is before item r and vice versa
 	internal class ProcessableItemComparer<ItemType> : IComparer<ItemType> where ItemType : IProcessableItem

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using MindFusion.Drawing;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Lays out, draws and hit-tests items in the resource view. Layout uses horizontal

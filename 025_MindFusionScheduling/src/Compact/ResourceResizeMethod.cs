@@ -1,6 +1,6 @@
 using System;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
    /// Specifies the context in which a resource can be resized.

@@ -6,7 +6,7 @@ using System.Drawing.Drawing2D;
 using MindFusion.Drawing;
 using FontStyle = System.Drawing.FontStyle;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	internal class ResourceViewCell : Cell
 	{

@@ -1,10 +1,9 @@
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	using System;
 	using System.Drawing;
 	using System.Text;
 	using System.Windows.Forms;
-	using MindFusion.Common;
 	using MindFusion.Controlz.Serialization;
 	using MindFusion.Text;
 	using Keys = System.Windows.Forms.Keys;

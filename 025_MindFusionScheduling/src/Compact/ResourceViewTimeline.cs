@@ -1,4 +1,4 @@
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
    /// Specifies the vertical position of the time extent in a <see cref="ResourceView"/>.

@@ -1,4 +1,4 @@
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
    /// Specifies whether text in a <see cref="System.Windows.Forms.Control"/> is displayed from right to left.

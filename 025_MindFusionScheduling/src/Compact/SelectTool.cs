@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using MindFusion.Drawing;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	#region SelectTool class
 

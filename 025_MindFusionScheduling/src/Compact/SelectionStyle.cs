@@ -1,4 +1,4 @@
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
    /// Specifies the selected appearance of selected <see cref="Item"/>s in a <see cref="ResourceView"/>.

@@ -1,4 +1,4 @@
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
    /// Specifies whether a <see cref="WeekRangeView"/> criterion (<see cref="Criterion"/>) is enabled.

@@ -1,6 +1,6 @@
 using SysDraw = System.Drawing;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	public sealed partial class Theme
 	{

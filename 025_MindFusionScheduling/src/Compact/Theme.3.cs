@@ -1,6 +1,6 @@
 using System.Drawing;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
     /// <summary>
     ///	An aggregate class that holds all compact appearance settings in one place.
@@ -145,7 +145,7 @@ namespace MindFusion.Scheduling.Compact
         /// </summary>
         private static void InitializeTheme_Standard_Selection()
         {
-            _standard._selectionStyle = MindFusion.Scheduling.Compact.SelectionStyle.FocusFrame;
+            _standard._selectionStyle = MindFusion.Scheduling.WinForms.SelectionStyle.FocusFrame;
             _standard._selectionEnabled = State.Enabled;
             _standard._selectionSelectedElementsStyle = new Style();
             _standard._selectionSelectedElementsStyle.TextColor = SystemColors.HighlightText;

@@ -5,7 +5,7 @@ using MindFusion.Drawing;
 using SolidBrush = MindFusion.Drawing.SolidBrush;
 
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	public sealed partial class Theme
 	{

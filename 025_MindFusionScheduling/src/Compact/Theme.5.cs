@@ -1,6 +1,6 @@
 using System.Drawing;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Contains styles controlling appearance of a compact resource view.

@@ -1,6 +1,6 @@
 using System.Drawing;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Stores attributes used to paint various components of the control.
@@ -82,7 +82,7 @@ namespace MindFusion.Scheduling.Compact
 		/// </summary>
 		private static void InitializeTheme_LightBlue_ItemSettings()
 		{
-			_lightBlue._itemSettings = new MindFusion.Scheduling.Compact.ItemSettings(null);
+			_lightBlue._itemSettings = new MindFusion.Scheduling.WinForms.ItemSettings(null);
 			_lightBlue._itemSettings.CapIncompleteSegments = State.Disabled;
 			_lightBlue._itemSettings.EnableDefaultRendering = State.Enabled;
 			_lightBlue._itemSettings.HeaderSize = 16;
@@ -208,10 +208,10 @@ namespace MindFusion.Scheduling.Compact
 		/// </summary>
 		private static void InitializeTheme_LightBlue_Selection()
 		{
-			_lightBlue._selectionStyle = MindFusion.Scheduling.Compact.SelectionStyle.None;
+			_lightBlue._selectionStyle = MindFusion.Scheduling.WinForms.SelectionStyle.None;
 			_lightBlue._selectionEnabled = State.Enabled;
 			// create a new style object for storing the default selection effect settings.
-			_lightBlue._selectionSelectedElementsStyle = new MindFusion.Scheduling.Compact.Style();
+			_lightBlue._selectionSelectedElementsStyle = new MindFusion.Scheduling.WinForms.Style();
 			// Only the four border colours, the fill and the two brushes are set. Every other
 			// property of this Style keeps whatever the Style constructor gives it.
 			_lightBlue._selectionSelectedElementsStyle.BorderTopColor = Color.FromArgb(120, 125, 180);
@@ -251,7 +251,7 @@ namespace MindFusion.Scheduling.Compact
 		/// </summary>
 		private static void InitializeTheme_LightBrown_MonthSettings()
 		{
-			_lightBrown._monthSettings = new MindFusion.Scheduling.Compact.MonthSettings(null);
+			_lightBrown._monthSettings = new MindFusion.Scheduling.WinForms.MonthSettings(null);
 			_lightBrown._monthSettings.CellLayout = MonthCellLayout.Grid;
 			_lightBrown._monthSettings.ContentsMargin = 0;
 			_lightBrown._monthSettings.DayOfWeekFormat = DayOfWeekFormat.SingleLetter;
@@ -381,7 +381,7 @@ namespace MindFusion.Scheduling.Compact
 
 		private static void InitializeTheme_LightBrown_MonthRangeSettings()
 		{
-			_lightBrown._monthRangeSettings = new MindFusion.Scheduling.Compact.MonthRangeSettings(null);
+			_lightBrown._monthRangeSettings = new MindFusion.Scheduling.WinForms.MonthRangeSettings(null);
 			_lightBrown._monthRangeSettings.ContentsMargin = 0;
 			_lightBrown._monthRangeSettings.HeaderHeight = 18;
 			_lightBrown._monthRangeSettings.HeaderSpacing = 0;

@@ -1,7 +1,7 @@
 using MindFusion.Drawing;
 using DrawingColor = System.Drawing.Color;
 using DrawingFont = System.Drawing.Font;
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
     /// <summary>
     /// Encapsulates an entire theme for the MindFusion.Scheduling.Compact package.

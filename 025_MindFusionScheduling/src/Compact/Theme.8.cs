@@ -2,7 +2,7 @@ using System.Drawing;
 using MindFusion.Drawing;
 using SolidBrush = MindFusion.Drawing.SolidBrush;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
     /// <summary>
     /// Defines graphical settings for controls of type <see cref="Compact.ResourceView"/>.

@@ -1,6 +1,6 @@
 using System.Drawing;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Represents a collection of predefined appearance styles.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	public sealed partial class Theme
 	{

@@ -1,7 +1,7 @@
 using MindFusion.Drawing;
 using System.Drawing;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Implements a simple theme mechanism used by WeekRangeView and TimetableView controls.

@@ -4,7 +4,7 @@ using System.Drawing;
 using MindFusion.Drawing;
 #endregion
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
     /// <summary>
     /// Represents the appearance of a <see cref="Timetable"/>.
@@ -94,7 +94,7 @@ namespace MindFusion.Scheduling.Compact
             _lightBrown._timetableSettings.EnableDayItems = State.Enabled;
             _lightBrown._timetableSettings.EnableSnapping = State.Disabled;
             _lightBrown._timetableSettings.EndTime = 1440;
-            _lightBrown._timetableSettings.ExpandActiveItemOn = MindFusion.Scheduling.Compact.ItemAction.None;
+            _lightBrown._timetableSettings.ExpandActiveItemOn = MindFusion.Scheduling.WinForms.ItemAction.None;
             // This is a .NET custom format. "h" is the 12-hour hour without a leading zero, "mm"
             // is two-digit minutes and "tt" is the culture's AM/PM designator, so 14:05 shows as
             // "2:05 PM". It agrees with TwelveHourFormat and ShowAM, which are enabled further
@@ -114,7 +114,7 @@ namespace MindFusion.Scheduling.Compact
             _lightBrown._timetableSettings.MinItemSize = 15;
             _lightBrown._timetableSettings.MinuteFormat = MinuteFormat.LeadingZero;
             _lightBrown._timetableSettings.NowColor = Color.Orange;
-            _lightBrown._timetableSettings.Orientation = MindFusion.Scheduling.Compact.Orientation.Vertical;
+            _lightBrown._timetableSettings.Orientation = MindFusion.Scheduling.WinForms.Orientation.Vertical;
             _lightBrown._timetableSettings.ReverseGrouping = State.Disabled;
             _lightBrown._timetableSettings.ScrollStep = 1;
             _lightBrown._timetableSettings.SelectWholeDayOnHeaderClick = State.Enabled;

@@ -1,4 +1,4 @@
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
    /// Specifies the preset color theme of a <see cref="WeekRangeView"/>.

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Collections.Generic;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// One day column of the timetable, optionally for one resource; lays out its headers and time
@@ -1231,9 +1231,9 @@ namespace MindFusion.Scheduling.Compact
 			Orientation otherDirection;
 			// Day items are laid out across the other axis from the time cells.
 			if (settings.IsHorizontal)
-				otherDirection = Scheduling.Compact.Orientation.Vertical;
+				otherDirection = Scheduling.WinForms.Orientation.Vertical;
 			else
-				otherDirection = Scheduling.Compact.Orientation.Horizontal;
+				otherDirection = Scheduling.WinForms.Orientation.Horizontal;
 			dayItemProcessor = new TimetableDayItemProcessor(
 				this.Calendar, otherDirection);
 		}

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using MindFusion.Drawing;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Handles layout and paint of calendar items.

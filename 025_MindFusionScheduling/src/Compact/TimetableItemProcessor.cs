@@ -4,7 +4,7 @@ using System.Drawing.Drawing2D;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Lays out, paints and hit-tests items in the timetable view, with a column band for spans, a

@@ -8,7 +8,7 @@ using System.Globalization;
 using MindFusion.Drawing;
 
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
     ///<summary>
     /// Defines all settings that affect the Timetable view.

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
     /// <summary>
     /// This is an immutable snapshot of the pointer context passed to tools: the times under the

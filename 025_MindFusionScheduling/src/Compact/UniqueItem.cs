@@ -1,6 +1,6 @@
 using System;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Helper class for undo operations infrastructure.

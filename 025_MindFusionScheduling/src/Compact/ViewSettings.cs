@@ -1,9 +1,8 @@
 using System;
 using System.Drawing;
 using System.Xml.Serialization;
-using MindFusion.Scheduling.Design;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Stores view settings.

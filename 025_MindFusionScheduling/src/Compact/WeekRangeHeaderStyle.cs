@@ -1,6 +1,6 @@
 using System;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
    /// <summary>
    /// Specifies what information is visible in the headers (<see cref="HeaderControl"/>) of a <see cref="WeekRangeView"/>.

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using MindFusion.Drawing;
 using Brush = MindFusion.Drawing.Brush;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// Provides a settings class for week range layout.

@@ -17,7 +17,7 @@ namespace MindFusion.Scheduling
 	public class Style 
 	{
 		/// <summary>
-		/// Neither constructor sets any state, so a new Style starts with default field values.
+		/// Initializes a new style with no values set; it falls back to no other style.
 		/// </summary>
 		public Style()
 		{
@@ -30,22 +30,119 @@ namespace MindFusion.Scheduling
 		{
 		}
 
+		/// <summary>
+		/// Initializes a new style whose unset values are taken from the specified style.
+		/// </summary>
+		public Style(Style cascade)
+		{
+			_cascade = cascade;
+		}
+
+		/// <summary>
+		/// Initializes a new style that shows the values set in overlay, and the values of basis
+		/// where overlay has none.
+		/// </summary>
+		public Style(Style overlay, Style basis)
+		{
+			_overlay = overlay;
+			_cascade = basis;
+		}
+
+		/// <summary>
+		/// Gets a value set in this style, its overlay or the styles it falls back to, in that
+		/// order; null if none of them sets it.
+		/// </summary>
+		private object Lookup(string name)
+		{
+			object value = _values[name];
+			if (value == null && _overlay != null)
+				value = _overlay.Lookup(name);
+			if (value == null && _cascade != null)
+				value = _cascade.Lookup(name);
+			return value;
+		}
+
+		private T Get<T>(string name, T unset = default(T))
+		{
+			object value = Lookup(name);
+			return value == null ? unset : (T)value;
+		}
+
+		/// <summary>
+		/// Sets a value; null unsets it, so that it falls back again.
+		/// </summary>
+		private void Set(string name, object value)
+		{
+			if (Equals(_values[name], value))
+				return;
+			if (value == null)
+				_values.Remove(name);
+			else
+				_values[name] = value;
+			OnChanged(EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Sets the style whose values are used where this style sets none; null detaches it.
+		/// </summary>
+		internal void SetCascadeStyle(Style cascade)
+		{
+			if (_cascade == cascade)
+				return;
+			_cascade = cascade;
+			OnChanged(EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Creates a copy of the style with the same values and fall-back styles.
+		/// </summary>
+		public object Clone()
+		{
+			Style clone = new Style(_overlay, _cascade);
+			foreach (System.Collections.DictionaryEntry entry in _values)
+				clone._values[entry.Key] = entry.Value;
+			return clone;
+		}
+
+		/// <summary>
+		/// Unsets all values of the style.
+		/// </summary>
+		public void Reset()
+		{
+			if (_values.Count == 0)
+				return;
+			_values.Clear();
+			OnChanged(EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Gets whether the style sets any value of its own.
+		/// </summary>
+		public bool ShouldSerialize()
+		{
+			return _values.Count > 0;
+		}
+
+		private System.Collections.Hashtable _values = new System.Collections.Hashtable();
+		private Style _overlay;
+		private Style _cascade;
+
 		// text
 
 		[Description("The font used to display text contents.")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public Font Font
 		{
-			// All appearance properties here are write-only, so the designer and callers can
-			// assign values but cannot read them back.
-			set{}
+			get { return Get<Font>("Font"); }
+			set { Set("Font", value); }
 		}
 		
         [Description("The color used to paint text.")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public Color TextColor
 		{
-			set{}
+			get { return Get<Color>("TextColor"); }
+			set { Set("TextColor", value); }
 		}
 		
 		/// <summary>
@@ -54,12 +151,14 @@ namespace MindFusion.Scheduling
 		/// </summary>
 		public ShadowStyle TextShadowStyle
 		{
-			set{}
+			get { return Get<ShadowStyle>("TextShadowStyle"); }
+			set { Set("TextShadowStyle", value); }
 		}
 
 		public Color TextShadowColor
 		{
-			set{}
+			get { return Get<Color>("TextShadowColor"); }
+			set { Set("TextShadowColor", value); }
 		}
 
 		/// <summary>
@@ -68,14 +167,16 @@ namespace MindFusion.Scheduling
 		/// </summary>
 		public int TextShadowOffset
 		{
-			set{}
+			get { return Get<int>("TextShadowOffset"); }
+			set { Set("TextShadowOffset", value); }
 		}
 
 		[Description("The alignment of the text contents.")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public MindFusion.Drawing.TextAlignment TextAlignment
 		{
-			set{}
+			get { return Get<MindFusion.Drawing.TextAlignment>("TextAlignment"); }
+			set { Set("TextAlignment", value); }
 		}
 		
 		/// <summary>
@@ -86,28 +187,32 @@ namespace MindFusion.Scheduling
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public int TextLeftMargin
 		{
-			set{}
+			get { return Get<int>("TextLeftMargin"); }
+			set { Set("TextLeftMargin", value); }
 		}
 		
 		[Description("Top text margin.")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public int TextTopMargin
 		{
-			set{}
+			get { return Get<int>("TextTopMargin"); }
+			set { Set("TextTopMargin", value); }
 		}
 		
 		[Description("Right text margin.")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public int TextRightMargin
 		{
-			set{}
+			get { return Get<int>("TextRightMargin"); }
+			set { Set("TextRightMargin", value); }
 		}
 		
 		[Description("Bottom text margin.")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public int TextBottomMargin
 		{
-			set{}
+			get { return Get<int>("TextBottomMargin"); }
+			set { Set("TextBottomMargin", value); }
 		}
 		
 		// border
@@ -117,7 +222,8 @@ namespace MindFusion.Scheduling
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public Color BorderTopColor
 		{
-			set{}
+			get { return Get<Color>("BorderTopColor"); }
+			set { Set("BorderTopColor", value); }
 		}
 		
 		/// <summary>
@@ -128,7 +234,8 @@ namespace MindFusion.Scheduling
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public int BorderTopWidth
 		{
-			set{}
+			get { return Get<int>("BorderTopWidth"); }
+			set { Set("BorderTopWidth", value); }
 		}
 
 		[Description("The color used to paint the left border of "+
@@ -136,14 +243,16 @@ namespace MindFusion.Scheduling
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public Color BorderLeftColor
 		{
-			set{}
+			get { return Get<Color>("BorderLeftColor"); }
+			set { Set("BorderLeftColor", value); }
 		}
 		
 		[Description("The width of the left border (in pixels).")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public int BorderLeftWidth
 		{
-			set{}
+			get { return Get<int>("BorderLeftWidth"); }
+			set { Set("BorderLeftWidth", value); }
 		}
 		
 		[Description("The color used to paint the bottom border of "+
@@ -151,14 +260,16 @@ namespace MindFusion.Scheduling
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public Color BorderBottomColor
 		{
-			set{}
+			get { return Get<Color>("BorderBottomColor"); }
+			set { Set("BorderBottomColor", value); }
 		}
 		
 		[Description("The width of the bottom border (in pixels).")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public int BorderBottomWidth
 		{
-			set{}
+			get { return Get<int>("BorderBottomWidth"); }
+			set { Set("BorderBottomWidth", value); }
 		}
 		
 		[Description("The color used to paint the right border of "+
@@ -166,28 +277,32 @@ namespace MindFusion.Scheduling
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public Color BorderRightColor
 		{
-			set{}
+			get { return Get<Color>("BorderRightColor"); }
+			set { Set("BorderRightColor", value); }
 		}
 		
 		[Description("The width of the right border (in pixels).")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public int BorderRightWidth
 		{
-			set{}
+			get { return Get<int>("BorderRightWidth"); }
+			set { Set("BorderRightWidth", value); }
 		}
 
 		[Description("The color used to paint lines.")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public Color LineColor
 		{
-			set{}
+			get { return Get<Color>("LineColor"); }
+			set { Set("LineColor", value); }
 		}
 
 		[Description("The color used to fill spaces.")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public Color FillColor
 		{
-			set{}
+			get { return Get<Color>("FillColor"); }
+			set { Set("FillColor", value); }
 		}
 
 		/// <summary>
@@ -198,21 +313,24 @@ namespace MindFusion.Scheduling
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public MindFusion.Drawing.Brush Brush
 		{
-			set{}
+			get { return Get<MindFusion.Drawing.Brush>("Brush"); }
+			set { Set("Brush", value); }
 		}
 
 		[Description("The font used to paint header texts.")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public Font HeaderFont
 		{
-			set{}
+			get { return Get<Font>("HeaderFont"); }
+			set { Set("HeaderFont", value); }
 		}
 
 		[Description("The color used to paint header texts.")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public Color HeaderTextColor
 		{
-			set{}
+			get { return Get<Color>("HeaderTextColor"); }
+			set { Set("HeaderTextColor", value); }
 		}
 		
 		/// <summary>
@@ -221,45 +339,52 @@ namespace MindFusion.Scheduling
 		/// </summary>
 		public ShadowStyle HeaderTextShadowStyle
 		{
-			set{}
+			get { return Get<ShadowStyle>("HeaderTextShadowStyle"); }
+			set { Set("HeaderTextShadowStyle", value); }
 		}
 
 		public Color HeaderTextShadowColor
 		{
-			set{}
+			get { return Get<Color>("HeaderTextShadowColor"); }
+			set { Set("HeaderTextShadowColor", value); }
 		}
 
 		public int HeaderTextShadowOffset
 		{
-			set{}
+			get { return Get<int>("HeaderTextShadowOffset"); }
+			set { Set("HeaderTextShadowOffset", value); }
 		}
 
 		[Description("Left header text margin.")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public int HeaderTextLeftMargin
 		{
-			set{}
+			get { return Get<int>("HeaderTextLeftMargin"); }
+			set { Set("HeaderTextLeftMargin", value); }
 		}
 		
 		[Description("Top header text margin.")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public int HeaderTextTopMargin
 		{
-			set{}
+			get { return Get<int>("HeaderTextTopMargin"); }
+			set { Set("HeaderTextTopMargin", value); }
 		}
 		
 		[Description("Right header text margin.")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public int HeaderTextRightMargin
 		{
-			set{}
+			get { return Get<int>("HeaderTextRightMargin"); }
+			set { Set("HeaderTextRightMargin", value); }
 		}
 		
 		[Description("Bottom header text margin.")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public int HeaderTextBottomMargin
 		{
-			set{}
+			get { return Get<int>("HeaderTextBottomMargin"); }
+			set { Set("HeaderTextBottomMargin", value); }
 		}
 		
 		// border
@@ -269,14 +394,16 @@ namespace MindFusion.Scheduling
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public Color HeaderBorderTopColor
 		{
-			set{}
+			get { return Get<Color>("HeaderBorderTopColor"); }
+			set { Set("HeaderBorderTopColor", value); }
 		}
 		
 		[ Description("The width of the top header border (in pixels).")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public int HeaderBorderTopWidth
 		{
-			set{}
+			get { return Get<int>("HeaderBorderTopWidth"); }
+			set { Set("HeaderBorderTopWidth", value); }
 		}
 
 		[Description("The color used to paint the left border of "+
@@ -284,14 +411,16 @@ namespace MindFusion.Scheduling
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public Color HeaderBorderLeftColor
 		{
-			set{}
+			get { return Get<Color>("HeaderBorderLeftColor"); }
+			set { Set("HeaderBorderLeftColor", value); }
 		}
 		
 		[Description("The width of the left header border (in pixels).")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public int HeaderBorderLeftWidth
 		{
-			set{}
+			get { return Get<int>("HeaderBorderLeftWidth"); }
+			set { Set("HeaderBorderLeftWidth", value); }
 		}
 		
 		[Description("The color used to paint the bottom border of "+
@@ -299,14 +428,16 @@ namespace MindFusion.Scheduling
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public Color HeaderBorderBottomColor
 		{
-			set{}
+			get { return Get<Color>("HeaderBorderBottomColor"); }
+			set { Set("HeaderBorderBottomColor", value); }
 		}
 		
 		[Description("The width of the bottom header border (in pixels).")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public int HeaderBorderBottomWidth
 		{
-			set{}
+			get { return Get<int>("HeaderBorderBottomWidth"); }
+			set { Set("HeaderBorderBottomWidth", value); }
 		}
 		
 		[Description("The color used to paint the right border of "+
@@ -314,21 +445,24 @@ namespace MindFusion.Scheduling
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public Color HeaderBorderRightColor
 		{
-			set{}
+			get { return Get<Color>("HeaderBorderRightColor"); }
+			set { Set("HeaderBorderRightColor", value); }
 		}
 		
 		[Description("The width of the right header border (in pixels).")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public int HeaderBorderRightWidth
 		{
-			set{}
+			get { return Get<int>("HeaderBorderRightWidth"); }
+			set { Set("HeaderBorderRightWidth", value); }
 		}
 	
 		[Description("The alignment of the header texts.")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public MindFusion.Drawing.TextAlignment HeaderTextAlignment
 		{
-			set{}
+			get { return Get<MindFusion.Drawing.TextAlignment>("HeaderTextAlignment"); }
+			set { Set("HeaderTextAlignment", value); }
 		}
 
 		/// <summary>
@@ -338,7 +472,8 @@ namespace MindFusion.Scheduling
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public MindFusion.Drawing.Brush HeaderBrush
 		{
-			set{}
+			get { return Get<MindFusion.Drawing.Brush>("HeaderBrush"); }
+			set { Set("HeaderBrush", value); }
 		}
 
 		/// <summary>
@@ -348,7 +483,8 @@ namespace MindFusion.Scheduling
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public System.Drawing.Image Image
 		{
-			set{}
+			get { return Get<System.Drawing.Image>("Image"); }
+			set { Set("Image", value); }
 		}
 
 		/// <summary>
@@ -359,35 +495,30 @@ namespace MindFusion.Scheduling
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public int ImageIndex
 		{
-			set{}
+			get { return Get("ImageIndex", -1); }
+			set { Set("ImageIndex", value); }
 		}
 
 		[Description("The alignment of the image.")]
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public ImageAlignment ImageAlignment
 		{
-			set{}
+			get { return Get<ImageAlignment>("ImageAlignment"); }
+			set { Set("ImageAlignment", value); }
 		}
 
 		/// <summary>
-		/// The Description attribute here has no effect on designer display, because the member is
-		/// a method rather than a property or event.
+		/// Raises the Changed event.
 		/// </summary>
-		[Description("Occurs when an aspect of the style has changed.")]
 		protected void OnChanged(EventArgs args)
 		{
+			if (Changed != null)
+				Changed(this, args);
 		}
-	
+
 		[Description("Occurs when an aspect of the style has changed.")]
-		public event EventHandler Changed
-		{
-			// Both accessors are empty, so Changed never holds or notifies subscribers.
-			[Description("Occurs when an aspect of the style has changed.")]
-			add{}
-			[Description("Occurs when an aspect of the style has changed.")]
-			remove{}
-		}
-	
+		public event EventHandler Changed;
+
 		/// <summary>
 		/// The name argument is accepted but not used, and the style is left unchanged.
 		/// </summary>

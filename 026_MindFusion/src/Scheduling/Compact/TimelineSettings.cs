@@ -6,7 +6,7 @@ using System.Drawing.Design;
 
 using MindFusion.Drawing;
 
-namespace MindFusion.Scheduling.Compact
+namespace MindFusion.Scheduling.WinForms
 {
 	/// <summary>
 	/// The class is sealed and expandable in the property grid, and is reached only through the
