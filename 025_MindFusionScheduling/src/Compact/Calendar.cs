@@ -5,6 +5,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using MindFusion.Drawing;
+using Brush = System.Drawing.Brush;
+using SolidBrush = System.Drawing.SolidBrush;
 using System.Xml;
 using System.Reflection;
 using System.Globalization;
@@ -567,47 +569,47 @@ namespace MindFusion.Scheduling.WinForms
 				// together with Cell. The order of the if/else chain below decides which flag
 				// wins.
 				bool hiddenItemHitTest =
-					((int)info.Result & (int)HitTestResult.HiddenItem) > 0 ||
-					((int)info.Result & (int)HitTestResult.HiddenItemIndicator) > 0;
+					((int)info.Result & (int)HitTestResults.HiddenItem) > 0 ||
+					((int)info.Result & (int)HitTestResults.HiddenItemIndicator) > 0;
 				bool itemHitTest =
-					((((int)info.Result & (int)HitTestResult.Item) > 0) ||
-					((int)info.Result & (int)HitTestResult.ItemMove) > 0 ||
-					((int)info.Result & (int)HitTestResult.ItemMoveOnly) > 0 ||
-					((int)info.Result & (int)HitTestResult.ItemResizeStart) > 0 ||
-					((int)info.Result & (int)HitTestResult.ItemResizeEnd) > 0);
-				bool cellHitTest = ((int)info.Result & (int)HitTestResult.Cell) > 0;
-				bool monthCellHitTest = ((int)info.Result & (int)HitTestResult.MonthCell) > 0;
-				bool timetableCellHitTest = ((int)info.Result & (int)HitTestResult.TimetableCell) > 0;
-				bool resourceCellHitTest = ((int)info.Result & (int)HitTestResult.ResourceCell) > 0;
-				bool monthHeaderHitTest = ((int)info.Result & (int)HitTestResult.MonthHeader) > 0;
+					((((int)info.Result & (int)HitTestResults.Item) > 0) ||
+					((int)info.Result & (int)HitTestResults.ItemMove) > 0 ||
+					((int)info.Result & (int)HitTestResults.ItemMoveOnly) > 0 ||
+					((int)info.Result & (int)HitTestResults.ItemResizeStart) > 0 ||
+					((int)info.Result & (int)HitTestResults.ItemResizeEnd) > 0);
+				bool cellHitTest = ((int)info.Result & (int)HitTestResults.Cell) > 0;
+				bool monthCellHitTest = ((int)info.Result & (int)HitTestResults.MonthCell) > 0;
+				bool timetableCellHitTest = ((int)info.Result & (int)HitTestResults.TimetableCell) > 0;
+				bool resourceCellHitTest = ((int)info.Result & (int)HitTestResults.ResourceCell) > 0;
+				bool monthHeaderHitTest = ((int)info.Result & (int)HitTestResults.MonthHeader) > 0;
 				bool monthRangeWeekHeaderHitTest =
-					((int)info.Result & (int)HitTestResult.MonthRangeWeekHeader) > 0;
+					((int)info.Result & (int)HitTestResults.MonthRangeWeekHeader) > 0;
 				bool monthWeekHeaderHitTest =
-					((int)info.Result & (int)HitTestResult.MonthWeekHeader) > 0;
+					((int)info.Result & (int)HitTestResults.MonthWeekHeader) > 0;
 				bool monthRangeHeaderHitTest =
-					((int)info.Result & (int)HitTestResult.MonthRangeHeader) > 0;
+					((int)info.Result & (int)HitTestResults.MonthRangeHeader) > 0;
 				bool listViewHeaderHitTest =
-					((int)info.Result & (int)HitTestResult.ListViewHeader) > 0;
+					((int)info.Result & (int)HitTestResults.ListViewHeader) > 0;
 				bool weekRangeHeaderHitTest =
-					((int)info.Result & (int)HitTestResult.WeekRangeHeader) > 0;
+					((int)info.Result & (int)HitTestResults.WeekRangeHeader) > 0;
 				bool timetableHeaderHitTest =
-					((int)info.Result & (int)HitTestResult.TimetableHeader) > 0 ||
-					((int)info.Result & (int)HitTestResult.ResourceDateHeader) > 0;
+					((int)info.Result & (int)HitTestResults.TimetableHeader) > 0 ||
+					((int)info.Result & (int)HitTestResults.ResourceDateHeader) > 0;
 				// A column-resize hit only counts when column resizing is enabled. Otherwise the
 				// press falls through the chain below.
-				bool columnResizeHitTest = ((int)info.Result & (int)HitTestResult.TimetableHeaderResize) > 0 &&
+				bool columnResizeHitTest = ((int)info.Result & (int)HitTestResults.TimetableHeaderResize) > 0 &&
 					_timetableSettings.AllowResizeColumns == State.Enabled;
-				bool allDayEventHitTest = ((int)info.Result & (int)HitTestResult.AllDayEvent) > 0;
+				bool allDayEventHitTest = ((int)info.Result & (int)HitTestResults.AllDayEvent) > 0;
 				bool resourceViewTopTimelineHitTest =
-					((int)info.Result & (int)HitTestResult.ResourceViewTopTimeline) > 0;
+					((int)info.Result & (int)HitTestResults.ResourceViewTopTimeline) > 0;
 				bool resourceViewMiddleTimelineHitTest =
-					((int)info.Result & (int)HitTestResult.ResourceViewMiddleTimeline) > 0;
+					((int)info.Result & (int)HitTestResults.ResourceViewMiddleTimeline) > 0;
 				bool resourceViewBottomTimelineHitTest =
-					((int)info.Result & (int)HitTestResult.ResourceViewBottomTimeline) > 0;
+					((int)info.Result & (int)HitTestResults.ResourceViewBottomTimeline) > 0;
 				bool resourceHeaderExpandHitTest =
-					((int)info.Result & (int)HitTestResult.ResourceRowHeaderExpand) > 0;
+					((int)info.Result & (int)HitTestResults.ResourceRowHeaderExpand) > 0;
 				bool resourceHeaderHitTest =
-					((int)info.Result & (int)HitTestResult.ResourceRowHeader) > 0;
+					((int)info.Result & (int)HitTestResults.ResourceRowHeader) > 0;
 
 				// info.Bounds is relative to the paint area. This copy is shifted to client
 				// coordinates for the event arguments. The month header and hidden-item events
@@ -694,16 +696,16 @@ namespace MindFusion.Scheduling.WinForms
 						// Move is tested first, then MoveOnly, then ResizeStart, then ResizeEnd.
 						// When more than one flag is set, the earliest in that order wins. If none
 						// is set, the tool starts with action None.
-						if (((int)info.Result & (int)HitTestResult.ItemMove) > 0)
+						if (((int)info.Result & (int)HitTestResults.ItemMove) > 0)
 							action = ItemToolAction.Move;
 						else
-							if (((int)info.Result & (int)HitTestResult.ItemMoveOnly) > 0)
+							if (((int)info.Result & (int)HitTestResults.ItemMoveOnly) > 0)
 								action = ItemToolAction.MoveOnly;
 							else
-								if (((int)info.Result & (int)HitTestResult.ItemResizeStart) > 0)
+								if (((int)info.Result & (int)HitTestResults.ItemResizeStart) > 0)
 									action = ItemToolAction.ResizeStart;
 								else
-									if (((int)info.Result & (int)HitTestResult.ItemResizeEnd) > 0)
+									if (((int)info.Result & (int)HitTestResults.ItemResizeEnd) > 0)
 										action = ItemToolAction.ResizeEnd;
 
 						// Clicking an item outside the selection drops the other selected items,
@@ -846,8 +848,8 @@ namespace MindFusion.Scheduling.WinForms
 					Rectangle bounds = _root.GetItemRectangle(info.Item);
 					int pointInCell_X = point.X - bounds.X;
 					int pointInCell_Y = point.Y - bounds.Y;
-					bool ctrl = ((int)info.Result & (int)HitTestResult.ItemResizeStart) > 0;
-					bool shift = ((int)info.Result & (int)HitTestResult.ItemResizeEnd) > 0;
+					bool ctrl = ((int)info.Result & (int)HitTestResults.ItemResizeStart) > 0;
+					bool shift = ((int)info.Result & (int)HitTestResults.ItemResizeEnd) > 0;
 					OnItemClick(new ItemMouseEventArgs(info.Item, e.Button,
 						pointInCell_X, pointInCell_Y, ctrl, shift));
 				}
@@ -1266,13 +1268,13 @@ namespace MindFusion.Scheduling.WinForms
 			if (_tool != null && !_dragPaused)
 			{
 				AbortDelayedInplaceEdit();
-				if ((((int)info.Result & (int)HitTestResult.Cell) > 0 ||
-					((int)info.Result & (int)HitTestResult.TimetableCell) > 0 ||
-					((int)info.Result & (int)HitTestResult.ResourceCell) > 0 ||
-					((int)info.Result & (int)HitTestResult.AllDayEvent) > 0))
+				if ((((int)info.Result & (int)HitTestResults.Cell) > 0 ||
+					((int)info.Result & (int)HitTestResults.TimetableCell) > 0 ||
+					((int)info.Result & (int)HitTestResults.ResourceCell) > 0 ||
+					((int)info.Result & (int)HitTestResults.AllDayEvent) > 0))
 				{
 					Resource resource = GetResourceFromHitTestInfo(info);
-					bool allDayEventHitTest = ((int)info.Result & (int)HitTestResult.AllDayEvent) > 0;
+					bool allDayEventHitTest = ((int)info.Result & (int)HitTestResults.AllDayEvent) > 0;
 					// The tool is updated only when the pointer enters a new cell, resource, lane
 					// band or lane. With snapping on, every move updates, because positions within
 					// a cell count.
@@ -3382,6 +3384,25 @@ namespace MindFusion.Scheduling.WinForms
 			return Draw != null;
 		}
 
+		internal void RaiseDraw(CustomDrawElements element, Style style, Rectangle bounds,
+			string text, GraphicsEx graphics)
+		{
+			RaiseDraw(element, style, bounds, text, graphics, -1);
+		}
+
+		internal void RaiseDraw(CustomDrawElements element, Style style, Rectangle bounds,
+			string text, GraphicsEx graphics, int index)
+		{
+			RaiseDraw(element, style, bounds, text, graphics, index, DateTime.MinValue);
+		}
+
+		internal void RaiseDraw(CustomDrawElements element, Style style, Rectangle bounds,
+			string text, GraphicsEx graphics, int index, DateTime date)
+		{
+			RaiseDraw(element, style, bounds, text, graphics, index, date,
+				TimeSpan.Zero, TimeSpan.Zero);
+		}
+
 		internal void RaiseDraw(
 			CustomDrawElements element, Style style, Rectangle bounds,
 			string text, GraphicsEx graphics, int index, DateTime date,
@@ -3514,6 +3535,11 @@ namespace MindFusion.Scheduling.WinForms
 			}
 
 			return builder.ToString();
+		}
+
+		internal List<CalendarItem> GetItems(DateTime from, DateTime to)
+		{
+			return GetItems(from, to, null);
 		}
 
 		internal List<CalendarItem> GetItems(DateTime from, DateTime to, Resource resource)

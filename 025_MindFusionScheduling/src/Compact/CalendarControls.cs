@@ -354,13 +354,13 @@ namespace MindFusion.Scheduling.WinForms
 			{
 				// Month navigation buttons appear only when the header style includes Button and
 				// the cell layout is not linear.
-				if ((monthSettings.HeaderStyle & MonthHeaderStyle.Button) > 0 &&
+				if ((monthSettings.HeaderStyle & MonthHeaderStyles.MonthButtons) > 0 &&
 					monthSettings.CellLayout != MonthCellLayout.Linear)
 				{
 					normalUI = true;
 				}
 
-				if ((monthSettings.HeaderStyle & MonthHeaderStyle.FastButton) > 0)
+				if ((monthSettings.HeaderStyle & MonthHeaderStyles.NextButton) > 0)
 				{
 					fastUI = true;
 				}
@@ -368,7 +368,7 @@ namespace MindFusion.Scheduling.WinForms
 			else if (view == CalendarView.MonthRange)
 			{
 				if ((monthRangeSettings.HeaderStyle & 
-					MonthRangeHeaderStyle.ButtonMask) > 0)
+					MonthRangeHeaderStyles.Buttons) > 0)
 				{
 					fastUI = true;
 				}

@@ -255,8 +255,8 @@ namespace MindFusion.Scheduling.WinForms
 
 			// Bounds are translated only for header hits; other hit results leave Bounds as the
 			// child set them.
-			if (((info.Result & HitCode.Header) > 0) || 
-				((info.Result & HitCode.SelectionHeader) > 0))
+			if (((info.Result & HitTestResults.Header) > 0) || 
+				((info.Result & HitTestResults.SelectionHeader) > 0))
 			{
 				info.Bounds = ToGlobal(this, info.Bounds);
 			}

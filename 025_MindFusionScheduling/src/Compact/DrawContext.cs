@@ -93,91 +93,25 @@ namespace MindFusion.Scheduling.WinForms
 	[Flags]
 	public enum CustomDrawElements
 	{
-		/// <summary>
-		/// Custom draw header cell contents
-		/// </summary>
-		HeaderCell = 1,
-
-		/// <summary>
-		/// Custom draw a contact grip cell
-		/// </summary>
-		ContactGripCell = 2,
-
-		/// <summary>
-		/// Custom draw a resource grip cell
-		/// </summary>
-		ResourceGripCell = 4,
-
-		/// <summary>
-		/// Custom draw resource header cell in the resource view
-		/// </summary>
-		ResourceHeaderCell = 8,
-
-		/// <summary>
-		/// Custom draw a top level (root) timeline cell in a time line
-		/// </summary>
-		TopTimelineCell = 16,
-
-		/// <summary>
-		/// Custom draw a bottom level (leaf) timeline cell in a time line
-		/// </summary>
-		BottomTimelineCell = 32,
-
-		/// <summary>
-		/// Custom draw a day cell in month or week view
-		/// </summary>
-		DayCell = 64,
-
-		/// <summary>
-		/// Custom draw the contents of an item's header
-		/// </summary>
-		ItemHeader = 128,
-
-		/// <summary>
-		///  Custom draw the contents of an item's body
-		/// </summary>
-		ItemBody = 256,
-
-		/// <summary>
-		/// Custom draw the contents of an item's footer
-		/// </summary>
-		ItemFooter = 512,
-
-		/// <summary>
-		/// Custom draw the background of the calendar area
-		/// where items are displayed
-		/// </summary>
-		ItemsArea = 1024,
-
-		/// <summary>
-		/// Custom draw the background of a resource calendar (timeline) area
-		/// </summary>
-		ResourceArea = 2048,
-
-		/// <summary>
-		/// Custom draw the background of a contact calendar (timeline) area
-		/// </summary>
-		ContactArea = 4096,
-
-		/// <summary>
-		/// Custom draw a cell between two grip cells (the upper corner cell).
-		/// </summary>
-		UpperCornerCell = 8192,
-
-		/// <summary>
-		/// Custom draw a cell between two grip cells (the lower corner cell).
-		/// </summary>
-		LowerCornerCell = 16384,
-
-		/// <summary>
-		/// Custom draw a cell between two days of the contact grip cell
-		/// </summary>
-		SeparatorCell = 32768,
-
-		/// <summary>
-		/// Custom draw the time scale cell between a timeline and the view area
-		/// </summary>
-		TimescaleCell = 65536
+		None = 0,
+		CalendarItem = 1 << 0,
+		CellHeader = 1 << 1,
+		CellContents = 1 << 2,
+		MonthMainHeader = 1 << 3,
+		MonthSubHeader = 1 << 4,
+		MonthSubHeaderCell = 1 << 5,
+		MonthWeekNumbersHeader = 1 << 6,
+		MonthWeekNumbersHeaderCell = 1 << 7,
+		MonthContents = 1 << 8,
+		MonthRangeHeader = 1 << 9,
+		TimetableColumnHeader = 1 << 10,
+		TimetableWholeDayHeader = 1 << 11,
+		TimetableInfoHeader = 1 << 12,
+		TimetableCell = 1 << 13,
+		TimetableItem = 1 << 14,
+		ResourceViewTimeline = 1 << 15,
+		ResourceViewTimelineCell = 1 << 16,
+		ResourceViewItem = 1 << 17
 	}
 
 	/// <summary>

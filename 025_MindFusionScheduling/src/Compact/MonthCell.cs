@@ -910,7 +910,7 @@ namespace MindFusion.Scheduling.WinForms
 			MonthSettings ms = Calendar.MonthSettings;
 			timeCells = new List<List<ITimeCell>>();
 
-			if (ms.ShowPaddingItems == ShowPaddingItems.Weeks)
+			if (ms.ShowPaddingItems == State.Enabled)
 			{
 				foreach (Pair<int, int> row in _rows)
 				{
@@ -964,7 +964,7 @@ namespace MindFusion.Scheduling.WinForms
 				++firstCell;
 			}
 
-			if (Calendar.MonthSettings.ShowPaddingItems == ShowPaddingItems.Weeks)
+			if (Calendar.MonthSettings.ShowPaddingItems == State.Enabled)
 			{
 				for (int i = 0; i < RealLeadingWeekCount; ++i)
 				{
@@ -1107,7 +1107,7 @@ namespace MindFusion.Scheduling.WinForms
 				int rowCount = 6;
 				if (RealShowLeadingDays)
 					rowCount += ms.LeadingWeekCount;
-				if (ms.HideTrailingWeeks == TrailingState.Disabled)
+				if (ms.HideTrailingWeeks == State.Disabled)
 				{
 					if (RealShowTrailingDays)
 						rowCount += ms.TrailingWeekCount;

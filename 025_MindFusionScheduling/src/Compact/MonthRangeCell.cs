@@ -53,7 +53,7 @@ namespace MindFusion.Scheduling.WinForms
 
 				// A title is built only when the Titles flag is set; otherwise the header is drawn
 				// with empty text.
-				if ((settings.HeaderStyle & MonthRangeHeaderStyle.Titles) != 0)
+				if ((settings.HeaderStyle & MonthRangeHeaderStyles.Title) != 0)
 					if (firstMonth != lastMonth || firstYear != lastYear)
 					{
 						DateTime firstMonthFirstDate = new DateTime(firstYear, firstMonth, 1);
@@ -73,7 +73,7 @@ namespace MindFusion.Scheduling.WinForms
 
 				Rectangle textBounds = _headerBounds;
 
-				if ((settings.HeaderStyle & MonthRangeHeaderStyle.ScrollButtons) != 0)
+				if ((settings.HeaderStyle & MonthRangeHeaderStyles.Buttons) != 0)
 				{
 					int offset = Calendar.ButtonOffset;
 					int size = Calendar.ButtonSize;
@@ -108,7 +108,7 @@ namespace MindFusion.Scheduling.WinForms
 				Rectangle bounds = _headerBounds;
 				// This repeats the button sizing in Draw so that the header hit area matches the
 				// text area drawn between the buttons.
-				if ((Calendar.MonthRangeSettings.HeaderStyle & MonthRangeHeaderStyle.ScrollButtons) != 0)
+				if ((Calendar.MonthRangeSettings.HeaderStyle & MonthRangeHeaderStyles.Buttons) != 0)
 				{
 					int offset = Calendar.ButtonOffset;
 					int size = Calendar.ButtonSize;
@@ -161,7 +161,7 @@ namespace MindFusion.Scheduling.WinForms
 
 			_headerBounds = Rectangle.Empty;
 
-			if (settings.HeaderStyle != MonthRangeHeaderStyle.None && headerFont != null)
+			if (settings.HeaderStyle != MonthRangeHeaderStyles.None && headerFont != null)
 			{
 				int headerHeight = settings.HeaderHeight;
 				// A zero HeaderHeight means the height comes from the header font, plus 4 pixels

@@ -1152,7 +1152,7 @@ namespace MindFusion.Scheduling.WinForms
 		/// Every other key yields zero, meaning no movement.
 		/// </summary>
 		internal override TimeSpan GetKeyOffset(
-			DateTime current, Keys key, bool allowTurn, Rectangle contents, System.Windows.Forms.RightToLeft rtl)
+			DateTime current, Keys key, bool allowTurn, Rectangle contents, RightToLeft rtl)
 		{
 			switch (key)
 			{

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using MindFusion.Drawing;
 using FontStyle = System.Drawing.FontStyle;
+using Pen = System.Drawing.Pen;
 
 namespace MindFusion.Scheduling.WinForms
 {

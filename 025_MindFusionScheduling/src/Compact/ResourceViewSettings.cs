@@ -5,6 +5,7 @@ namespace MindFusion.Scheduling.WinForms
 	using System.Text;
 	using System.Windows.Forms;
 	using MindFusion.Controlz.Serialization;
+	using LineStyle = MindFusion.Drawing.LineStyle;
 	using MindFusion.Text;
 	using Keys = System.Windows.Forms.Keys;
 

@@ -19,6 +19,11 @@ namespace MindFusion.Scheduling.WinForms
       /// The view will appear divided by horizontal grid lines that determine separate lanes, one per resource.
       /// All items in a lane belong to the resource that populates the lane.
 		/// </summary>
-		Lanes = 1
+		Lanes = 1,
+
+		/// <summary>
+		/// All resources share one row area and group headers are always shown.
+		/// </summary>
+		Unified = 2
 	}
 }

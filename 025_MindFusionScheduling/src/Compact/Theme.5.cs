@@ -1,3 +1,4 @@
+using LineStyle = MindFusion.Drawing.LineStyle;
 using System.Drawing;
 
 namespace MindFusion.Scheduling.WinForms

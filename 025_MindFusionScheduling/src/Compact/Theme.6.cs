@@ -7,72 +7,6 @@ namespace MindFusion.Scheduling.WinForms
 	/// </summary>
 	public sealed partial class Theme
 	{
-		/// <summary>
-		/// Every Font built by these presets uses this one family name, so changing it restyles
-		/// every font of both presets at once. Sizes and weights stay as set at each call.
-		/// </summary>
-		private const string _defaultFontName = "Tahoma";
-
-		/// <summary>
-		/// Each preset is one static instance shared by the whole process. The InitializeTheme_
-		/// helpers write straight into its fields, so the instance must exist before any helper
-		/// runs.
-		/// </summary>
-		private static Theme _lightBlue;
-		private static Theme _lightBrown;
-
-		// Container of month view settings.
-		private MonthSettings _monthSettings;
-
-		// Container of month rage view settings.
-		private MonthRangeSettings _monthRangeSettings;
-
-		//Container of item settings.
-		private ItemSettings _itemSettings;
-
-		// Selection settings.
-		private SelectionStyle _selectionStyle;
-		private State _selectionEnabled;
-		private Style _selectionSelectedElementsStyle;
-		private State _selectionAllowMultiple;
-		private State _selectionContinuous;
-
-		/// <summary>
-		/// There is no setter, and the backing fields are private, so these settings are replaced
-		/// only from inside Theme.
-		/// </summary>
-		internal MonthSettings MonthSettings
-		{
-			get
-			{ 
-				return _monthSettings;
-			}
-		}
-
-		internal MonthRangeSettings MonthRangeSettings
-		{
-			get
-			{
-				return _monthRangeSettings;
-			}
-		}
-
-		internal ItemSettings ItemSettings
-		{
-			get
-			{ 
-				return _itemSettings;
-			}
-		}
-
-		
-		internal SelectionStyle SelectionStyle
-		{
-			get
-			{
-				return _selectionStyle;
-			}
-		}
 
 
 		/// <summary>
@@ -211,7 +145,7 @@ namespace MindFusion.Scheduling.WinForms
 			_lightBlue._selectionStyle = MindFusion.Scheduling.WinForms.SelectionStyle.None;
 			_lightBlue._selectionEnabled = State.Enabled;
 			// create a new style object for storing the default selection effect settings.
-			_lightBlue._selectionSelectedElementsStyle = new MindFusion.Scheduling.WinForms.Style();
+			_lightBlue._selectionSelectedElementsStyle = new MindFusion.Scheduling.Style();
 			// Only the four border colours, the fill and the two brushes are set. Every other
 			// property of this Style keeps whatever the Style constructor gives it.
 			_lightBlue._selectionSelectedElementsStyle.BorderTopColor = Color.FromArgb(120, 125, 180);

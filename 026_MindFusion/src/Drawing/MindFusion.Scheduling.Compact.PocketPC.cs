@@ -416,12 +416,6 @@ namespace MindFusion.Scheduling.Compact
 		protected override void OnSetComplete(int index, object oldVal, object newVal) { }
 	}
 
-	public class DateChangedEventArgs : System.EventArgs
-	{
-		public System.DateTime NewDate { get { return default(System.DateTime); } }
-		public System.DateTime PreviousDate { get { return default(System.DateTime); } }
-	}
-
 	/// <summary>
 	/// The Old values hold the item's times and resources from before the change, so a handler can
 	/// compare them with the item or restore them; ResizeStart and ResizeEnd tell which edge was
@@ -481,106 +475,6 @@ namespace MindFusion.Drawing
 
 namespace MindFusion.Scheduling.Compact
 {
-	/// <summary>
-	/// Selection is shown as an expandable node in the property grid; only SelectedElementsStyle is
-	/// serialized as content, while the range and entity properties are hidden from the designer
-	/// and exist only at run time.
-	/// </summary>
-	[TypeConverter("\r\n      System.ComponentModel.ExpandableObjectConverter, System,\r\n      Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089\r\n    ")]
-	public sealed class Selection
-	{
-		[Description("The visualization style to apply to selected elements.")]
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-		public Style SelectedElementsStyle { set { } }
-		
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		[Browsable(false)]
-		public bool IsEmpty { get { return default(bool); } }
-		
-		[Browsable(false)]
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public System.Collections.Generic.IList<System.DateTime> Ranges { get { return default(System.Collections.Generic.IList<System.DateTime>); } }
-		
-		[Browsable(false)]
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public System.Collections.Generic.IList<System.DateTime> DayRanges { get { return default(System.Collections.Generic.IList<System.DateTime>); } }
-		
-		[Description("Specifies whether multiple elements can be selected at a time.")]
-		[RefreshProperties(RefreshProperties.Repaint)]
-		public State AllowMultiple { set { } }
-		
-		[RefreshProperties(RefreshProperties.Repaint)]
-		[Description("Specifies whether users can select only one range of dates in the calendar.")]
-		public State Continuous { set { } }
-		
-		[RefreshProperties(RefreshProperties.Repaint)]
-		[Description("Specifies whether the selection is enabled.")]
-		public State Enabled { set { } }
-		
-		[RefreshProperties(RefreshProperties.Repaint)]
-		[Description("The style of the frame drawn around selected elements.")]
-		public SelectionStyle Style { set { } }
-		
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		[Browsable(false)]
-		public Contact Contact { get { return default(Contact); } }
-		
-		[Browsable(false)]
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public Resource Resource { get { return default(Resource); } }
-		
-		[Browsable(false)]
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public Location Location { get { return default(Location); } }
-		
-		[Browsable(false)]
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public Task Task { get { return default(Task); } }
-		
-		/// <summary>
-		/// The same Description is placed on the event and on both accessors so the designer finds
-		/// it whichever member it reads.
-		/// </summary>
-		[Description("Occurs when the selection has changed.")]
-		public event System.EventHandler Changed {
-			[Description("Occurs when the selection has changed.")]
-			add {}
-			[Description("Occurs when the selection has changed.")]
-			remove {}
-		}
-		
-		[Description("Occurs when the SelectedElementsStyle property has changed.")]
-		public event System.EventHandler SelectedElementsStyleChanged {
-			[Description("Occurs when the SelectedElementsStyle property has changed.")]
-			add {}
-			[Description("Occurs when the SelectedElementsStyle property has changed.")]
-			remove {}
-		}
-		
-		public void Dispose() { }
-		/// <summary>
-		/// Restore takes a SelectionState captured earlier, so undo steps can put back a whole
-		/// selection without rebuilding it range by range.
-		/// </summary>
-		public void Restore(SelectionState state) { }
-		public void Set(System.DateTime date) { }
-		/// <summary>
-		/// The start and end overloads describe a single range; Set replaces the current selection
-		/// while Add extends it, which matters when Continuous or AllowMultiple restrict what may
-		/// be kept.
-		/// </summary>
-		public void Set(System.DateTime start, System.DateTime end) { }
-		public void Set(System.DateTime start, System.DateTime end, Contact contact, 
-			Resource resource, Location location, Task task) { }
-		public void Add(System.DateTime date) { }
-		public void Add(System.DateTime start, System.DateTime end) { }
-		public void Add(System.DateTime start, System.DateTime end, Contact contact, 
-			Resource resource, Location location, Task task) { }
-		public void Remove(System.DateTime date) { }
-		public void Remove(System.DateTime start, System.DateTime end) { }
-		public void Reset() { }
-	}
-
 	public sealed class SelectionState
 	{
 	}

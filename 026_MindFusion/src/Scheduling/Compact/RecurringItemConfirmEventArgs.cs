@@ -10,10 +10,10 @@ namespace MindFusion.Scheduling.WinForms
 		/// </summary>
 		public bool ConfirmOccurrence
 		{
+			get { return confirmOccurrence; }
 			set 
 			{ 
-				// Only the setter is shown here; the handler writes this flag to pass its answer
-				// back.
+				// The handler writes this flag to pass its answer back.
 				confirmOccurrence = value;
 			}
 		}
@@ -23,11 +23,19 @@ namespace MindFusion.Scheduling.WinForms
 		/// </summary>
 		public bool ConfirmAll
 		{
+			get { return confirmAll; }
 			set 
 			{ 
 				// A separate flag from ConfirmOccurrence, kept in its own field.
 				confirmAll = value; 
 			}
 		}
+
+		internal RecurringItemConfirmEventArgs(Item item) : base(item)
+		{
+		}
+
+		private bool confirmOccurrence;
+		private bool confirmAll;
 	}
 }
