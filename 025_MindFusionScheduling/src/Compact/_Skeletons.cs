@@ -41,18 +41,6 @@ namespace MindFusion.Scheduling.WinForms
 		public override DateTime GetLastVisibleDate() { return DateTime.Today; }
 		public override void Accept(ICellVisitor visitor) { visitor.VisitWeekRangeColumnCell(this); }
 	}
-	internal class ListCell : Cell
-	{
-		public ListCell(Calendar calendar, ICell parent, Rectangle bounds, DateTime date) : base(calendar, parent) { Bounds = bounds; }
-		public override Rectangle ContentsBounds { get { return ClientBounds; } }
-		public override Rectangle HeaderBounds { get { return Rectangle.Empty; } }
-		public override void UpdateBounds() { }
-		public override DateTime GetFirstDate() { return DateTime.Today; }
-		public override DateTime GetLastDate() { return DateTime.Today; }
-		public override DateTime GetFirstVisibleDate() { return DateTime.Today; }
-		public override DateTime GetLastVisibleDate() { return DateTime.Today; }
-		public override void Accept(ICellVisitor visitor) { visitor.VisitListCell(this); }
-	}
 	internal class ResourceRowCell : Cell
 	{
 		public ResourceRowCell(Calendar calendar, ICell parent, Rectangle bounds, Resource resource, int index) : base(calendar, parent) { _resource = resource; }
