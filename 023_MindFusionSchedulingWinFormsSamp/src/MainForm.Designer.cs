@@ -47,7 +47,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.LinearMonthView
 			// _calendar
 			// 
 			this._calendar.CurrentTime = new System.DateTime(2008, 1, 25, 16, 27, 53, 499);
-			this._calendar.CurrentView = MindFusion.Scheduling.CalendarView.SingleMonth;
+			this._calendar.CurrentView = MindFusion.Scheduling.WinForms.CalendarView.SingleMonth;
 			this._calendar.Date = new System.DateTime(2008, 1, 25, 0, 0, 0, 0);
 			this._calendar.DateTimeFormat = ((System.Globalization.DateTimeFormatInfo)(resources.GetObject("_calendar.DateTimeFormat")));
 			this._calendar.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -55,15 +55,15 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.LinearMonthView
 			this._calendar.Location = new System.Drawing.Point(0, 0);
 			this._calendar.MonthRangeSettings.MonthsPerRow = 1;
 			this._calendar.MonthRangeSettings.VisibleRows = 3;
-			this._calendar.MonthSettings.CellLayout = MindFusion.Scheduling.MonthCellLayout.LinearTextFlow;
+			this._calendar.MonthSettings.CellLayout = MindFusion.Scheduling.WinForms.MonthCellLayout.Linear;
 			this._calendar.MonthSettings.DaySettings.HeaderSize = 20;
 			this._calendar.MonthSettings.DaySettings.Style = ((MindFusion.Scheduling.Style)(resources.GetObject("_calendar.MonthSettings.DaySettings.Style")));
-			this._calendar.MonthSettings.HeaderStyle = ((MindFusion.Scheduling.WinForms.MonthHeaderStyles)(MindFusion.Scheduling.WinForms.MonthHeaderStyles.DayNumbers | MindFusion.Scheduling.WinForms.MonthHeaderStyles.DayNames));
+			this._calendar.MonthSettings.HeaderStyle = ((MindFusion.Scheduling.WinForms.MonthHeaderStyles)(MindFusion.Scheduling.WinForms.MonthHeaderStyles.Title | MindFusion.Scheduling.WinForms.MonthHeaderStyles.SubheaderPerDay));
 			this._calendar.MonthSettings.MainHeaderHeight = 100;
 			this._calendar.Name = "_calendar";
 			this._calendar.Size = new System.Drawing.Size(940, 375);
 			this._calendar.TabIndex = 0;
-			this._calendar.Theme = MindFusion.Scheduling.ThemeType.Office2007;
+			this._calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.LightBlue;
 			// 
 			// MainForm
 			// 

@@ -14,6 +14,7 @@ namespace MindFusion.Scheduling
       System.ComponentModel.ExpandableObjectConverter, System,
       Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089
     ")]
+	[Serializable]
 	public class Style 
 	{
 		/// <summary>
@@ -517,6 +518,7 @@ namespace MindFusion.Scheduling
 		}
 
 		[Description("Occurs when an aspect of the style has changed.")]
+		[field: NonSerialized]
 		public event EventHandler Changed;
 
 		/// <summary>
