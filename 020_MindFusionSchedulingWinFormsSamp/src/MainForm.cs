@@ -58,7 +58,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Holidays
 			// calendar
 			// 
 			this.calendar.CurrentTime = new System.DateTime(2008, 2, 29, 15, 15, 55, 687);
-			this.calendar.CustomDraw = CustomDrawElements.WeekHeader;
+			this.calendar.CustomDraw = CustomDrawElements.CellHeader;
 			this.calendar.Date = new System.DateTime(2010, 11, 1, 0, 0, 0, 0);
 			this.calendar.DateTimeFormat = null;
 			MindFusion.Scheduling.WinForms.DayOfWeekStyle dayOfWeekStyle1 = new MindFusion.Scheduling.WinForms.DayOfWeekStyle();
@@ -72,7 +72,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Holidays
 			this.calendar.Dock = DockStyle.Fill;
 			this.calendar.EndDate = new System.DateTime(2005, 10, 1, 0, 0, 0, 0);
 			this.calendar.Location = new Point(0, 0);
-			this.calendar.MonthSettings.DaySettings.ShowToday = MindFusion.Scheduling.WinForms.State.False;
+			this.calendar.MonthSettings.DaySettings.ShowToday = MindFusion.Scheduling.WinForms.State.Disabled;
 			this.calendar.MonthSettings.DaySettings.Style = ((MindFusion.Scheduling.Style)(resources.GetObject("calendar.MonthSettings.DaySettings.Style")));
 			this.calendar.MonthSettings.HeaderSpacing = 2;
 			this.calendar.MonthSettings.MainHeaderHeight = 48;
@@ -82,7 +82,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Holidays
 			this.calendar.ShowToolTips = true;
 			this.calendar.Size = new Size(788, 479);
 			this.calendar.TabIndex = 0;
-			this.calendar.Theme = Scheduling.WinForms.ThemeType.Desert;
+			this.calendar.Theme = Scheduling.WinForms.ThemeType.LightBrown;
 			this.calendar.TooltipDisplaying += new EventHandler<TooltipEventArgs>(this.calendar_TooltipDisplaying);
 			this.calendar.Draw += new EventHandler<DrawEventArgs>(this.calendar_Draw);
 			this.calendar.VisibleDateChanged += new EventHandler<DateChangedEventArgs>(this.calendar_VisibleDateChanged);
@@ -106,7 +106,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Holidays
 
 		void calendar_Draw(object sender, DrawEventArgs e)
 		{
-			if (e.Element == CustomDrawElements.WeekHeader)
+			if (e.Element == CustomDrawElements.CellHeader)
 			{
 				Rectangle r = e.Bounds;
 				// Today's highlight wins over the holiday highlight when both apply.

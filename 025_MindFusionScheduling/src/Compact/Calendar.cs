@@ -1122,6 +1122,7 @@ namespace MindFusion.Scheduling.WinForms
 			// taken during a drag.
 			HitTestInfo info = new HitTestInfo(_tool == null);
 			_root.HitTest(point, info);
+			UpdateToolTip(info);
 
 			// Drag-create fires once, when the pointer first reaches a different exact time than
 			// at the press. The flag is cleared at once, so later moves only resize.

@@ -201,6 +201,15 @@ namespace MindFusion.Drawing
 		}
 
 		/// <summary>
+		/// Draws the specified text string inside the specified rectangle, laid out by the
+		/// specified StringFormat.
+		/// </summary>
+		public void DrawString(string s, System.Drawing.Font f, System.Drawing.Brush brush, RectangleF rc, StringFormat format)
+		{
+			_graphics.DrawString(s, f, brush, new RectangleF(rc.X - _scroll.X, rc.Y - _scroll.Y, rc.Width, rc.Height), format);
+		}
+
+		/// <summary>
 		/// Breaks text into lines no wider than maxWidth. The text is trimmed, CRLF and CR become
 		/// LF, and each paragraph is handled separately. A paragraph that fits is kept whole, and
 		/// an empty paragraph becomes an empty line.
