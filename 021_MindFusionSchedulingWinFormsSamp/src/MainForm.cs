@@ -75,8 +75,8 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 			this.calendar.Name = "calendar";
 			this.calendar.Size = new System.Drawing.Size(628, 489);
 			this.calendar.TabIndex = 0;
-			this.calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.Blue;
-			this.calendar.WeekRangeSettings.GroupWeekends = MindFusion.Scheduling.WinForms.State.False;
+			this.calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.LightBlue;
+			this.calendar.WeekRangeSettings.GroupWeekends = MindFusion.Scheduling.WinForms.State.Disabled;
 			this.calendar.ItemClick += new System.EventHandler<MindFusion.Scheduling.WinForms.ItemMouseEventArgs>(this.calendar_ItemClick);
 			// 
 			// btnSave
@@ -159,7 +159,8 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 		public MainForm()
 		{
 			InitializeComponent();
-			this._lbInfo.Document.Click += new HtmlElementEventHandler(Document_Click);
+			if (this._lbInfo.Document != null)
+				this._lbInfo.Document.Click += new HtmlElementEventHandler(Document_Click);
 		}
 
 		private void Document_Click(object sender, HtmlElementEventArgs e)
@@ -456,14 +457,14 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 				{
 					if (a.Trigger.Related == Trigger.TriggerRelation.Start)
 					{
-						r.Type = ReminderType.BeforeStart;
+						r.Type = ReminderType.Leading;
 						// Start-relative triggers are negative for times before the start, so a
 						// trigger of -15 minutes becomes a reminder 15 minutes before start.
 						r.TimeInterval = -a.Trigger.Duration.Value;
 					}
 					else
 					{
-						r.Type = ReminderType.BeforeStart;
+						r.Type = ReminderType.Leading;
 						r.TimeInterval = a.Trigger.Duration.Value + (item.EndTime - item.StartTime);
 					}
 				}
@@ -489,11 +490,11 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 			// written.
 			if (item.HeaderText != "")
 			{
-				ievent.Summary = new Text(item.HeaderText);
+				ievent.Summary = new DDay.iCal.DataTypes.Text(item.HeaderText);
 			}
 			if (item.DescriptionText != "")
 			{
-				ievent.Description = new Text(item.DescriptionText);
+				ievent.Description = new DDay.iCal.DataTypes.Text(item.DescriptionText);
 			}
 			if (item.Contacts.Count > 0)
 			{
@@ -513,7 +514,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 			{
 				Alarm a = new Alarm(ievent);
 				a.Trigger = new Trigger();
-				if (item.Reminder.Type == ReminderType.BeforeStart)
+				if (item.Reminder.Type == ReminderType.Leading)
 				{
 					a.Trigger.Related = Trigger.TriggerRelation.Start;
 					// The reverse of the load: a reminder 15 minutes before start is written as a
@@ -588,16 +589,16 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 							if (rrule.Count > 0)
 							{
 								rec.NumOccurrences = rrule.Count;
-								rec.RecurrenceEnd = RecurrenceEnd.AfterNOccurrences;
+								rec.RecurrenceEnd = RecurrenceEnd.NumOccurrences;
 							}
 							else if (rrule.Until != null)
 							{
 								rec.EndDate = rrule.Until.Value;
-								rec.RecurrenceEnd = RecurrenceEnd.ByDate;
+								rec.RecurrenceEnd = RecurrenceEnd.EndDate;
 							}
 							else
 							{
-								rec.RecurrenceEnd = RecurrenceEnd.NoEnd;
+								rec.RecurrenceEnd = RecurrenceEnd.Never;
 							}
 
 							if (rrule.Frequency == DDay.iCal.DataTypes.Recur.FrequencyType.Daily)
@@ -605,7 +606,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 								if (rrule.ByDay == null || rrule.ByDay.Count == 0)
 								{
 									rec.Pattern = RecurrencePattern.Daily;
-									rec.DailyRecurrence = DailyRecurrence.Every;
+									rec.DailyRecurrence = DailyRecurrence.ByDayInterval;
 									// The rule's INTERVAL becomes the day step; INTERVAL=2 repeats
 									// every second day.
 									rec.Days = rrule.Interval;
@@ -660,7 +661,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 								rec.Months = rrule.Interval;
 								if (rrule.ByDay != null && rrule.ByDay.Count > 0)
 								{
-									rec.MonthlyRecurrence = MonthlyRecurrence.Every;
+									rec.MonthlyRecurrence = MonthlyRecurrence.ByDayType;
 									for (int i = 0; i < rrule.ByDay.Count; i++)
 									{
 										rec.Day = ToDayOfWeekType(rrule.ByDay[i].DayOfWeek);
@@ -702,7 +703,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 								}
 								else if (rrule.ByMonthDay != null && rrule.ByMonthDay.Count > 0)
 								{
-									rec.MonthlyRecurrence = MonthlyRecurrence.SameDay;
+									rec.MonthlyRecurrence = MonthlyRecurrence.ByDayNumber;
 									for (int i = 0; i < rrule.ByMonthDay.Count; i++)
 									{
 										rec.DayOfMonth = rrule.ByMonthDay[i];
@@ -836,17 +837,17 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 					Recur r = new Recur();
 					switch (i.Recurrence.RecurrenceEnd)
 					{
-						case RecurrenceEnd.ByDate:
+						case RecurrenceEnd.EndDate:
 							// Count 0 means no COUNT is written, which matches the loader treating
 							// only Count > 0 as an occurrence limit.
 							r.Count = 0;
 							r.Until = new Date_Time(i.Recurrence.EndDate);
 							break;
-						case RecurrenceEnd.NoEnd:
+						case RecurrenceEnd.Never:
 							r.Count = 0;
 							r.Until = null;
 							break;
-						case RecurrenceEnd.AfterNOccurrences:
+						case RecurrenceEnd.NumOccurrences:
 							r.Count = i.Recurrence.NumOccurrences;
 							r.Until = null;
 							break;
@@ -857,7 +858,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 							r.Frequency = Recur.FrequencyType.Daily;
 							switch (i.Recurrence.DailyRecurrence)
 							{
-								case DailyRecurrence.Every:
+								case DailyRecurrence.ByDayInterval:
 									r.Interval = i.Recurrence.Days;
 									break;
 								// Weekend and weekday patterns are written as daily rules with
@@ -868,7 +869,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 									r.ByDay.Add(new Recur.DaySpecifier(System.DayOfWeek.Saturday));
 									r.ByDay.Add(new Recur.DaySpecifier(System.DayOfWeek.Sunday));
 									break;
-								case DailyRecurrence.EveryWeekday:
+								case DailyRecurrence.EveryWorkday:
 									r.ByDay = new List<Recur.DaySpecifier>();
 									r.ByDay.Add(new Recur.DaySpecifier(System.DayOfWeek.Monday));
 									r.ByDay.Add(new Recur.DaySpecifier(System.DayOfWeek.Tuesday));
@@ -915,7 +916,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 							r.Interval = i.Recurrence.Months;
 							switch (i.Recurrence.MonthlyRecurrence)
 							{
-								case MonthlyRecurrence.Every:
+								case MonthlyRecurrence.ByDayType:
 									Recur.DaySpecifier spec = new Recur.DaySpecifier();
 									spec.DayOfWeek = FromDayOfWeekType(i.Recurrence.Day);
 									switch (i.Recurrence.Occurrence)
@@ -938,7 +939,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 									}
 									r.ByDay.Add(spec);
 									break;
-								case MonthlyRecurrence.SameDay:
+								case MonthlyRecurrence.ByDayNumber:
 									r.ByMonthDay.Add(i.Recurrence.DayOfMonth);
 									break;
 							}
@@ -989,7 +990,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 
 						// The override shares the master's UID; on load this is how it is matched
 						// to the master through recurrentItems.
-						modified.UID = new Text(e.UID.Value);
+						modified.UID = new DDay.iCal.DataTypes.Text(e.UID.Value);
 					}
 					
 					e.AddRecurrence(r);

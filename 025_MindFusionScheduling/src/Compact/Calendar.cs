@@ -851,7 +851,7 @@ namespace MindFusion.Scheduling.WinForms
 					bool ctrl = ((int)info.Result & (int)HitTestResults.ItemResizeStart) > 0;
 					bool shift = ((int)info.Result & (int)HitTestResults.ItemResizeEnd) > 0;
 					OnItemClick(new ItemMouseEventArgs(info.Item, e.Button,
-						pointInCell_X, pointInCell_Y, ctrl, shift));
+						pointInCell_X, pointInCell_Y, ctrl, shift) { Clicks = e.Clicks });
 				}
 				else if (cellHitTest ||
 					timetableCellHitTest ||
@@ -988,7 +988,7 @@ namespace MindFusion.Scheduling.WinForms
 
 					Resource resource = GetResourceFromHitTestInfo(info);
 					OnDateClick(new ResourceDateEventArgs(resource, info.Date,
-						info.Index, e.Button, cellBounds));
+						info.Index, e.Button, cellBounds) { Clicks = e.Clicks });
 				}
 				else if (monthCellHitTest)
 				{

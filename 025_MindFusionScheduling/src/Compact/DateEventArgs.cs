@@ -57,5 +57,12 @@ namespace MindFusion.Scheduling.WinForms
         /// For future extensions.
         /// </summary>
         public int Index { get { return _index; } }
+
+        /// <summary>
+        /// Gets how many times the mouse button was pressed: 2 for a double click.
+        /// </summary>
+        public int Clicks { get { return _clicks; } internal set { _clicks = value; } }
+
+        int _clicks;
     }
 }

@@ -63,5 +63,12 @@ namespace MindFusion.Scheduling.WinForms
 		/// the ending boundary of the item.
 		/// </summary>
 		public bool ResizeEnd { get { return _resizeEnd; } }
+
+		/// <summary>
+		/// Gets how many times the mouse button was pressed: 2 for a double click.
+		/// </summary>
+		public int Clicks { get { return _clicks; } internal set { _clicks = value; } }
+
+		int _clicks;
 	}
 }
