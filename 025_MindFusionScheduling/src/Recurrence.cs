@@ -225,11 +225,11 @@ namespace MindFusion.Scheduling
 				sb.Append(GetEndDate().ToString(info.ShortDatePattern, info));
 			}
 
-			// Times are added only when the master's start and end each fall at midnight or the
+			// Times are added unless the master's start and end each fall at midnight or the
 			// master is an all-day event.
 			if (_master != null &&
-				(_master.StartTime.TimeOfDay.Ticks == 0 || _master.AllDayEvent) &&
-				(_master.EndTime.TimeOfDay.Ticks == 0 || _master.AllDayEvent))
+				!((_master.StartTime.TimeOfDay.Ticks == 0 || _master.AllDayEvent) &&
+				(_master.EndTime.TimeOfDay.Ticks == 0 || _master.AllDayEvent)))
 			{
 				if (_master.StartTime.TimeOfDay.Ticks != _master.EndTime.TimeOfDay.Ticks)
 				{
@@ -498,7 +498,7 @@ namespace MindFusion.Scheduling
             _days = context.ReadInt("days", element);
             _dayOfMonth = context.ReadInt("dayOfMonth", element);
             _weeks = context.ReadInt("weeks", element);
-            _daysOfWeek = (DaysOfWeek)Converter.ToEnum(typeof(DaysOfWeek), context.ReadString("daysOfWeek", element));
+            _daysOfWeek = (DaysOfWeek)Convert.ToEnum(typeof(DaysOfWeek), context.ReadString("daysOfWeek", element), false);
             _months = context.ReadInt("months", element);
             _monthOfYear = context.ReadInt("monthOfYear", element);
             _occurrence = (Occurrence)Converter.ToEnum(typeof(Occurrence), context.ReadString("occurrence", element));
@@ -816,7 +816,7 @@ namespace MindFusion.Scheduling
 							}
 							int d = (m1 + (yr1 - yr) * 12);
 
-							if (d >= m)
+							if (d > m)
 							{
 								index = 1 + (d - m - 1) / _months;
 								d = m + index * _months;
@@ -860,7 +860,7 @@ namespace MindFusion.Scheduling
 							if (d2 > m2)
 							{
 								index = 1 + (d2 - m2 - 1) / _months;
-								d2 = m2 + (index - 1) * _months;
+								d2 = m2 + index * _months;
 								yr2 = yr2 + (d2 - 1) / 12;
 								d2 = (d2 - 1) % 12 + 1;
 								d1 = GetDayOfTheMonth(new DateTime(yr2, d2, 1), _occurrence, _day);
@@ -878,7 +878,7 @@ namespace MindFusion.Scheduling
 							int yr = _startDate.Year;
 							int numDays = Math.Min(_dayOfMonth, DateTime.DaysInMonth(yr, m));
 							if ((m > _monthOfYear) ||
-								((m == _monthOfYear) && (numDays > _startDate.Day)))
+								((m == _monthOfYear) && (numDays < _startDate.Day)))
 								yr++;
 
 							int m1 = date.Month;
@@ -899,7 +899,7 @@ namespace MindFusion.Scheduling
 							int yr2 = _startDate.Year;
 							int d = GetDayOfTheMonth(_startDate, _occurrence, _day);
 							if ((m2 > _monthOfYear) ||
-								((m2 == _monthOfYear) && (d > _startDate.Day)))
+								((m2 == _monthOfYear) && (d < _startDate.Day)))
 								yr2++;
 
 							int m3 = date.Month;
@@ -1332,7 +1332,7 @@ namespace MindFusion.Scheduling
 				date = _startDate;
 
 			// and recurrence end time
-			DateTime endd = endDate.Date;
+			DateTime endd = endDate;
 			// An EndDate end limits the range to the earlier of the two dates.
 			if (_end == RecurrenceEnd.EndDate && _endDate < endd)
 				endd = _endDate;
@@ -1350,9 +1350,9 @@ namespace MindFusion.Scheduling
 				if (date > endd)
 					break;
 
-				// Occurrences whose date is before the requested start are counted but not
+				// Occurrences that start before the requested start are counted but not
 				// returned.
-				if (newOccurrence != null && date >= startDate)
+				if (newOccurrence != null && newOccurrence.StartTime >= startDate)
 				{
 					newOccurrence.CopyOccurrenceInternal(_master);
 

@@ -99,12 +99,12 @@ namespace MindFusion.Scheduling
 	}
 
 	/// <summary>
-	/// Specifies the part an item plays in a recurrence.
+	/// Specifies the part an item plays in a recurrence; None and NotRecurring are the same state.
 	/// </summary>
 	public enum RecurrenceState
 	{
 		None,
-		NotRecurring,
+		NotRecurring = None,
 		Master,
 		Occurrence,
 		Exception
