@@ -263,6 +263,7 @@ namespace Scheduling.Tests
 					review.Reminder = new Reminder();
 					review.Reminder.TimeInterval = TimeSpan.FromMinutes(30);
 					review.Reminder.Message = "Go";
+					review.Style.FillColor = Color.Blue;
 					schedule.Items.Add(review);
 
 					Appointment meeting = RecurrenceTests.Recurring("Mon Wed Fri every 2 weeks");
@@ -295,6 +296,11 @@ namespace Scheduling.Tests
 					Assert.Equal(ReminderType.Leading, review.Reminder.Type);
 					Assert.Equal(TimeSpan.FromMinutes(30), review.Reminder.TimeInterval);
 					Assert.Equal("Go", review.Reminder.Message);
+					Style basis = new Style();
+					basis.BorderLeftWidth = 3;
+					Style shown = new Style(review.Style, basis);
+					Assert.Equal(Color.Blue.ToArgb(), shown.FillColor.ToArgb());
+					Assert.Equal(3, shown.BorderLeftWidth);
 					Assert.Equal(series, Found(loaded.GetAllItems(Jan1, new DateTime(2024, 1, 31))));
 					Assert.Contains("Moved@03 11:00", series);
 				}

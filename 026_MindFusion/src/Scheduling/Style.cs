@@ -63,20 +63,37 @@ namespace MindFusion.Scheduling
 			return value;
 		}
 
-		private T Get<T>(string name, T unset = default(T))
+		/// <summary>
+		/// Gets a value, or the value that stands for unset: null, Color.Empty, -1 for numbers
+		/// and Unspecified (-1) for enumerations; ImageIndex uses -2, since -1 means no image.
+		/// </summary>
+		private T Get<T>(string name)
 		{
 			object value = Lookup(name);
-			return value == null ? unset : (T)value;
+			return (T)(value ?? Unset(name, typeof(T)));
+		}
+
+		private static object Unset(string name, Type type)
+		{
+			if (name == "ImageIndex")
+				return -2;
+			if (type == typeof(int))
+				return -1;
+			if (type.IsEnum)
+				return Enum.ToObject(type, -1);
+			if (type == typeof(Color))
+				return Color.Empty;
+			return null;
 		}
 
 		/// <summary>
-		/// Sets a value; null unsets it, so that it falls back again.
+		/// Sets a value; the value that stands for unset unsets it, so that it falls back again.
 		/// </summary>
 		private void Set(string name, object value)
 		{
 			if (Equals(_values[name], value))
 				return;
-			if (value == null)
+			if (value == null || value.Equals(Unset(name, value.GetType())))
 				_values.Remove(name);
 			else
 				_values[name] = value;
@@ -496,7 +513,7 @@ namespace MindFusion.Scheduling
 		[RefreshProperties(RefreshProperties.Repaint)]
 		public int ImageIndex
 		{
-			get { return Get("ImageIndex", -1); }
+			get { return Get<int>("ImageIndex"); }
 			set { Set("ImageIndex", value); }
 		}
 

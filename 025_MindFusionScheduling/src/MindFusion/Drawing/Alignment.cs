@@ -23,6 +23,7 @@ namespace MindFusion.Drawing
 	/// </summary>
 	public enum TextAlignment
 	{
+		Unspecified = -1,
 		TopLeft,
 		TopCenter,
 		TopRight,
