@@ -34,7 +34,7 @@ namespace MindFusion.Scheduling.Wpf.Samples.CS.Report
 			calendar.ItemContacts.Add(new Contact { FirstName = "Norman", LastName = "Wright", Name = "Norman Wright" });
 			calendar.ItemContacts.Add(new Contact { FirstName = "John", LastName = "Nelson", Name = "John Nelson" });
 			calendar.ItemContacts.Add(new Contact { FirstName = "Mark", LastName = "Parker", Name = "Mark Parker" });
-			calendar.GroupType = GroupType.GroupByContacts;
+			calendar.GroupType = WinForms.GroupType.GroupByContacts;
 			calendar.TimetableSettings.SubHeaderSize = 32;
             calendar.EndInit();
 

@@ -237,7 +237,7 @@ namespace MindFusion.Scheduling.WinForms
 			_controls.HScroll +=
 				new EventHandler(OnHScroll);
 			_controls.VScroll +=
-				new EventHandler(OnVScroll);
+				new ScrollEventHandler(OnVScroll);
 
 			// The in-place editor is one hidden TextBox, reused for every item. It is shown over
 			// the item being edited and hidden again when editing ends.
@@ -4011,7 +4011,7 @@ namespace MindFusion.Scheduling.WinForms
 			InvalidateCachedBounds();
 		}
 
-		private void OnVScroll(object sender, EventArgs e)
+		private void OnVScroll(object sender, ScrollEventArgs e)
 		{
 			OnVScroll(e);
 		}
@@ -4680,13 +4680,13 @@ namespace MindFusion.Scheduling.WinForms
 		/// </summary>
 		[Category("Behavior"),
 		 Description("Occurs when the calendar is vertically scrolled.")]
-		public event EventHandler VScroll;
+		public event ScrollEventHandler VScroll;
 
 		/// <summary>
 		/// Raises the VScroll event.
 		/// </summary>
 		/// <param name="e">Event arguments.</param>
-		protected virtual void OnVScroll(EventArgs e)
+		protected virtual void OnVScroll(ScrollEventArgs e)
 		{
 			if (VScroll != null)
 				VScroll(this, e);

@@ -8,7 +8,7 @@ namespace MindFusion.Scheduling.WinForms
 	{
 		private EventHandler _scroll;
 		private EventHandler _hscroll;
-		private EventHandler _vscroll;
+		private ScrollEventHandler _vscroll;
 
 		private Calendar _calendar;
 		private Panel _bottomPanel;
@@ -38,6 +38,9 @@ namespace MindFusion.Scheduling.WinForms
 			_vscroller = new VScrollBar();
 			_vscroller.Visible = _vscrollerVisible = false;
 			_vscroller.ValueChanged += new EventHandler(OnScroll);
+			// VScroll reports each scroll of the bar, also a step at either end that leaves the
+			// value as it is.
+			_vscroller.Scroll += new ScrollEventHandler(OnVScrollerScroll);
 			_vscrollerForceVisible = State.Unspecified;
 			_vscrollerSmallChange = 1;
 
@@ -812,12 +815,7 @@ namespace MindFusion.Scheduling.WinForms
 			_calendar.AbortDelayedInplaceEdit();
 			_calendar.EndInplaceEdit(true);
 
-			if (sender == _vscroller)
-			{
-				if (_vscroll != null)
-					_vscroll(_calendar, e);
-			}
-			else
+			if (sender != _vscroller)
 			{
 				if (_hscroll != null)
 					_hscroll(_calendar, e);
@@ -827,6 +825,12 @@ namespace MindFusion.Scheduling.WinForms
 			// The changed value is routed through SetScrollbarValue, so the root position, the
 			// repaint and the Scroll event follow.
 			SetScrollbarValue(scrbar, scrbar.Value);
+		}
+
+		private void OnVScrollerScroll(object sender, ScrollEventArgs e)
+		{
+			if (_vscroll != null)
+				_vscroll(_calendar, e);
 		}
 
 		private void ProcessPreviousButton()
@@ -1315,7 +1319,7 @@ namespace MindFusion.Scheduling.WinForms
 			add { _hscroll += value; }
 			remove { _hscroll -= value; }
 		}
-		public event EventHandler VScroll
+		public event ScrollEventHandler VScroll
 		{
 			add { _vscroll += value; }
 			remove { _vscroll -= value; }

@@ -5,6 +5,7 @@ using System.Windows.Controls;
 
 using MindFusion.Scheduling;
 using Calendar = MindFusion.Scheduling.Wpf.Calendar;
+using MindFusion.Scheduling.WinForms;
 
 using Microsoft.Win32;
 
@@ -162,7 +163,7 @@ namespace MindFusion.Scheduling.Wpf.Samples.CS.ListView
 			_menuItemToggleFreeDrag.IsChecked = calendar1.ListViewSettings.FreeDrag;
 			// Day is one flag inside the HeaderStyles bit set, so it is tested with a mask rather
 			// than by equality; other header flags may be set at the same time.
-			_menuItemToggleSubHeaders.IsChecked = ((calendar1.ListViewSettings.HeaderStyles & ListViewHeaderStyles.Day) != 0);
+			_menuItemToggleSubHeaders.IsChecked = ((calendar1.ListViewSettings.HeaderStyles & ListViewHeaderStyles.SubheaderPerCell) != 0);
 
 			// Snap to Cell is checked exactly when snapping is off, so it and the three unit items
 			// below are mutually exclusive and one of the four is always checked.
@@ -188,10 +189,10 @@ namespace MindFusion.Scheduling.Wpf.Samples.CS.ListView
 			ListViewHeaderStyles styles = calendar1.ListViewSettings.HeaderStyles;
 			// Only the Day flag is added or cleared; all other header style flags are kept as they
 			// were.
-			if((styles & ListViewHeaderStyles.Day) == 0)
-				styles |= ListViewHeaderStyles.Day;
+			if((styles & ListViewHeaderStyles.SubheaderPerCell) == 0)
+				styles |= ListViewHeaderStyles.SubheaderPerCell;
 			else
-				styles &= ~ListViewHeaderStyles.Day;
+				styles &= ~ListViewHeaderStyles.SubheaderPerCell;
 			// The modified copy must be assigned back, because changing the local value alone does
 			// not reach the calendar.
 			calendar1.ListViewSettings.HeaderStyles = styles;

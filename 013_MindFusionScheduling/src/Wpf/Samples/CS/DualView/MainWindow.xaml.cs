@@ -4,6 +4,9 @@ using MindFusion.Scheduling;
 
 namespace MindFusion.Scheduling.Wpf.Samples.CS.DualView
 {
+    // The XAML styles, not the library's MindFusion.Scheduling.Style of the enclosing namespace.
+    using Style = System.Windows.Style;
+
     /// <summary>
     /// Interaction logic for MainWindow.xaml
     /// </summary>
