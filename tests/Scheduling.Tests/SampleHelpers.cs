@@ -1,0 +1,70 @@
+using System;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using MindFusion.Scheduling.WinForms;
+
+namespace Scheduling.Tests
+{
+	/// <summary>
+	/// Reaches into a sample's form and calendar the way its user would: through its fields,
+	/// buttons and mouse.
+	/// </summary>
+	static class Sample
+	{
+		const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+		public static T Field<T>(object owner, string name)
+		{
+			for (Type t = owner.GetType(); t != null; t = t.BaseType)
+			{
+				FieldInfo field = t.GetField(name, Any);
+				if (field != null)
+					return (T)field.GetValue(owner);
+			}
+			throw new ArgumentException(name);
+		}
+
+		public static object Call(object owner, string name, params object[] args)
+		{
+			for (Type t = owner.GetType(); t != null; t = t.BaseType)
+			{
+				MethodInfo method = t.GetMethod(name, Any);
+				if (method != null)
+					return method.Invoke(owner, args);
+			}
+			throw new ArgumentException(name);
+		}
+
+		/// <summary>
+		/// Clicks the calendar's navigation button with the given text ("&lt;", "&gt;", ...).
+		/// </summary>
+		public static void ClickButton(Calendar calendar, string text)
+		{
+			foreach (Control control in calendar.Controls)
+				if (control is Button && control.Text == text)
+				{
+					((Button)control).PerformClick();
+					return;
+				}
+			throw new ArgumentException(text);
+		}
+
+		/// <summary>
+		/// Finds a point of the calendar whose date is the given one.
+		/// </summary>
+		public static Point PointOf(Calendar calendar, DateTime date)
+		{
+			for (int y = 0; y < calendar.Height; y += 4)
+				for (int x = 0; x < calendar.Width; x += 4)
+					if (calendar.GetDateAt(x, y) == date)
+						return new Point(x, y);
+			throw new ArgumentException(date.ToString());
+		}
+
+		public static void Mouse(Calendar calendar, string what, Point point, MouseButtons button = MouseButtons.Left, int clicks = 1)
+		{
+			Call(calendar, "OnMouse" + what, new MouseEventArgs(button, clicks, point.X, point.Y, 0));
+		}
+	}
+}
