@@ -635,6 +635,10 @@ namespace MindFusion.Scheduling.WinForms
 				scroll = index - VisibleColumns + 1;
 			ScrollPosition = vertical ? new Point(scroll, old.Y) : new Point(old.X, scroll);
 
+			// An item is shown whole where it fits in its column: its end first, then its start.
+			DateTime end = item != null ? item.EndTime - TimeSpans.FromSeconds(1) : date;
+			if (end > date && _columns[index].Contains(end))
+				_columns[index].EnsureVisible(end, resource, item);
 			_columns[index].EnsureVisible(date, resource, item);
 
 			// The column may scroll one cell past the last page for a date at its very end.
