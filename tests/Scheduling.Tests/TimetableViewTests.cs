@@ -179,6 +179,7 @@ namespace Scheduling.Tests
 
 					// The scroll bars follow: the third column, and the time of the item.
 					Point scroll = calendar.ScrollPosition;
+					Assert.Equal(scroll, new Point(calendar.HScrollPos, calendar.VScrollPos));
 					int column = orientation == Orientation.Vertical ? scroll.X : scroll.Y;
 					int time = orientation == Orientation.Vertical ? scroll.Y : scroll.X;
 					Assert.Equal(2, column);

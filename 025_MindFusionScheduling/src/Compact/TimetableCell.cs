@@ -279,10 +279,17 @@ namespace MindFusion.Scheduling.WinForms
 			bool vertical = settings.IsVertical;
 			// The ruler's style falls back to the view's style, fonts in particular.
 			Style style = new Style(settings.TimelineStyle, settings.Style);
+
+			// The ruler ends with the last visible time cell.
+			int origin, length, count;
+			bool axis = GetTimeAxis(out origin, out length, out count);
+			if (axis && vertical)
+				bounds.Height = Math.Min(bounds.Bottom, origin + count * length) - bounds.Y;
+			else if (axis)
+				bounds.Width = Math.Min(bounds.Right, origin + count * length) - bounds.X;
 			painter.FillBackground(bounds, style, context.FillBrush);
 
-			int origin, length, count;
-			if (GetTimeAxis(out origin, out length, out count))
+			if (axis)
 			{
 				Rectangle corner = vertical ?
 					Rectangle.FromLTRB(bounds.X, bounds.Y, bounds.Right, origin) :
