@@ -99,7 +99,7 @@ namespace MindFusion.Scheduling
 	}
 
 	/// <summary>
-	/// Specifies the part an item plays in a recurrence.
+	/// Specifies the part an item plays in a recurrence; None and NotRecurring are the same state.
 	/// </summary>
 	public enum RecurrenceState
 	{
