@@ -149,6 +149,29 @@ namespace MindFusion.Scheduling.WinForms
 
 			if (header == 0)
 				_headerBounds = Rectangle.Empty;
+
+			// The navigation buttons sit at both ends of the header band (CalendarControls); the
+			// cells, and with them the header cells, keep clear of them, as sized there.
+			if (header > 0 && settings.ShowNavigationButtons == State.Enabled)
+			{
+				int offset = Calendar.ButtonOffset;
+				int size = Calendar.ButtonSize;
+				if (size == 0 || size > header - 2 * offset)
+					size = header - 2 * offset;
+				int space = Math.Max(0, size + 2 * offset);
+
+				if (settings.IsVertical)
+				{
+					rc.Y += space;
+					rc.Height -= 2 * space;
+				}
+				else
+				{
+					rc.X += space;
+					rc.Width -= 2 * space;
+				}
+			}
+
 			if (rc.Width > 0 && rc.Height > 0)
 				_contentsBounds = rc;
 
