@@ -104,8 +104,9 @@ namespace MindFusion.Scheduling
 	public enum RecurrenceState
 	{
 		None,
-		NotRecurring,
-		Master,
+		// The model marks a plain item None, the control tests NotRecurring: one value.
+		NotRecurring = None,
+		Master = 2,
 		Occurrence,
 		Exception
 	}

@@ -18,22 +18,22 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
   private event EventHandler ChangeComplete;
 
   string _name = null;
-  ThemeType _baseTheme = ThemeType.Default;
+  ThemeType _baseTheme = ThemeType.Standard;
 
   CalendarView _view = CalendarView.Timetable;
 
-  ControlAppearance _controlAppearance = ControlAppearance.All;
+  ControlAppearance _controlAppearance = ControlAppearance.Unspecified;
   ControlStyle _controlStyle = null;
   ListViewSettings _listViewSettings = null;
   ItemSettings _itemSettings = null;
   MonthRangeSettings _monthRangeSettings = null;
   MonthSettings _monthSettings = null;
   ResourceViewSettings _resourceViewSettings = null;
-  State _selectionAllowMultiple = State.All;
-  State _selectionEnabled = State.All;
-  State _selectionContinuous = State.All;
+  State _selectionAllowMultiple = State.Unspecified;
+  State _selectionEnabled = State.Unspecified;
+  State _selectionContinuous = State.Unspecified;
   MindFusion.Scheduling.Style _selectionSelectedElementsStyle = new MindFusion.Scheduling.Style();
-  SelectionStyle _selectionStyle = SelectionStyle.All;
+  SelectionStyle _selectionStyle = SelectionStyle.Unspecified;
   TimetableSettings _timetableSettings = null;
   WeekRangeSettings _weekRangeSettings = null;
 

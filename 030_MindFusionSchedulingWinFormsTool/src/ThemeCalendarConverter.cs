@@ -25,14 +25,14 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 				ThemeCalendar themeCalendar = component as ThemeCalendar;
 				if (themeCalendar != null)
 					return themeCalendar.Theme;
-				return ThemeType.Designer;
+				return ThemeType.Standard;
             }
 
 			public override void SetValue(object component, object value)
 			{
 				ThemeCalendar themeCalendar = component as ThemeCalendar;
 				// A null value resets to Designer rather than failing the unboxing cast.
-				ThemeType t = value == null ? ThemeType.Designer : (ThemeType)value;
+				ThemeType t = value == null ? ThemeType.Standard : (ThemeType)value;
 
 				if (themeCalendar != null)
 					themeCalendar.Theme = t;
@@ -58,14 +58,14 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 				if (themeCalendar != null)
 					return themeCalendar.CurrentView;
 				// Week is the fallback view for non-ThemeCalendar components.
-				return CalendarView.Week;
+				return CalendarView.WeekRange;
             }
 
 			public override void SetValue(object component, object value)
 			{
 				ThemeCalendar themeCalendar = component as ThemeCalendar;
 				// Null maps to Week, matching the GetValue fallback.
-				CalendarView v = value == null ? CalendarView.Week : (CalendarView)value;
+				CalendarView v = value == null ? CalendarView.WeekRange : (CalendarView)value;
 
 				if (themeCalendar != null)
 					themeCalendar.CurrentView = v;

@@ -73,7 +73,7 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 			item.HeaderText = "Appointment 2";
 			item.DescriptionText = "This is another appointment.";
 			item.Reminder = new Reminder();
-			item.Reminder.Type = ReminderType.MessageBox;
+			item.Reminder.Type = ReminderType.Leading;
 			item.Reminder.TimeInterval = TimeSpan.FromMinutes(5);
 			item.Recurrence = new Recurrence();
 			item.Recurrence.Pattern = RecurrencePattern.Daily;

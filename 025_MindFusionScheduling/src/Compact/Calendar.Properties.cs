@@ -826,6 +826,53 @@ namespace MindFusion.Scheduling.WinForms
 		}
 
 		/// <summary>
+		/// Gets or sets how the buttons and scroll bars are drawn; Unspecified takes the theme's.
+		/// </summary>
+		[Category("Theme"),
+		 DefaultValue(ControlAppearance.Unspecified),
+		 Description("Gets or sets how the buttons and scroll bars are drawn.")]
+		public ControlAppearance ControlAppearance
+		{
+			get { return _controlAppearance != ControlAppearance.Unspecified ? _controlAppearance : _theme.ControlAppearance; }
+			set
+			{
+				_controlAppearance = value;
+				Invalidate(true);
+			}
+		}
+
+		/// <summary>
+		/// Gets the brushes and colours of the buttons and scroll bars.
+		/// </summary>
+		[Category("Theme"),
+		 Description("Gets the brushes and colours of the buttons and scroll bars."),
+		 DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public ControlStyle ControlStyle
+		{
+			get { return _controlStyle; }
+		}
+
+		/// <summary>
+		/// Gets or sets the quality of the text drawn in the calendar.
+		/// </summary>
+		[Category("Appearance"),
+		 DefaultValue(System.Drawing.Text.TextRenderingHint.SystemDefault),
+		 Description("Gets or sets the quality of the text drawn in the calendar.")]
+		public System.Drawing.Text.TextRenderingHint TextRendering
+		{
+			get { return _textRendering; }
+			set
+			{
+				_textRendering = value;
+				Invalidate();
+			}
+		}
+
+		private ControlAppearance _controlAppearance = ControlAppearance.Unspecified;
+		private ControlStyle _controlStyle;
+		private System.Drawing.Text.TextRenderingHint _textRendering;
+
+		/// <summary>
 		/// Gets/sets the first day of the week weekend days.
 		/// </summary>
 		[Category("Behavior"),

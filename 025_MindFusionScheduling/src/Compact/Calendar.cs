@@ -231,6 +231,7 @@ namespace MindFusion.Scheduling.WinForms
 			_tasks.TaskAdded +=
 				new EventHandler<ResourceEventArgs>(OnTaskAdded);
 
+			_controlStyle = new ControlStyle(this);
 			_controls = new CalendarControls(this);
 			_controls.Scroll +=
 				new EventHandler(OnScroll);
@@ -442,6 +443,7 @@ namespace MindFusion.Scheduling.WinForms
 			Rectangle paintBounds = GetPaintBounds();
 			Bitmap drawingBuffer = new Bitmap(paintBounds.Width, paintBounds.Height);
 			Graphics drawGraphics = Graphics.FromImage(drawingBuffer);
+			drawGraphics.TextRenderingHint = _textRendering;
 			GraphicsEx graphics = new GraphicsEx(drawGraphics);
 
 			Brush backgroundBrush = new SolidBrush(BackColor);

@@ -6,6 +6,7 @@ namespace MindFusion.Scheduling.WinForms
 	/// <summary>
 	/// Defines item appearance within a Calendar control.
 	/// </summary>
+	[System.ComponentModel.TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
 	public class ItemSettings
 	{
 		internal ItemSettings(Calendar calendar)

@@ -3,7 +3,7 @@ using SysDraw = System.Drawing;
 
 namespace MindFusion.Scheduling.WinForms
 {
-	public sealed partial class Theme
+	public partial class Theme
 	{
 #region Standard
 

@@ -5,7 +5,7 @@ namespace MindFusion.Scheduling.WinForms
     /// <summary>
     ///	An aggregate class that holds all compact appearance settings in one place.
     /// </summary>
-    public sealed partial class Theme
+    public partial class Theme
     {
         #region Theme_Standard
 

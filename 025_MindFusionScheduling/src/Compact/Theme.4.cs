@@ -7,7 +7,7 @@ using SolidBrush = MindFusion.Drawing.SolidBrush;
 
 namespace MindFusion.Scheduling.WinForms
 {
-	public sealed partial class Theme
+	public partial class Theme
 	{
 		/// <summary>
 		/// Fills in the list-view settings of _lightBlue, which must already be non-null when this

@@ -6,7 +6,7 @@ namespace MindFusion.Scheduling.WinForms
 	/// <summary>
 	/// Contains styles controlling appearance of a compact resource view.
 	/// </summary>
-	public sealed partial class Theme
+	public partial class Theme
 	{
 		#region InitializeColorSchemes
 		/// <summary>

@@ -5,7 +5,7 @@ namespace MindFusion.Scheduling.WinForms
 	/// <summary>
 	/// Stores attributes used to paint various components of the control.
 	/// </summary>
-	public sealed partial class Theme
+	public partial class Theme
 	{
 
 

@@ -9,7 +9,7 @@ namespace MindFusion.Scheduling.WinForms
     /// <remarks>
     /// The Theme class provides you access to a set of properties responsible for the visual style of MindFusion.Scheduling.Compact widgets. These properties can be modified in order to produce the visual style you desire for the entire package.
     /// </remarks>
-    public sealed partial class Theme
+    public partial class Theme
     {
 #region themes initializers
 

@@ -7,7 +7,7 @@ namespace MindFusion.Scheduling.WinForms
     /// <summary>
     /// Defines graphical settings for controls of type <see cref="Compact.ResourceView"/>.
     /// </summary>
-    public sealed partial class Theme
+    public partial class Theme
     {
         #region Settings creation
 

@@ -5,7 +5,7 @@ namespace MindFusion.Scheduling.WinForms
 	/// <summary>
 	/// Represents a collection of predefined appearance styles.
 	/// </summary>
-	public sealed partial class Theme
+	public partial class Theme
 	{
 		/// <summary>
 		/// Fills the light brown theme's item settings, including a full style for selected items
@@ -197,18 +197,18 @@ namespace MindFusion.Scheduling.WinForms
 		/// </summary>
 		public static Theme LightBrown { get { return _lightBrown; } }
 
-		internal MonthSettings MonthSettings { get { return _monthSettings; } }
-		internal MonthRangeSettings MonthRangeSettings { get { return _monthRangeSettings; } }
-		internal ListViewSettings ListViewSettings { get { return _listViewSettings; } }
-		internal WeekRangeSettings WeekRangeSettings { get { return _weekRangeSettings; } }
-		internal TimetableSettings TimetableSettings { get { return _timetableSettings; } }
-		internal ResourceViewSettings ResourceViewSettings { get { return _resourceViewSettings; } }
-		internal ItemSettings ItemSettings { get { return _itemSettings; } }
-		internal SelectionStyle SelectionStyle { get { return _selectionStyle; } }
-		internal State SelectionEnabled { get { return _selectionEnabled; } }
-		internal Style SelectionSelectedElementsStyle { get { return _selectionSelectedElementsStyle; } }
-		internal State SelectionAllowMultiple { get { return _selectionAllowMultiple; } }
-		internal State SelectionContinuous { get { return _selectionContinuous; } }
+		public virtual MonthSettings MonthSettings { get { return _monthSettings; } }
+		public virtual MonthRangeSettings MonthRangeSettings { get { return _monthRangeSettings; } }
+		public virtual ListViewSettings ListViewSettings { get { return _listViewSettings; } }
+		public virtual WeekRangeSettings WeekRangeSettings { get { return _weekRangeSettings; } }
+		public virtual TimetableSettings TimetableSettings { get { return _timetableSettings; } }
+		public virtual ResourceViewSettings ResourceViewSettings { get { return _resourceViewSettings; } }
+		public virtual ItemSettings ItemSettings { get { return _itemSettings; } }
+		public virtual SelectionStyle SelectionStyle { get { return _selectionStyle; } }
+		public virtual State SelectionEnabled { get { return _selectionEnabled; } }
+		public virtual Style SelectionSelectedElementsStyle { get { return _selectionSelectedElementsStyle; } }
+		public virtual State SelectionAllowMultiple { get { return _selectionAllowMultiple; } }
+		public virtual State SelectionContinuous { get { return _selectionContinuous; } }
 
 		/// <summary>
 		/// Each colour is read once, when this class is first used, and rebuilt through ToArgb.

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace MindFusion.Scheduling.WinForms
 {
-	public sealed partial class Theme
+	public partial class Theme
 	{
 		#region BuiltIn Theme Instances and Ctor
 		/// <summary>
@@ -30,10 +30,10 @@ namespace MindFusion.Scheduling.WinForms
 		}
 
 		/// <summary>
-		/// Private, so code outside this class cannot create themes. Only the built-in instances
-		/// can be handed out.
+		/// Protected, so only the built-in instances and classes derived from Theme (custom
+		/// themes) create themes.
 		/// </summary>
-		private Theme()
+		protected Theme()
 		{
 		}
 
@@ -434,18 +434,18 @@ namespace MindFusion.Scheduling.WinForms
 		/// These are per-instance settings. The static initializers write straight into these
 		/// fields of the built-in instances, not through properties.
 		/// </summary>
-		MonthSettings _monthSettings;
-		MonthRangeSettings _monthRangeSettings;
-		ListViewSettings _listViewSettings;
-		WeekRangeSettings _weekRangeSettings;
-		TimetableSettings _timetableSettings;
-		ResourceViewSettings _resourceViewSettings;
-		ItemSettings _itemSettings;
-		SelectionStyle _selectionStyle;
-		State _selectionEnabled;
-		Style _selectionSelectedElementsStyle;
-		State _selectionAllowMultiple;
-		State _selectionContinuous;
+		protected MonthSettings _monthSettings;
+		protected MonthRangeSettings _monthRangeSettings;
+		protected ListViewSettings _listViewSettings;
+		protected WeekRangeSettings _weekRangeSettings;
+		protected TimetableSettings _timetableSettings;
+		protected ResourceViewSettings _resourceViewSettings;
+		protected ItemSettings _itemSettings;
+		protected SelectionStyle _selectionStyle;
+		protected State _selectionEnabled;
+		protected Style _selectionSelectedElementsStyle;
+		protected State _selectionAllowMultiple;
+		protected State _selectionContinuous;
 
 		#endregion
 	}

@@ -6,7 +6,7 @@ namespace MindFusion.Scheduling.WinForms
 	/// <summary>
 	/// Implements a simple theme mechanism used by WeekRangeView and TimetableView controls.
 	/// </summary>
-	public sealed partial class Theme
+	public partial class Theme
 	{
 		#region Methods
 

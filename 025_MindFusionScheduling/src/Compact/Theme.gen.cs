@@ -9,7 +9,7 @@ namespace MindFusion.Scheduling.WinForms
     /// <summary>
     /// Represents the appearance of a <see cref="Timetable"/>.
     /// </summary>
-    public sealed partial class Theme
+    public partial class Theme
     {
         /// <summary>
         /// Fills in the timetable part of the light brown preset one property at a time. Every

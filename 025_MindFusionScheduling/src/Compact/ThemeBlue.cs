@@ -1,6 +1,6 @@
 namespace MindFusion.Scheduling.WinForms
 {
-	public sealed partial class Theme
+	public partial class Theme
 	{
 		/// <summary>
 		/// Fills in the timetable settings of the light blue theme. CellStyle, Style, TimelineStyle

@@ -7,6 +7,7 @@ namespace MindFusion.Scheduling.WinForms
 	/// <summary>
 	/// Stores view settings.
 	/// </summary>
+	[System.ComponentModel.TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
 	public abstract class ViewSettings
 	{
 		/// <summary>

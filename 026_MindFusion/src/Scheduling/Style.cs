@@ -10,10 +10,7 @@ namespace MindFusion.Scheduling
 	/// The converter is named by assembly-qualified string so the designer can expand Style's
 	/// properties in the property grid without a compile-time type reference.
 	/// </summary>
-	[TypeConverter(@"
-      System.ComponentModel.ExpandableObjectConverter, System,
-      Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089
-    ")]
+	[TypeConverter(typeof(ExpandableObjectConverter))]
 	public class Style 
 	{
 		/// <summary>

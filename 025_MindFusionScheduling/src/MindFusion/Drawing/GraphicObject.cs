@@ -45,7 +45,7 @@ namespace MindFusion.Drawing
 		/// Prefixes the Store text with a type tag and a colon, such as "s:" plus the colour for a
 		/// solid brush. Any other type gets an empty tag.
 		/// </summary>
-		internal static string Serialize(GraphicObject obj)
+		public static string Serialize(GraphicObject obj)
 		{
 			string typeDesc = "";
 
@@ -63,7 +63,7 @@ namespace MindFusion.Drawing
 			return image.ToString();
 		}
 
-		internal static GraphicObject Deserialize(string image)
+		public static GraphicObject Deserialize(string image)
 		{
 			// Splits at the first colon: the tag comes before it, and the stored data after it may
 			// hold further colons.

@@ -10,7 +10,7 @@ namespace MindFusion.Scheduling.WinForms
 	/// serialized as content, while the range and entity properties are hidden from the designer
 	/// and exist only at run time.
 	/// </summary>
-	[TypeConverter("\r\n      System.ComponentModel.ExpandableObjectConverter, System,\r\n      Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089\r\n    ")]
+	[TypeConverter(typeof(ExpandableObjectConverter))]
 	public sealed class Selection
 	{
 		internal Selection(Calendar calendar)
@@ -23,6 +23,7 @@ namespace MindFusion.Scheduling.WinForms
 			_style = SelectionStyle.Unspecified;
 			_selectedElementsStyle = new Style(calendar.GetTheme().SelectionSelectedElementsStyle);
 			_selectedElementsStyle.Changed += OnSelectedElementsStyleChanged;
+			calendar.ThemeChanged += OnThemeChanged;
 			_pen = new Pen(Color.Black);
 			_pen.DashStyle = DashStyle.Dot;
 		}
@@ -313,6 +314,11 @@ namespace MindFusion.Scheduling.WinForms
 		{
 			if (ChangedFromClient != null)
 				ChangedFromClient(this, new TimeRangeEventArgs(start, end));
+		}
+
+		private void OnThemeChanged(object sender, EventArgs e)
+		{
+			_selectedElementsStyle.SetCascadeStyle(_calendar.GetTheme().SelectionSelectedElementsStyle);
 		}
 
 		private void OnSelectedElementsStyleChanged(object sender, EventArgs e)

@@ -12,10 +12,7 @@ namespace MindFusion.Scheduling.WinForms
 	/// The class is sealed and expandable in the property grid, and is reached only through the
 	/// get-only timeline properties.
 	/// </summary>
-	[TypeConverter(@"
-      System.ComponentModel.ExpandableObjectConverter, System,
-      Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089
-    ")]
+	[TypeConverter(typeof(ExpandableObjectConverter))]
 	public sealed class TimelineSettings
 	{
 		internal TimelineSettings(Calendar calendar, ResourceViewTimeline timeline)
