@@ -100,6 +100,18 @@ namespace MindFusion.Scheduling.WinForms
 			_btnFastRight.Click += new EventHandler(OnBtnFastRight);
 
 			_calendar.Controls.Add(_btnFastRight);
+
+			// With ControlAppearance.Flat3D the buttons and scroll bars are painted over with the
+			// brushes and colours of the calendar's ControlStyle.
+			foreach (Control control in new Control[] {
+				_vscroller, _hscroller, _btnLeft, _btnFastLeft, _btnRight, _btnFastRight })
+			{
+				control.Paint += OnControlPaint;
+				control.MouseMove += OnControlMouse;
+				control.MouseLeave += OnControlMouse;
+				control.MouseDown += OnControlMouse;
+				control.MouseUp += OnControlMouse;
+			}
 		}
 
 		#region IDisposable implementation
@@ -1034,6 +1046,103 @@ namespace MindFusion.Scheduling.WinForms
 				return;
 
 			ProcessNextFastButton();
+		}
+
+		#endregion
+
+		#region Flat3D drawing
+
+		private void OnControlMouse(object sender, EventArgs e)
+		{
+			if (_calendar.ControlAppearance == ControlAppearance.Flat3D)
+				((Control)sender).Invalidate();
+		}
+
+		private void OnControlPaint(object sender, PaintEventArgs e)
+		{
+			if (_calendar.ControlAppearance != ControlAppearance.Flat3D)
+				return;
+
+			Control control = (Control)sender;
+			ControlStyle style = _calendar.ControlStyle;
+			Rectangle bounds = control.ClientRectangle;
+			Button button = control as Button;
+			if (button != null)
+			{
+				DrawPart(e.Graphics, control, bounds, style.ButtonFillBrush, style.ButtonFillBrushOver,
+					style.ButtonFillBrushDown, style.ButtonBorderColor);
+				TextRenderer.DrawText(e.Graphics, button.Text, button.Font, bounds, button.ForeColor);
+				return;
+			}
+
+			// The arrows take a square at each end; the thumb's share of the track between them
+			// is the share of LargeChange in the scroll range.
+			ScrollBar bar = (ScrollBar)control;
+			bool vertical = bar is VScrollBar;
+			int length = vertical ? bounds.Height : bounds.Width;
+			int arrow = Math.Min(vertical ? bounds.Width : bounds.Height, length / 2);
+			int track = length - 2 * arrow;
+			int range = Math.Max(1, bar.Maximum - bar.Minimum + 1);
+			int thumb = Math.Min(track, Math.Max(8, track * bar.LargeChange / range));
+			int offset = arrow + (track - thumb) * (bar.Value - bar.Minimum) /
+				Math.Max(1, range - bar.LargeChange);
+			Rectangle thumbRect = vertical ?
+				new Rectangle(0, offset, bounds.Width, thumb) : new Rectangle(offset, 0, thumb, bounds.Height);
+
+			MindFusion.Drawing.Brush back = vertical ? style.VScrollBarBackBrush : style.HScrollBarBackBrush;
+			// The track turns dark while it is pressed (paging).
+			if (GetPartState(control, bounds) == 2 && GetPartState(control, thumbRect) == 0)
+				back = vertical ? style.VScrollBarBackBrushDark : style.HScrollBarBackBrushDark;
+			FillPart(e.Graphics, back, SystemColors.ControlLight, bounds);
+
+			MindFusion.Drawing.Brush fill = vertical ? style.VScrollBarFillBrush : style.HScrollBarFillBrush;
+			MindFusion.Drawing.Brush over = vertical ? style.VScrollBarFillBrushOver : style.HScrollBarFillBrushOver;
+			MindFusion.Drawing.Brush down = vertical ? style.VScrollBarFillBrushDown : style.HScrollBarFillBrushDown;
+			Color border = vertical ? style.VScrollBarBorderColor : style.HScrollBarBorderColor;
+			Rectangle first = vertical ?
+				new Rectangle(0, 0, bounds.Width, arrow) : new Rectangle(0, 0, arrow, bounds.Height);
+			Rectangle last = vertical ?
+				new Rectangle(0, length - arrow, bounds.Width, arrow) : new Rectangle(length - arrow, 0, arrow, bounds.Height);
+			foreach (Rectangle part in new Rectangle[] { first, last, thumbRect })
+				DrawPart(e.Graphics, control, part, fill, over, down, border);
+
+			using (SolidBrush glyph = new SolidBrush(border.IsEmpty ? SystemColors.ControlDark : border))
+			{
+				int c = arrow / 2, h = Math.Max(2, arrow / 4);
+				e.Graphics.FillPolygon(glyph, vertical ?
+					new Point[] { new Point(c, c - h), new Point(c - h, c + h / 2), new Point(c + h, c + h / 2) } :
+					new Point[] { new Point(c - h, c), new Point(c + h / 2, c - h), new Point(c + h / 2, c + h) });
+				int e2 = length - arrow;
+				e.Graphics.FillPolygon(glyph, vertical ?
+					new Point[] { new Point(c, e2 + c + h), new Point(c - h, e2 + c - h / 2), new Point(c + h, e2 + c - h / 2) } :
+					new Point[] { new Point(e2 + c + h, c), new Point(e2 + c - h / 2, c - h), new Point(e2 + c - h / 2, c + h) });
+			}
+		}
+
+		/// <summary>
+		/// 0 when the mouse is away from the part, 1 over it, 2 pressing it.
+		/// </summary>
+		private static int GetPartState(Control control, Rectangle part)
+		{
+			if (!part.Contains(control.PointToClient(Control.MousePosition)))
+				return 0;
+			return Control.MouseButtons == MouseButtons.Left ? 2 : 1;
+		}
+
+		private static void DrawPart(Graphics graphics, Control control, Rectangle part,
+			MindFusion.Drawing.Brush fill, MindFusion.Drawing.Brush over, MindFusion.Drawing.Brush down, Color border)
+		{
+			int state = GetPartState(control, part);
+			FillPart(graphics, state == 2 && down != null ? down : state == 1 && over != null ? over : fill,
+				SystemColors.Control, part);
+			using (Pen pen = new Pen(border.IsEmpty ? SystemColors.ControlDark : border))
+				graphics.DrawRectangle(pen, part.X, part.Y, part.Width - 1, part.Height - 1);
+		}
+
+		private static void FillPart(Graphics graphics, MindFusion.Drawing.Brush brush, Color empty, Rectangle part)
+		{
+			using (System.Drawing.Brush gdiBrush = brush != null ? brush.CreateGdiBrush(part) : new SolidBrush(empty))
+				graphics.FillRectangle(gdiBrush, part);
 		}
 
 		#endregion
