@@ -99,14 +99,13 @@ namespace MindFusion.Scheduling
 	}
 
 	/// <summary>
-	/// Specifies the part an item plays in a recurrence.
+	/// Specifies the part an item plays in a recurrence; None and NotRecurring are the same state.
 	/// </summary>
 	public enum RecurrenceState
 	{
 		None,
-		// The model marks a plain item None, the control tests NotRecurring: one value.
 		NotRecurring = None,
-		Master = 2,
+		Master,
 		Occurrence,
 		Exception
 	}
