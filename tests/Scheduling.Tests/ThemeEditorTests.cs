@@ -44,11 +44,10 @@ namespace Scheduling.Tests
 				ThemeForm form = (ThemeForm)main.MdiChildren[0];
 				Assert.Equal("Theme: theme0", form.Text);
 				ThemeCalendar calendar = Find<ThemeCalendar>(form);
-				calendar.CurrentView = CalendarView.SingleMonth;
 				Bitmap before = new Bitmap(calendar.Width, calendar.Height);
 				calendar.DrawToBitmap(before, calendar.ClientRectangle);
 
-				calendar.MonthSettings.Style.HeaderTextColor = Color.Red;
+				calendar.TimetableSettings.Style.HeaderTextColor = Color.Red;
 				form.SaveData();
 				form.UpdateSourceCode();
 
@@ -59,7 +58,7 @@ namespace Scheduling.Tests
 					for (int y = 0; y < after.Height && !changed; y++)
 						changed = before.GetPixel(x, y) != after.GetPixel(x, y);
 				Assert.True(changed);
-				Assert.Contains("this._monthSettings.Style.HeaderTextColor = System.Drawing.Color.FromArgb(255, 255, 0, 0);",
+				Assert.Contains("this._timetableSettings.Style.HeaderTextColor = System.Drawing.Color.FromArgb(255, 255, 0, 0);",
 					Find<RichTextBox>(form).Text);
 			}
 		}
@@ -79,6 +78,24 @@ namespace Scheduling.Tests
 			Calendar calendar = new Calendar();
 			calendar.ApplyTheme((Theme)Activator.CreateInstance(results.CompiledAssembly.GetType("MyNamespace.redHeader")));
 			Assert.Equal(Color.Red.ToArgb(), calendar.TimetableSettings.Style.HeaderTextColor.ToArgb());
+		}
+
+		[Fact]
+		public void Flat3DScrollBarsArePaintedWithTheControlStyle()
+		{
+			using (Form form = new Form())
+			{
+				Calendar calendar = new Calendar();
+				calendar.CurrentView = CalendarView.Timetable;
+				calendar.ControlAppearance = ControlAppearance.Flat3D;
+				calendar.ControlStyle.VScrollBarBackBrush = new MindFusion.Drawing.SolidBrush(Color.Magenta);
+				form.Controls.Add(calendar);
+				form.Show();
+				VScrollBar bar = Find<VScrollBar>(calendar);
+				Bitmap image = new Bitmap(bar.Width, bar.Height);
+				bar.DrawToBitmap(image, bar.ClientRectangle);
+				Assert.Equal(Color.Magenta.ToArgb(), image.GetPixel(bar.Width / 2, bar.Height - bar.Width - 3).ToArgb());
+			}
 		}
 
 		[Fact]

@@ -837,7 +837,7 @@ namespace MindFusion.Scheduling.WinForms
 			set
 			{
 				_controlAppearance = value;
-				Invalidate(true);
+				InvalidateAppearance();
 			}
 		}
 
@@ -866,6 +866,15 @@ namespace MindFusion.Scheduling.WinForms
 				_textRendering = value;
 				Invalidate();
 			}
+		}
+
+		/// <summary>
+		/// Repaints the buttons and scroll bars (the horizontal one sits in a panel, which a
+		/// recursive Invalidate does not reach under Mono).
+		/// </summary>
+		internal void InvalidateAppearance()
+		{
+			_controls.InvalidateAppearance();
 		}
 
 		private ControlAppearance _controlAppearance = ControlAppearance.Unspecified;

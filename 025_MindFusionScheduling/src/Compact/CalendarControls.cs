@@ -106,8 +106,9 @@ namespace MindFusion.Scheduling.WinForms
 
 			// With ControlAppearance.Flat3D the buttons and scroll bars are painted over with the
 			// brushes and colours of the calendar's ControlStyle.
-			foreach (Control control in new Control[] {
-				_vscroller, _hscroller, _btnLeft, _btnFastLeft, _btnRight, _btnFastRight })
+			_flatControls = new Control[] {
+				_vscroller, _hscroller, _btnLeft, _btnFastLeft, _btnRight, _btnFastRight };
+			foreach (Control control in _flatControls)
 			{
 				control.Paint += OnControlPaint;
 				control.MouseMove += OnControlMouse;
@@ -1055,6 +1056,17 @@ namespace MindFusion.Scheduling.WinForms
 		#endregion
 
 		#region Flat3D drawing
+
+		private Control[] _flatControls;
+
+		/// <summary>
+		/// Repaints the buttons and scroll bars after their appearance has changed.
+		/// </summary>
+		public void InvalidateAppearance()
+		{
+			foreach (Control control in _flatControls)
+				control.Invalidate();
+		}
 
 		private void OnControlMouse(object sender, EventArgs e)
 		{

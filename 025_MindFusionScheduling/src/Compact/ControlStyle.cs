@@ -51,7 +51,7 @@ namespace MindFusion.Scheduling.WinForms
 		{
 			_values[name] = value;
 			if (_calendar != null)
-				_calendar.Invalidate(true);
+				_calendar.InvalidateAppearance();
 		}
 
 		private MindFusion.Drawing.Brush GetBrush(string name) { return Get(name) as MindFusion.Drawing.Brush; }
