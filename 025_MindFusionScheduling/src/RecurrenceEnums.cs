@@ -104,7 +104,8 @@ namespace MindFusion.Scheduling
 	public enum RecurrenceState
 	{
 		None,
-		NotRecurring,
+		// Items are created with None; the views test NotRecurring for the same state.
+		NotRecurring = None,
 		Master,
 		Occurrence,
 		Exception

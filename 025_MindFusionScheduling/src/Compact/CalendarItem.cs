@@ -248,6 +248,10 @@ namespace MindFusion.Scheduling.WinForms
                     calendar.CheckItemToolAction(calendar.TimetableSettings.ExpandActiveItemOn) &&
                     calendar.ItemSelection.Contains(item))
                     return false;
+                if (calendar.CurrentView == CalendarView.ResourceView &&
+                    calendar.CheckItemToolAction(calendar.ResourceViewSettings.ExpandActiveItemOn) &&
+                    calendar.ItemSelection.Contains(item))
+                    return false;
 
                 return this.item.IsAffectedByLayout;
             }

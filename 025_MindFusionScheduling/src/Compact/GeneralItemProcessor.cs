@@ -68,7 +68,7 @@ namespace MindFusion.Scheduling.WinForms
 
             // Normalize bounds of visible cells
 
-            if (orientation == Orientation.Vertical) // ltr vertical row
+            if (orientation == Orientation.Horizontal) // horizontal row
             {
                 // Visible cells are aligned to the furthest-down top edge among them. If no cell
                 // is visible, start stays at int.MinValue and the subtraction below overflows.
@@ -273,9 +273,9 @@ namespace MindFusion.Scheduling.WinForms
                     int lastCell = startCell;
                     int length = 0;
                     if (orientation == Orientation.Vertical)
-                        length = cells[lastCell].Bounds.Width - offset;
-                    else
                         length = cells[lastCell].Bounds.Height - offset;
+                    else
+                        length = cells[lastCell].Bounds.Width - offset;
 
                     while (length < padding)
                     {
@@ -283,9 +283,8 @@ namespace MindFusion.Scheduling.WinForms
                         if (lastCell >= cells.Count)
                             break;
 
-                        // This always uses Width, even in the horizontal branch where the first
-                        // cell used Height.
-                        int size = cells[lastCell].Bounds.Width;
+                        int size = orientation == Orientation.Vertical ?
+                            cells[lastCell].Bounds.Height : cells[lastCell].Bounds.Width;
 
                         length += size;
                     }
@@ -472,9 +471,9 @@ namespace MindFusion.Scheduling.WinForms
                     if (cell.IsVisible)
                     {
                         if (orientation == Orientation.Vertical)
-                            width = Math.Min(width, cell.Bounds.Height);
-                        else
                             width = Math.Min(width, cell.Bounds.Width);
+                        else
+                            width = Math.Min(width, cell.Bounds.Height);
                     }
 
                 // compute width (height) of the item
@@ -506,9 +505,9 @@ namespace MindFusion.Scheduling.WinForms
             {
                 int width = int.MinValue;
                 if (orientation == Orientation.Vertical)
-                    width = cell.Bounds.Height;
-                else
                     width = cell.Bounds.Width;
+                else
+                    width = cell.Bounds.Height;
 
                 int visibleItemCount = 0;
 
@@ -657,9 +656,9 @@ namespace MindFusion.Scheduling.WinForms
                         {
                             //include empty cells
                             if (orientation == Orientation.Vertical)
-                                itemInfo.EndPadding += cells[i].Bounds.Width;
-                            else
                                 itemInfo.EndPadding += cells[i].Bounds.Height;
+                            else
+                                itemInfo.EndPadding += cells[i].Bounds.Width;
                         }
 
                         // item size and position
@@ -777,19 +776,17 @@ namespace MindFusion.Scheduling.WinForms
 
             if (orientation == Orientation.Vertical)
             {
-                // Vertical orientation measures along Width here, which is the opposite axis from
-                // the one the Process bounds use.
-                int k = (int)Math.Round(m * cell.Bounds.Width);
+                int k = (int)Math.Round(m * cell.Bounds.Height);
                 if (!fromStart)
-                    k = cell.Bounds.Width - k;
+                    k = cell.Bounds.Height - k;
 
                 return k;
             }
             else
             {
-                int k = (int)Math.Round(m * cell.Bounds.Height);
+                int k = (int)Math.Round(m * cell.Bounds.Width);
                 if (!fromStart)
-                    k = cell.Bounds.Height - k;
+                    k = cell.Bounds.Width - k;
 
                 return k;
             }
@@ -806,9 +803,9 @@ namespace MindFusion.Scheduling.WinForms
 
             int fieldLength = 0;
             if (orientation == Orientation.Vertical)
-                fieldLength = cell.Bounds.Width;
-            else
                 fieldLength = cell.Bounds.Height;
+            else
+                fieldLength = cell.Bounds.Width;
 
             int offset = padding;
             if (!fromStart)

@@ -330,11 +330,11 @@ namespace MindFusion.Scheduling.WinForms
 			long weekSpan = new TimeSpan(7 * TimeSpan.TicksPerDay).Ticks;
 			weekSpan = weekSpan - spanForcedByHidden.Ticks;
 
-			// The span is a raw calendar difference, but it is split by weekSpan, so rest is
-			// measured in visible ticks while the loop steps through calendar time.
+			// The span is a calendar difference: whole calendar weeks count weekSpan each, and the
+			// calendar time left is walked by the loop below.
 			long span = (end - date).Ticks;
-			long numWeeks = span / weekSpan;
-			long rest = span % weekSpan;
+			long numWeeks = span / (7 * TimeSpan.TicksPerDay);
+			long rest = span % (7 * TimeSpan.TicksPerDay);
 
 			// current moves through real calendar time, while real adds up only the visible time
 			// that appears on the timeline.

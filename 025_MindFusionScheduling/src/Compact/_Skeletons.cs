@@ -53,24 +53,6 @@ namespace MindFusion.Scheduling.WinForms
 		public override DateTime GetLastVisibleDate() { return DateTime.Today; }
 		public override void Accept(ICellVisitor visitor) { visitor.VisitListCell(this); }
 	}
-	internal class ResourceRowCell : Cell
-	{
-		public ResourceRowCell(Calendar calendar, ICell parent, Rectangle bounds, Resource resource, int index) : base(calendar, parent) { _resource = resource; }
-		Resource _resource;
-		public Resource Resource { get { return _resource; } }
-		public bool Expanded { get; set; }
-		public bool FirstVisible { get; set; }
-		public void UpdateLanes() { }
-		public int GetItemLane(Item item) { return 0; }
-		public override Rectangle ContentsBounds { get { return ClientBounds; } }
-		public override Rectangle HeaderBounds { get { return Rectangle.Empty; } }
-		public override void UpdateBounds() { }
-		public override DateTime GetFirstDate() { return DateTime.Today; }
-		public override DateTime GetLastDate() { return DateTime.Today; }
-		public override DateTime GetFirstVisibleDate() { return DateTime.Today; }
-		public override DateTime GetLastVisibleDate() { return DateTime.Today; }
-		public override void Accept(ICellVisitor visitor) { visitor.VisitResourceRowCell(this); }
-	}
 	internal class ItemTool : ITool
 	{
 		public ItemTool(Calendar calendar, Item item, Item[] items, ItemToolAction action, Point point, TimeSpan cellStep, bool a, bool b, bool c, bool d, bool e, bool f) { Action = action; }
