@@ -99,12 +99,11 @@ namespace MindFusion.Scheduling
 	}
 
 	/// <summary>
-	/// Specifies the part an item plays in a recurrence.
+	/// Specifies the part an item plays in a recurrence; None and NotRecurring are the same state.
 	/// </summary>
 	public enum RecurrenceState
 	{
 		None,
-		// Items are created with None; the views test NotRecurring for the same state.
 		NotRecurring = None,
 		Master,
 		Occurrence,

@@ -237,7 +237,7 @@ namespace MindFusion.Scheduling.WinForms
 			_controls.HScroll +=
 				new EventHandler(OnHScroll);
 			_controls.VScroll +=
-				new EventHandler(OnVScroll);
+				new ScrollEventHandler(OnVScroll);
 
 			// The in-place editor is one hidden TextBox, reused for every item. It is shown over
 			// the item being edited and hidden again when editing ends.
@@ -851,7 +851,7 @@ namespace MindFusion.Scheduling.WinForms
 					bool ctrl = ((int)info.Result & (int)HitTestResults.ItemResizeStart) > 0;
 					bool shift = ((int)info.Result & (int)HitTestResults.ItemResizeEnd) > 0;
 					OnItemClick(new ItemMouseEventArgs(info.Item, e.Button,
-						pointInCell_X, pointInCell_Y, ctrl, shift));
+						pointInCell_X, pointInCell_Y, ctrl, shift) { Clicks = e.Clicks });
 				}
 				else if (cellHitTest ||
 					timetableCellHitTest ||
@@ -988,7 +988,7 @@ namespace MindFusion.Scheduling.WinForms
 
 					Resource resource = GetResourceFromHitTestInfo(info);
 					OnDateClick(new ResourceDateEventArgs(resource, info.Date,
-						info.Index, e.Button, cellBounds));
+						info.Index, e.Button, cellBounds) { Clicks = e.Clicks });
 				}
 				else if (monthCellHitTest)
 				{
@@ -1122,6 +1122,7 @@ namespace MindFusion.Scheduling.WinForms
 			// taken during a drag.
 			HitTestInfo info = new HitTestInfo(_tool == null);
 			_root.HitTest(point, info);
+			UpdateToolTip(info);
 
 			// Drag-create fires once, when the pointer first reaches a different exact time than
 			// at the press. The flag is cleared at once, so later moves only resize.
@@ -4011,7 +4012,7 @@ namespace MindFusion.Scheduling.WinForms
 			InvalidateCachedBounds();
 		}
 
-		private void OnVScroll(object sender, EventArgs e)
+		private void OnVScroll(object sender, ScrollEventArgs e)
 		{
 			OnVScroll(e);
 		}
@@ -4680,13 +4681,13 @@ namespace MindFusion.Scheduling.WinForms
 		/// </summary>
 		[Category("Behavior"),
 		 Description("Occurs when the calendar is vertically scrolled.")]
-		public event EventHandler VScroll;
+		public event ScrollEventHandler VScroll;
 
 		/// <summary>
 		/// Raises the VScroll event.
 		/// </summary>
 		/// <param name="e">Event arguments.</param>
-		protected virtual void OnVScroll(EventArgs e)
+		protected virtual void OnVScroll(ScrollEventArgs e)
 		{
 			if (VScroll != null)
 				VScroll(this, e);
