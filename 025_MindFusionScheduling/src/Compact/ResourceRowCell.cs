@@ -79,8 +79,9 @@ namespace MindFusion.Scheduling.WinForms
 				DrawSelection(painter, contents);
 
 				// Inner grid: a line at each cell boundary and, in lane view, between lanes.
+				DateTime first = GetFirstVisibleDate();
 				foreach (ITimeCell cell in cells)
-					if (cell.StartTime != GetFirstVisibleDate())
+					if (cell.StartTime != first)
 						DrawGridLine(g, settings.InnerGridStyle, style.LineColor,
 							cell.Bounds.Left, contents.Top, cell.Bounds.Left, contents.Bottom - 1);
 
