@@ -52,26 +52,26 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Sync
 			// _year
 			// 
 			this._year.CurrentTime = new System.DateTime(2008, 3, 4, 15, 10, 55, 544);
-			this._year.CurrentView = MindFusion.Scheduling.CalendarView.SingleMonth;
+			this._year.CurrentView = MindFusion.Scheduling.WinForms.CalendarView.SingleMonth;
 			this._year.Date = new System.DateTime(2005, 9, 1, 0, 0, 0, 0);
 			this._year.DateTimeFormat = ((System.Globalization.DateTimeFormatInfo)(resources.GetObject("_year.DateTimeFormat")));
 			this._year.Dock = System.Windows.Forms.DockStyle.Fill;
 			this._year.EndDate = new System.DateTime(2005, 10, 2, 0, 0, 0, 0);
 			this._year.Location = new System.Drawing.Point(435, 0);
-			this._year.MonthSettings.HeaderStyle = MindFusion.Scheduling.MonthHeaderStyles.LongName;
+			this._year.MonthSettings.HeaderStyle = MindFusion.Scheduling.WinForms.MonthHeaderStyles.Title;
 			this._year.MonthSettings.MainHeaderHeight = 18;
 			this._year.Name = "_year";
 			this._year.Size = new System.Drawing.Size(273, 439);
 			this._year.TabIndex = 0;
-			this._year.Theme = MindFusion.Scheduling.ThemeType.Windows;
-			this._year.TimetableSettings.MinuteFormat = MindFusion.Scheduling.MinuteFormat.ShortNumeric;
+			this._year.Theme = MindFusion.Scheduling.WinForms.ThemeType.Standard;
+			this._year.TimetableSettings.MinuteFormat = MindFusion.Scheduling.WinForms.MinuteFormat.Normal;
 			this._year.WeekRangeSettings.VisibleRows = 8;
 			this._year.DateClick += new System.EventHandler<MindFusion.Scheduling.WinForms.ResourceDateEventArgs>(this._year_DateClick);
 			// 
 			// _calendar
 			// 
 			this._calendar.CurrentTime = new System.DateTime(2008, 3, 4, 15, 7, 33, 864);
-			this._calendar.CurrentView = MindFusion.Scheduling.CalendarView.WeekRange;
+			this._calendar.CurrentView = MindFusion.Scheduling.WinForms.CalendarView.WeekRange;
 			this._calendar.Date = new System.DateTime(2005, 9, 2, 0, 0, 0, 0);
 			this._calendar.DateTimeFormat = ((System.Globalization.DateTimeFormatInfo)(resources.GetObject("_calendar.DateTimeFormat")));
 			this._calendar.Dock = System.Windows.Forms.DockStyle.Left;
@@ -80,8 +80,8 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Sync
 			this._calendar.Name = "_calendar";
 			this._calendar.Size = new System.Drawing.Size(432, 439);
 			this._calendar.TabIndex = 2;
-			this._calendar.Theme = MindFusion.Scheduling.ThemeType.Windows;
-			this._calendar.TimetableSettings.MinuteFormat = MindFusion.Scheduling.MinuteFormat.ShortNumeric;
+			this._calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.Standard;
+			this._calendar.TimetableSettings.MinuteFormat = MindFusion.Scheduling.WinForms.MinuteFormat.Normal;
 			this._calendar.Scroll += new System.EventHandler(this._calendar_Scroll);
 			// 
 			// _splitter

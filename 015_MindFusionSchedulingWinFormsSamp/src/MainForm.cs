@@ -15,10 +15,10 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Sync
       InitializeComponent(); 
 
 			_year.MonthRangeSettings.HeaderStyle = MonthRangeHeaderStyles.None;
-			_year.MonthSettings.HeaderStyle = MonthHeaderStyles.LongName;
+			_year.MonthSettings.HeaderStyle = MonthHeaderStyles.Title;
 			_year.MonthSettings.MainHeaderHeight = 20;
 
-			_calendar.WeekRangeSettings.HeaderShadowStyle = ShadowStyle.Smooth;
+			_calendar.WeekRangeSettings.Style.HeaderTextShadowStyle = ShadowStyle.Solid;
 
 			DateTime firstDay = DateTime.Now.Date;
 			// Adds exactly 365 days of ticks, so across a 29 February the range ends one day

@@ -47,9 +47,9 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.MDI
 			this._calendar.Name = "_calendar";
 			this._calendar.Size = new System.Drawing.Size(265, 519);
 			this._calendar.TabIndex = 2;
-			this._calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.Vista;
+			this._calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.LightBlue;
 			this._calendar.WeekRangeSettings.VisibleRows = 8;
-			this._calendar.ItemModified += new System.EventHandler<MindFusion.Scheduling.ItemModifiedEventArgs>(this._calendar_ItemModified);
+			this._calendar.ItemModified += new System.EventHandler<MindFusion.Scheduling.WinForms.ItemModifiedEventArgs>(this._calendar_ItemModified);
 			this._calendar.ItemInplaceEdited += new System.EventHandler<MindFusion.Scheduling.ItemEventArgs>(this._calendar_ItemInplaceEdited);
 			// 
 			// _schedule
@@ -64,8 +64,8 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.MDI
 			this._schedule.Name = "_schedule";
 			this._schedule.Size = new System.Drawing.Size(360, 519);
 			this._schedule.TabIndex = 0;
-			this._schedule.Theme = MindFusion.Scheduling.WinForms.ThemeType.Vista;
-			this._schedule.ItemModified += new System.EventHandler<MindFusion.Scheduling.ItemModifiedEventArgs>(this._schedule_ItemModified);
+			this._schedule.Theme = MindFusion.Scheduling.WinForms.ThemeType.LightBlue;
+			this._schedule.ItemModified += new System.EventHandler<MindFusion.Scheduling.WinForms.ItemModifiedEventArgs>(this._schedule_ItemModified);
 			this._schedule.ItemInplaceEdited += new System.EventHandler<MindFusion.Scheduling.ItemEventArgs>(this._schedule_ItemInplaceEdited);
 			// 
 			// _splitter
@@ -118,13 +118,13 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.MDI
 		/// <summary>
 		/// The data is shared, so the other view only needs a repaint to show the change.
 		/// </summary>
-		private void _schedule_ItemModified(object sender, MindFusion.Scheduling.ItemModifiedEventArgs e)
+		private void _schedule_ItemModified(object sender, MindFusion.Scheduling.WinForms.ItemModifiedEventArgs e)
 		{
 			// contents changed in one, update other
 			_calendar.Invalidate ();
 		}
 
-		private void _calendar_ItemModified(object sender, MindFusion.Scheduling.ItemModifiedEventArgs e)
+		private void _calendar_ItemModified(object sender, MindFusion.Scheduling.WinForms.ItemModifiedEventArgs e)
 		{
 			// contents changed in one, update other
 			_schedule.Invalidate ();

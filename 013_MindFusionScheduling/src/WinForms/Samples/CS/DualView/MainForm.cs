@@ -57,10 +57,10 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.DualView
             this._calendar.MonthRangeSettings.NumberOfMonths = 2;
             this._calendar.MonthRangeSettings.ScrollInterval = 1;
             this._calendar.Name = "_calendar";
-            this._calendar.Selection.AllowMultiple = MindFusion.Scheduling.WinForms.State.False;
+            this._calendar.Selection.AllowMultiple = MindFusion.Scheduling.WinForms.State.Disabled;
             this._calendar.Size = new System.Drawing.Size(232, 519);
             this._calendar.TabIndex = 0;
-            this._calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.Office2003;
+            this._calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.LightBlue;
             // 
             // _splitter
             // 
@@ -82,7 +82,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.DualView
             this._schedule.Name = "_schedule";
             this._schedule.Size = new System.Drawing.Size(393, 519);
             this._schedule.TabIndex = 2;
-            this._schedule.Theme = MindFusion.Scheduling.WinForms.ThemeType.Office2003;
+            this._schedule.Theme = MindFusion.Scheduling.WinForms.ThemeType.LightBlue;
             // 
             // MainForm
             // 

@@ -73,7 +73,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.UnlimitedScrolling
 			this._calendar.Selection.SelectedElementsStyle = ((MindFusion.Scheduling.Style)(resources.GetObject("_calendar.Selection.SelectedElementsStyle")));
 			this._calendar.Size = new System.Drawing.Size(628, 519);
 			this._calendar.TabIndex = 0;
-			this._calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.YellowGreen;
+			this._calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.LightBrown;
 			this._calendar.WeekRangeSettings.DayDistance = 2;
 			this._calendar.VScroll += new System.Windows.Forms.ScrollEventHandler(this._calendar_VScroll);
 			// 
