@@ -1460,6 +1460,35 @@ namespace MindFusion.Scheduling.WinForms
 			base.OnKeyPress(e);
 		}
 
+		/// <summary>
+		/// Raises the <see cref="Control.KeyDown"/> event.
+		/// </summary>
+		/// <param name="e">A <see cref="KeyEventArgs"/> that contains the event data.</param>
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			// Delete removes the selected items that the ItemDeleting handler lets go. An
+			// occurrence is marked as a deleted exception of its recurrence.
+			if (e.KeyCode == Keys.Delete && !_itemEditing && _itemSelection.Count > 0)
+			{
+				foreach (Item item in _itemSelection.Items)
+				{
+					ItemConfirmEventArgs info = new ItemConfirmEventArgs(item);
+					OnItemDeleting(info);
+					if (!info.Confirm)
+						continue;
+
+					_itemSelection.Remove(item);
+					if (item.RecurrenceState > RecurrenceState.Master)
+						item.Recurrence.MarkException(item, true);
+					else
+						_schedule.Items.Remove(item);
+					OnItemDeleted(new ItemEventArgs(item));
+				}
+				Invalidate();
+			}
+			base.OnKeyDown(e);
+		}
+
 		private void OnInplaceLostFocus(object sender, EventArgs e)
 		{
 			EndInplaceEdit(true);
