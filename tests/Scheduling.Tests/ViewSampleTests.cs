@@ -5,15 +5,31 @@ using System.Windows.Forms;
 using MindFusion.Scheduling.WinForms;
 using Xunit;
 using DualViewForm = MindFusion.Scheduling.WinForms.Samples.CS.DualView.MainForm;
+using UnlimitedScrollingForm = MindFusion.Scheduling.WinForms.Samples.CS.UnlimitedScrolling.MainForm;
+using SyncForm = MindFusion.Scheduling.WinForms.Samples.CS.Sync.MainForm;
+using MdiForm = MindFusion.Scheduling.WinForms.Samples.CS.MDI.MainForm;
 
 namespace Scheduling.Tests
 {
 	public class ViewSampleTests
 	{
-		static void Click(Calendar calendar, Point point)
+		static void Click(Control control, Point point, int clicks = 1)
 		{
-			Sample.Mouse(calendar, "Down", point);
-			Sample.Mouse(calendar, "Up", point);
+			Sample.Call(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, clicks, point.X, point.Y, 0));
+			Sample.Call(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, clicks, point.X, point.Y, 0));
+		}
+
+		/// <summary>
+		/// Drags over the time cells from one point to another, types a letter and accepts it with Enter.
+		/// </summary>
+		static void CreateItem(Calendar calendar, Point from, Point to)
+		{
+			Sample.Mouse(calendar, "Down", from);
+			Sample.Mouse(calendar, "Move", to);
+			Sample.Mouse(calendar, "Up", to);
+			Sample.Call(calendar, "OnKeyPress", new KeyPressEventArgs('M'));
+			TextBox editor = calendar.Controls.OfType<TextBox>().Single(t => t.Visible);
+			Sample.Call(calendar, "OnInplaceKeyPress", editor, new KeyPressEventArgs('\r'));
 		}
 
 		[Fact]
@@ -30,22 +46,78 @@ namespace Scheduling.Tests
 				Click(months, Sample.PointOf(months, day));
 				Assert.Equal(new[] { day }, timetable.TimetableSettings.Dates.Cast<DateTime>());
 
-				// Drag over 9:00 to 10:00, type a title and accept it with Enter.
-				Point from = Sample.PointOf(timetable, day.AddHours(9));
-				Point to = Sample.PointOf(timetable, day.AddHours(10));
-				Sample.Mouse(timetable, "Down", from);
-				Sample.Mouse(timetable, "Move", to);
-				Sample.Mouse(timetable, "Up", to);
-				Sample.Call(timetable, "OnKeyPress", new KeyPressEventArgs('M'));
-				TextBox editor = timetable.Controls.OfType<TextBox>().Single(t => t.Visible);
-				Sample.Call(timetable, "OnInplaceKeyPress", editor, new KeyPressEventArgs('\r'));
+				Point nine = Sample.PointOf(timetable, day.AddHours(9));
+				CreateItem(timetable, nine, Sample.PointOf(timetable, day.AddHours(10)));
 				Assert.Single(months.Schedule.Items);
 				Assert.True(bold());
 
-				Click(timetable, from);
+				Click(timetable, nine);
 				Sample.Call(timetable, "OnKeyDown", new KeyEventArgs(Keys.Delete));
 				Assert.Empty(months.Schedule.Items);
 				Assert.False(bold());
+			}
+		}
+
+		[Fact(Skip = "needs the WeekRange view")]
+		public void UnlimitedScrolling_AnArrowClickedAtEitherEndShiftsTheRangeByAWeek()
+		{
+			using (UnlimitedScrollingForm form = new UnlimitedScrollingForm())
+			{
+				form.Show();
+				Calendar calendar = Sample.Field<Calendar>(form, "_calendar");
+				VScrollBar bar = calendar.Controls.OfType<VScrollBar>().Single();
+				DateTime date = calendar.Date, end = calendar.EndDate;
+
+				Click(bar, new Point(bar.Width / 2, 4));
+				Assert.Equal(date.AddDays(-7), calendar.Date);
+				Assert.Equal(end.AddDays(-7), calendar.EndDate);
+
+				// Not at an end: the arrow only scrolls.
+				Click(bar, new Point(bar.Width / 2, bar.Height - 4));
+				Assert.Equal(date.AddDays(-7), calendar.Date);
+
+				bar.Value = bar.Maximum - bar.LargeChange + 1;
+				Click(bar, new Point(bar.Width / 2, bar.Height - 4));
+				Assert.Equal(date, calendar.Date);
+				Assert.Equal(end, calendar.EndDate);
+			}
+		}
+
+		[Fact(Skip = "needs the WeekRange view")]
+		public void Sync_ADoubleClickInTheMonthScrollsTheWeeksToTheDay_AndTheMonthMarksTheWeeksShown()
+		{
+			using (SyncForm form = new SyncForm())
+			{
+				form.Show();
+				Calendar weeks = Sample.Field<Calendar>(form, "_calendar");
+				Calendar month = Sample.Field<Calendar>(form, "_year");
+				DateTime day = DateTime.Today.AddDays(40);
+				month.Date = new DateTime(day.Year, day.Month, 1);
+
+				Point point = Sample.PointOf(month, day);
+				Click(month, point);
+				Click(month, point, 2);
+
+				Assert.InRange(day, weeks.GetFirstVisibleDate(), weeks.GetLastVisibleDate());
+				DateStyle shown = month.DayStyles.Cast<DateStyle>().Single();
+				Assert.Equal(weeks.GetFirstVisibleDate(), shown.From);
+				Assert.Equal(weeks.GetLastVisibleDate(), shown.To);
+			}
+		}
+
+		[Fact(Skip = "needs the WeekRange view")]
+		public void Mdi_AnItemCreatedInTheTimetableShowsInTheWeeks()
+		{
+			using (MdiForm form = new MdiForm())
+			{
+				form.Show();
+				Calendar timetable = Sample.Field<Calendar>(form, "_schedule");
+				Calendar weeks = Sample.Field<Calendar>(form, "_calendar");
+				DateTime day = DateTime.Today.AddDays(1);
+
+				CreateItem(timetable, Sample.PointOf(timetable, day.AddHours(9)), Sample.PointOf(timetable, day.AddHours(10)));
+
+				Assert.Contains(timetable.Schedule.Items[0], weeks.GetVisibleItems().Cast<MindFusion.Scheduling.Item>());
 			}
 		}
 	}
