@@ -708,6 +708,10 @@ namespace MindFusion.Scheduling.WinForms
 									if (((int)info.Result & (int)HitTestResults.ItemResizeEnd) > 0)
 										action = ItemToolAction.ResizeEnd;
 
+						// A press on an item that is already selected and released without a
+						// move starts the in-place edit (see ItemTool.Complete).
+						bool wasSelected = _itemSelection.Contains(info.Item);
+
 						// Clicking an item outside the selection drops the other selected items,
 						// each one only if its deselect is confirmed. Clicking inside the
 						// selection keeps it, so all selected items drag together.
@@ -794,7 +798,7 @@ namespace MindFusion.Scheduling.WinForms
 						// This tool drags the clicked item together with every selected item.
 						_tool = new ItemTool(
 							this, item, _itemSelection.Items, action,
-							point, cellStep, false, resizeStart, resizeStart,
+							point, cellStep, wasSelected, resizeStart, resizeStart,
 							false, false, true);
 						_toolMoved = false;
 
@@ -1257,9 +1261,9 @@ namespace MindFusion.Scheduling.WinForms
 					_tool.Canceled += new EventHandler(OnToolCanceled);
 					_tool.Completed += new EventHandler(OnToolCompleted);
 
-					// The anchor moves to the item's end, so the next move is compared with where
-					// the resize currently stands.
-					_lastSelected = item.EndTime;
+					// The tool is anchored on the item's edge (see ItemTool), so the update below
+					// goes to it at once with the cell under the pointer.
+					_lastSelected = DateTime.MinValue;
 					_lastSelectedEnd = item.EndTime;
 					_lastSelectedListLane = GetItemData(item).ListLane;
 				}

@@ -68,7 +68,7 @@ namespace MindFusion.Scheduling.WinForms
 
             // Normalize bounds of visible cells
 
-            if (orientation == Orientation.Vertical) // ltr vertical row
+            if (orientation == Orientation.Horizontal) // horizontal row: cells share the top edge
             {
                 // Visible cells are aligned to the furthest-down top edge among them. If no cell
                 // is visible, start stays at int.MinValue and the subtraction below overflows.
@@ -272,7 +272,7 @@ namespace MindFusion.Scheduling.WinForms
 
                     int lastCell = startCell;
                     int length = 0;
-                    if (orientation == Orientation.Vertical)
+                    if (orientation == Orientation.Horizontal)
                         length = cells[lastCell].Bounds.Width - offset;
                     else
                         length = cells[lastCell].Bounds.Height - offset;
@@ -471,7 +471,7 @@ namespace MindFusion.Scheduling.WinForms
                 foreach (ITimeCell cell in cells)
                     if (cell.IsVisible)
                     {
-                        if (orientation == Orientation.Vertical)
+                        if (orientation == Orientation.Horizontal)
                             width = Math.Min(width, cell.Bounds.Height);
                         else
                             width = Math.Min(width, cell.Bounds.Width);
@@ -505,7 +505,7 @@ namespace MindFusion.Scheduling.WinForms
             foreach (ITimeCell cell in cells)
             {
                 int width = int.MinValue;
-                if (orientation == Orientation.Vertical)
+                if (orientation == Orientation.Horizontal)
                     width = cell.Bounds.Height;
                 else
                     width = cell.Bounds.Width;
@@ -656,7 +656,7 @@ namespace MindFusion.Scheduling.WinForms
                         for (int i = itemInfo.ActualEndCell + 1; i <= itemInfo.EndCell; i++)
                         {
                             //include empty cells
-                            if (orientation == Orientation.Vertical)
+                            if (orientation == Orientation.Horizontal)
                                 itemInfo.EndPadding += cells[i].Bounds.Width;
                             else
                                 itemInfo.EndPadding += cells[i].Bounds.Height;
@@ -775,10 +775,9 @@ namespace MindFusion.Scheduling.WinForms
             // end.
             double m = (double)(date.Ticks - cell.StartTime.Ticks) / (double)(cell.EndTime.Ticks - cell.StartTime.Ticks);
 
-            if (orientation == Orientation.Vertical)
+            if (orientation == Orientation.Horizontal)
             {
-                // Vertical orientation measures along Width here, which is the opposite axis from
-                // the one the Process bounds use.
+                // Time runs along the axis the layout in Process uses: X when horizontal.
                 int k = (int)Math.Round(m * cell.Bounds.Width);
                 if (!fromStart)
                     k = cell.Bounds.Width - k;
@@ -805,7 +804,7 @@ namespace MindFusion.Scheduling.WinForms
                     return cell.EndTime;
 
             int fieldLength = 0;
-            if (orientation == Orientation.Vertical)
+            if (orientation == Orientation.Horizontal)
                 fieldLength = cell.Bounds.Width;
             else
                 fieldLength = cell.Bounds.Height;

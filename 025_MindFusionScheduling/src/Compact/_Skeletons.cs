@@ -71,16 +71,4 @@ namespace MindFusion.Scheduling.WinForms
 		public override DateTime GetLastVisibleDate() { return DateTime.Today; }
 		public override void Accept(ICellVisitor visitor) { visitor.VisitResourceRowCell(this); }
 	}
-	internal class ItemTool : ITool
-	{
-		public ItemTool(Calendar calendar, Item item, Item[] items, ItemToolAction action, Point point, TimeSpan cellStep, bool a, bool b, bool c, bool d, bool e, bool f) { Action = action; }
-		public ItemToolAction Action { get; private set; }
-		public event EventHandler Canceled;
-		public event EventHandler Completed;
-		public void Update(ToolInfo info) { }
-		public void Cancel() { }
-		public void Complete(Point mouse) { }
-		public void Draw(GraphicsEx graphics) { }
-		public bool RequiresRedraw { get { return false; } }
-	}
 }
