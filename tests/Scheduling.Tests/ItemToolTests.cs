@@ -56,16 +56,23 @@ namespace Scheduling.Tests
 		/// <summary>The first item shown in the day's cell.</summary>
 		public Item ItemIn(DateTime day)
 		{
+			Point p = Find(day, null);
+			return p.IsEmpty ? null : Calendar.GetItemAt(p);
+		}
+
+		/// <summary>A point of the item (of any item, for null) in the day's cell; empty if none.</summary>
+		public Point Find(DateTime day, Item item)
+		{
 			Rectangle bounds = Rectangle.Empty;
 			Point p = Day(day);
 			Calendar.GetDateAt(p, ref bounds);
 			for (int y = bounds.Top; y < bounds.Bottom; y += 2)
 			{
-				Item item = Calendar.GetItemAt(new Point(p.X, y));
-				if (item != null)
-					return item;
+				Item found = Calendar.GetItemAt(new Point(p.X, y));
+				if (found != null && (item == null || found == item))
+					return new Point(p.X, y);
 			}
-			return null;
+			return Point.Empty;
 		}
 
 		/// <summary>The middle of the item's segment that lies in the given day.</summary>

@@ -39,10 +39,11 @@ namespace MindFusion.Scheduling.WinForms
 				painter.FillHeaderBackground(_headerBounds, style, context.FillBrush);
 				painter.DrawHeaderBorder(_headerBounds, style);
 
-				DateTime first = GetFirstVisibleDate();
-				DateTime last = GetLastVisibleDate();
-				// GetLastVisibleDate is treated as exclusive, so one day is taken off to land on
-				// the last shown day before reading its month and year.
+				// The title names the visible months, not the padding days shown around them.
+				DateTime first = _months[VisibleMonth(false)].GetFirstDate();
+				DateTime last = _months[VisibleMonth(true)].GetLastDate();
+				// GetLastDate is exclusive, so one day is taken off to land on the month's last
+				// day before reading its month and year.
 				last = last.Subtract(TimeSpan.FromDays(1));
 				int firstMonth = first.Month;
 				int lastMonth = last.Month;
@@ -329,23 +330,24 @@ namespace MindFusion.Scheduling.WinForms
 
 		public override DateTime GetFirstVisibleDate()
 		{
-			Point scroll = ScrollPosition;
-			int first = scroll.X + scroll.Y * ColumnCount;
-			// The index is clamped to the last month when scrolled past the end of a partly filled
-			// grid.
-			if (first >= _months.Count)
-				first = _months.Count - 1;
-			return _months[first].GetFirstVisibleDate();
+			return _months[VisibleMonth(false)].GetFirstVisibleDate();
 		}
 
 		public override DateTime GetLastVisibleDate()
 		{
+			return _months[VisibleMonth(true)].GetLastVisibleDate();
+		}
+
+		/// <summary>
+		/// The index of the first or last month in view. The index is clamped to the last month
+		/// when scrolled past the end of a partly filled grid.
+		/// </summary>
+		private int VisibleMonth(bool last)
+		{
 			Point scroll = ScrollPosition;
-			int last = scroll.X + VisibleColumnCount - 1 + 
-				(scroll.Y + VisibleRowCount - 1) * ColumnCount;
-			if (last >= _months.Count)
-				last = _months.Count - 1;
-			return _months[last].GetLastVisibleDate();
+			int index = last ? scroll.X + VisibleColumnCount - 1 +
+				(scroll.Y + VisibleRowCount - 1) * ColumnCount : scroll.X + scroll.Y * ColumnCount;
+			return Math.Min(index, _months.Count - 1);
 		}
 
 		public override bool EnsureVisible(DateTime date, Resource param, Item item)
