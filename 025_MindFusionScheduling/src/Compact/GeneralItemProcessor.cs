@@ -68,30 +68,31 @@ namespace MindFusion.Scheduling.WinForms
 
             // Normalize bounds of visible cells
 
-            if (orientation == Orientation.Horizontal) // horizontal row: cells share the top edge
+            // The edge across the time axis is aligned (left edges of a vertical column, top
+            // edges of a horizontal row), so the lanes of all cells line up.
+            if (orientation == Orientation.Vertical && !rightToLeft) // ltr vertical row
             {
-                // Visible cells are aligned to the furthest-down top edge among them. If no cell
+                // Visible cells are aligned to the furthest-right left edge among them. If no cell
                 // is visible, start stays at int.MinValue and the subtraction below overflows.
                 int start = int.MinValue;
                 foreach (ITimeCell cell in cells)
                     if (cell.IsVisible)
-                        start = Math.Max(start, cell.Bounds.Top);
+                        start = Math.Max(start, cell.Bounds.Left);
 
                 foreach (ITimeCell cell in cells)
                 {
                     Rectangle bounds = cell.Bounds;
 
-                    // A cell whose top lies above the shared start is clipped, and its height
-                    // shrinks by the same amount, so the bottom edge does not move. For example, a
-                    // top of 10 and a start of 25 gives Y 25 and a height 15 smaller.
-                    int diff = start - bounds.Y;
-                    bounds.Y += diff;
-                    bounds.Height -= diff;
+                    // A cell whose left lies before the shared start is clipped, and its width
+                    // shrinks by the same amount, so the right edge does not move.
+                    int diff = start - bounds.X;
+                    bounds.X += diff;
+                    bounds.Width -= diff;
 
                     cell.Bounds = bounds;
                 }
             }
-            else if (rightToLeft)
+            else if (orientation == Orientation.Vertical)
             {
                 // In right-to-left mode the shared edge is the leftmost right edge. Each cell
                 // keeps its left edge and loses width past that edge.
@@ -115,15 +116,15 @@ namespace MindFusion.Scheduling.WinForms
                 int start = int.MinValue;
                 foreach (ITimeCell cell in cells)
                     if (cell.IsVisible)
-                        start = Math.Max(start, cell.Bounds.Left);
+                        start = Math.Max(start, cell.Bounds.Top);
 
                 foreach (ITimeCell cell in cells)
                 {
                     Rectangle bounds = cell.Bounds;
 
-                    int diff = start - bounds.Left;
-                    bounds.X += diff;
-                    bounds.Width -= diff;
+                    int diff = start - bounds.Top;
+                    bounds.Y += diff;
+                    bounds.Height -= diff;
 
                     cell.Bounds = bounds;
                 }
@@ -272,10 +273,10 @@ namespace MindFusion.Scheduling.WinForms
 
                     int lastCell = startCell;
                     int length = 0;
-                    if (orientation == Orientation.Horizontal)
-                        length = cells[lastCell].Bounds.Width - offset;
-                    else
+                    if (orientation == Orientation.Vertical)
                         length = cells[lastCell].Bounds.Height - offset;
+                    else
+                        length = cells[lastCell].Bounds.Width - offset;
 
                     while (length < padding)
                     {
@@ -283,9 +284,8 @@ namespace MindFusion.Scheduling.WinForms
                         if (lastCell >= cells.Count)
                             break;
 
-                        // This always uses Width, even in the horizontal branch where the first
-                        // cell used Height.
-                        int size = cells[lastCell].Bounds.Width;
+                        int size = orientation == Orientation.Vertical ?
+                            cells[lastCell].Bounds.Height : cells[lastCell].Bounds.Width;
 
                         length += size;
                     }
@@ -471,10 +471,10 @@ namespace MindFusion.Scheduling.WinForms
                 foreach (ITimeCell cell in cells)
                     if (cell.IsVisible)
                     {
-                        if (orientation == Orientation.Horizontal)
-                            width = Math.Min(width, cell.Bounds.Height);
-                        else
+                        if (orientation == Orientation.Vertical)
                             width = Math.Min(width, cell.Bounds.Width);
+                        else
+                            width = Math.Min(width, cell.Bounds.Height);
                     }
 
                 // compute width (height) of the item
@@ -505,10 +505,10 @@ namespace MindFusion.Scheduling.WinForms
             foreach (ITimeCell cell in cells)
             {
                 int width = int.MinValue;
-                if (orientation == Orientation.Horizontal)
-                    width = cell.Bounds.Height;
-                else
+                if (orientation == Orientation.Vertical)
                     width = cell.Bounds.Width;
+                else
+                    width = cell.Bounds.Height;
 
                 int visibleItemCount = 0;
 
@@ -656,10 +656,10 @@ namespace MindFusion.Scheduling.WinForms
                         for (int i = itemInfo.ActualEndCell + 1; i <= itemInfo.EndCell; i++)
                         {
                             //include empty cells
-                            if (orientation == Orientation.Horizontal)
-                                itemInfo.EndPadding += cells[i].Bounds.Width;
-                            else
+                            if (orientation == Orientation.Vertical)
                                 itemInfo.EndPadding += cells[i].Bounds.Height;
+                            else
+                                itemInfo.EndPadding += cells[i].Bounds.Width;
                         }
 
                         // item size and position
@@ -775,20 +775,19 @@ namespace MindFusion.Scheduling.WinForms
             // end.
             double m = (double)(date.Ticks - cell.StartTime.Ticks) / (double)(cell.EndTime.Ticks - cell.StartTime.Ticks);
 
-            if (orientation == Orientation.Horizontal)
+            if (orientation == Orientation.Vertical)
             {
-                // Time runs along the axis the layout in Process uses: X when horizontal.
-                int k = (int)Math.Round(m * cell.Bounds.Width);
+                int k = (int)Math.Round(m * cell.Bounds.Height);
                 if (!fromStart)
-                    k = cell.Bounds.Width - k;
+                    k = cell.Bounds.Height - k;
 
                 return k;
             }
             else
             {
-                int k = (int)Math.Round(m * cell.Bounds.Height);
+                int k = (int)Math.Round(m * cell.Bounds.Width);
                 if (!fromStart)
-                    k = cell.Bounds.Height - k;
+                    k = cell.Bounds.Width - k;
 
                 return k;
             }
@@ -804,10 +803,10 @@ namespace MindFusion.Scheduling.WinForms
                     return cell.EndTime;
 
             int fieldLength = 0;
-            if (orientation == Orientation.Horizontal)
-                fieldLength = cell.Bounds.Width;
-            else
+            if (orientation == Orientation.Vertical)
                 fieldLength = cell.Bounds.Height;
+            else
+                fieldLength = cell.Bounds.Width;
 
             int offset = padding;
             if (!fromStart)
