@@ -68,30 +68,31 @@ namespace MindFusion.Scheduling.WinForms
 
             // Normalize bounds of visible cells
 
-            if (orientation == Orientation.Vertical) // ltr vertical row
+            // The edge across the time axis is aligned (left edges of a vertical column, top
+            // edges of a horizontal row), so the lanes of all cells line up.
+            if (orientation == Orientation.Vertical && !rightToLeft) // ltr vertical row
             {
-                // Visible cells are aligned to the furthest-down top edge among them. If no cell
+                // Visible cells are aligned to the furthest-right left edge among them. If no cell
                 // is visible, start stays at int.MinValue and the subtraction below overflows.
                 int start = int.MinValue;
                 foreach (ITimeCell cell in cells)
                     if (cell.IsVisible)
-                        start = Math.Max(start, cell.Bounds.Top);
+                        start = Math.Max(start, cell.Bounds.Left);
 
                 foreach (ITimeCell cell in cells)
                 {
                     Rectangle bounds = cell.Bounds;
 
-                    // A cell whose top lies above the shared start is clipped, and its height
-                    // shrinks by the same amount, so the bottom edge does not move. For example, a
-                    // top of 10 and a start of 25 gives Y 25 and a height 15 smaller.
-                    int diff = start - bounds.Y;
-                    bounds.Y += diff;
-                    bounds.Height -= diff;
+                    // A cell whose left lies before the shared start is clipped, and its width
+                    // shrinks by the same amount, so the right edge does not move.
+                    int diff = start - bounds.X;
+                    bounds.X += diff;
+                    bounds.Width -= diff;
 
                     cell.Bounds = bounds;
                 }
             }
-            else if (rightToLeft)
+            else if (orientation == Orientation.Vertical)
             {
                 // In right-to-left mode the shared edge is the leftmost right edge. Each cell
                 // keeps its left edge and loses width past that edge.
@@ -115,15 +116,15 @@ namespace MindFusion.Scheduling.WinForms
                 int start = int.MinValue;
                 foreach (ITimeCell cell in cells)
                     if (cell.IsVisible)
-                        start = Math.Max(start, cell.Bounds.Left);
+                        start = Math.Max(start, cell.Bounds.Top);
 
                 foreach (ITimeCell cell in cells)
                 {
                     Rectangle bounds = cell.Bounds;
 
-                    int diff = start - bounds.Left;
-                    bounds.X += diff;
-                    bounds.Width -= diff;
+                    int diff = start - bounds.Top;
+                    bounds.Y += diff;
+                    bounds.Height -= diff;
 
                     cell.Bounds = bounds;
                 }
