@@ -104,7 +104,7 @@ namespace MindFusion.Scheduling
 	public enum RecurrenceState
 	{
 		None,
-		NotRecurring,
+		NotRecurring = None,
 		Master,
 		Occurrence,
 		Exception

@@ -17,30 +17,6 @@ namespace MindFusion.Scheduling.WinForms
 		public override DateTime GetLastVisibleDate() { return DateTime.Today; }
 		public override void Accept(ICellVisitor visitor) { visitor.VisitTimetableCell(this); }
 	}
-	internal class WeekRangeCell : Cell
-	{
-		public WeekRangeCell(Calendar calendar, ICell parent, Rectangle bounds, DateTime date) : base(calendar, parent) { Bounds = bounds; }
-		public override Rectangle ContentsBounds { get { return ClientBounds; } }
-		public override Rectangle HeaderBounds { get { return Rectangle.Empty; } }
-		public override void UpdateBounds() { }
-		public override DateTime GetFirstDate() { return DateTime.Today; }
-		public override DateTime GetLastDate() { return DateTime.Today; }
-		public override DateTime GetFirstVisibleDate() { return DateTime.Today; }
-		public override DateTime GetLastVisibleDate() { return DateTime.Today; }
-		public override void Accept(ICellVisitor visitor) { visitor.VisitWeekRangeCell(this); }
-	}
-	internal class WeekRangeColumnCell : Cell
-	{
-		public WeekRangeColumnCell(Calendar calendar, ICell parent) : base(calendar, parent) { }
-		public override Rectangle ContentsBounds { get { return ClientBounds; } }
-		public override Rectangle HeaderBounds { get { return Rectangle.Empty; } }
-		public override void UpdateBounds() { }
-		public override DateTime GetFirstDate() { return DateTime.Today; }
-		public override DateTime GetLastDate() { return DateTime.Today; }
-		public override DateTime GetFirstVisibleDate() { return DateTime.Today; }
-		public override DateTime GetLastVisibleDate() { return DateTime.Today; }
-		public override void Accept(ICellVisitor visitor) { visitor.VisitWeekRangeColumnCell(this); }
-	}
 	internal class ListCell : Cell
 	{
 		public ListCell(Calendar calendar, ICell parent, Rectangle bounds, DateTime date) : base(calendar, parent) { Bounds = bounds; }
