@@ -6,6 +6,10 @@ using MindFusion.Scheduling;
 using MindFusion.Scheduling.WinForms;
 using Xunit;
 
+// Forms of different test classes shown at once on parallel threads hang the test host under
+// Mono, so the tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Scheduling.Tests
 {
 	public class WeekRangeViewTests
