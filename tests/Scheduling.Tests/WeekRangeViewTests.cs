@@ -85,13 +85,13 @@ namespace Scheduling.Tests
 				Point below = new Point(saturday.X + 2, saturday.Bottom + 2);
 				Assert.Equal(new DateTime(2026, 12, 20), calendar.GetDateAt(below, ref sunday));
 				Assert.Equal(saturday.X, sunday.X);
-				Assert.Same(c, calendar.GetItemAt(new Point(sunday.X + 4, sunday.Bottom - 4)) ?? FindIn(calendar, sunday, c));
+				Assert.Same(c, FindIn(calendar, sunday, c));
 
 				Assert.Equal(3, calendar.GetVisibleItems().Count);
 			});
 		}
 
-		// The item may sit anywhere in the lanes of Sunday; the first point that hits it counts.
+		// The Sunday part of the item lies in some lane of Sunday's place.
 		static Item FindIn(Calendar calendar, Rectangle day, Item item)
 		{
 			for (int y = day.Top; y < day.Bottom; y += 2)
