@@ -58,7 +58,7 @@ namespace Scheduling.Tests
 			}
 		}
 
-		[Fact(Skip = "needs the WeekRange view")]
+		[Fact]
 		public void UnlimitedScrolling_AnArrowClickedAtEitherEndShiftsTheRangeByAWeek()
 		{
 			using (UnlimitedScrollingForm form = new UnlimitedScrollingForm())
@@ -83,7 +83,7 @@ namespace Scheduling.Tests
 			}
 		}
 
-		[Fact(Skip = "needs the WeekRange view")]
+		[Fact]
 		public void Sync_ADoubleClickInTheMonthScrollsTheWeeksToTheDay_AndTheMonthMarksTheWeeksShown()
 		{
 			using (SyncForm form = new SyncForm())
@@ -105,7 +105,20 @@ namespace Scheduling.Tests
 			}
 		}
 
-		[Fact(Skip = "needs the WeekRange view")]
+		[Fact]
+		public void Sync_TheWeeksScrollBarStaysAtTheirRightEdge_WhenTheFormScalesThem()
+		{
+			using (SyncForm form = new SyncForm())
+			{
+				form.Show();
+				Calendar weeks = Sample.Field<Calendar>(form, "_calendar");
+				VScrollBar bar = weeks.Controls.OfType<VScrollBar>().Single();
+
+				Assert.Equal(weeks.ClientSize.Width, bar.Right);
+			}
+		}
+
+		[Fact]
 		public void Mdi_AnItemCreatedInTheTimetableShowsInTheWeeks()
 		{
 			using (MdiForm form = new MdiForm())

@@ -501,6 +501,16 @@ namespace MindFusion.Scheduling.WinForms
 		}
 
 		/// <summary>
+		/// Scaling with the form resizes the control and then moves and sizes its scroll bars and
+		/// buttons as well, out of the places the resize gave them, so they are laid out again.
+		/// </summary>
+		protected override void ScaleCore(float dx, float dy)
+		{
+			base.ScaleCore(dx, dy);
+			OnResize(EventArgs.Empty);
+		}
+
+		/// <summary>
 		/// Raises the <see cref="ScrollableControl.Resize"/> event.
 		/// </summary>
 		/// <param name="e">An <see cref="EventArgs"/> that contains the event data.</param>
