@@ -503,6 +503,16 @@ namespace MindFusion.Scheduling.WinForms
 		}
 
 		/// <summary>
+		/// Scaling with the form resizes the control and then moves and sizes its scroll bars and
+		/// buttons as well, out of the places the resize gave them, so they are laid out again.
+		/// </summary>
+		protected override void ScaleCore(float dx, float dy)
+		{
+			base.ScaleCore(dx, dy);
+			OnResize(EventArgs.Empty);
+		}
+
+		/// <summary>
 		/// Raises the <see cref="ScrollableControl.Resize"/> event.
 		/// </summary>
 		/// <param name="e">An <see cref="EventArgs"/> that contains the event data.</param>
@@ -710,6 +720,10 @@ namespace MindFusion.Scheduling.WinForms
 									if (((int)info.Result & (int)HitTestResults.ItemResizeEnd) > 0)
 										action = ItemToolAction.ResizeEnd;
 
+						// A press on an item that is already selected and released without a
+						// move starts the in-place edit (see ItemTool.Complete).
+						bool wasSelected = _itemSelection.Contains(info.Item);
+
 						// Clicking an item outside the selection drops the other selected items,
 						// each one only if its deselect is confirmed. Clicking inside the
 						// selection keeps it, so all selected items drag together.
@@ -796,7 +810,7 @@ namespace MindFusion.Scheduling.WinForms
 						// This tool drags the clicked item together with every selected item.
 						_tool = new ItemTool(
 							this, item, _itemSelection.Items, action,
-							point, cellStep, false, resizeStart, resizeStart,
+							point, cellStep, wasSelected, resizeStart, resizeStart,
 							false, false, true);
 						_toolMoved = false;
 
@@ -1259,9 +1273,9 @@ namespace MindFusion.Scheduling.WinForms
 					_tool.Canceled += new EventHandler(OnToolCanceled);
 					_tool.Completed += new EventHandler(OnToolCompleted);
 
-					// The anchor moves to the item's end, so the next move is compared with where
-					// the resize currently stands.
-					_lastSelected = item.EndTime;
+					// The tool is anchored on the item's edge (see ItemTool), so the update below
+					// goes to it at once with the cell under the pointer.
+					_lastSelected = DateTime.MinValue;
 					_lastSelectedEnd = item.EndTime;
 					_lastSelectedListLane = GetItemData(item).ListLane;
 				}
@@ -1460,6 +1474,35 @@ namespace MindFusion.Scheduling.WinForms
 				}
 			}
 			base.OnKeyPress(e);
+		}
+
+		/// <summary>
+		/// Raises the <see cref="Control.KeyDown"/> event.
+		/// </summary>
+		/// <param name="e">A <see cref="KeyEventArgs"/> that contains the event data.</param>
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			// Delete removes the selected items that the ItemDeleting handler lets go. An
+			// occurrence is marked as a deleted exception of its recurrence.
+			if (e.KeyCode == Keys.Delete && !_itemEditing && _itemSelection.Count > 0)
+			{
+				foreach (Item item in _itemSelection.Items)
+				{
+					ItemConfirmEventArgs info = new ItemConfirmEventArgs(item);
+					OnItemDeleting(info);
+					if (!info.Confirm)
+						continue;
+
+					_itemSelection.Remove(item);
+					if (item.RecurrenceState > RecurrenceState.Master)
+						item.Recurrence.MarkException(item, true);
+					else
+						_schedule.Items.Remove(item);
+					OnItemDeleted(new ItemEventArgs(item));
+				}
+				Invalidate();
+			}
+			base.OnKeyDown(e);
 		}
 
 		private void OnInplaceLostFocus(object sender, EventArgs e)
