@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -151,14 +152,24 @@ namespace Scheduling.Tests
 				Rectangle r = m.Calendar.GetItemBounds(a);
 				Point end = new Point(r.Right - 2, r.Y + r.Height / 2);
 
+				ModifiedItemInfo info = null;
+				m.Calendar.ItemsModified += (s, e) => info = e.ItemInfo.Single();
+
 				m.Drag(end, m.Day(Monday.AddDays(3)));
 				Assert.Equal(Monday, a.StartTime);
 				Assert.Equal(Monday.AddDays(4), a.EndTime);
+				Assert.True(info.ResizeEnd && !info.ResizeStart);
+
+				r = m.Calendar.GetItemBounds(a);
+				m.Drag(new Point(r.X + 2, r.Y + r.Height / 2), m.Day(Monday.AddDays(-1)));
+				Assert.Equal(Monday.AddDays(-1), a.StartTime);
+				Assert.True(info.ResizeStart && !info.ResizeEnd);
+				Assert.Equal(Monday, info.OldStartTime);
 
 				// Dragging the end before the start leaves the item at its last good size.
 				r = m.Calendar.GetItemBounds(a);
-				m.Drag(new Point(r.Right - 2, r.Y + r.Height / 2), m.Day(Monday.AddDays(1)), m.Day(Monday.AddDays(-2)));
-				Assert.Equal(Monday, a.StartTime);
+				m.Drag(new Point(r.Right - 2, r.Y + r.Height / 2), m.Day(Monday.AddDays(1)), m.Day(Monday.AddDays(-3)));
+				Assert.Equal(Monday.AddDays(-1), a.StartTime);
 				Assert.Equal(Monday.AddDays(2), a.EndTime);
 			}
 		}

@@ -133,6 +133,13 @@ namespace Scheduling.Tests
 				m.Calendar.Refresh();
 				Assert.Equal("February, 2027 - March, 2027", title);
 				Assert.Equal(new DateTime(2027, 2, 10), m.Calendar.GetDateAt(m.Day(new DateTime(2027, 2, 10))));
+
+				int step = m.Calendar.MonthRangeSettings.ScrollInterval;
+				m.Calendar.Controls.OfType<Button>().Single(b => b.Visible && b.Text == ">>").PerformClick();
+				Application.DoEvents();
+				Assert.Equal(new DateTime(2026, 12, 1).AddMonths(step), m.Calendar.Date);
+				m.Calendar.Refresh();
+				Assert.StartsWith(new DateTime(2026, 12, 1).AddMonths(step + 2 * bar.Value).ToString("MMMM, yyyy"), title);
 			}
 		}
 	}

@@ -4377,7 +4377,7 @@ namespace MindFusion.Scheduling.WinForms
 			if (!info.IsOldListLaneSet)
 				info.OldListLane = GetItemListLane(item);
 
-			info.ResizeEnd = resizeStart;
+			info.ResizeStart = resizeStart;
 			info.ResizeEnd = resizeEnd;
 		}
 
