@@ -23,7 +23,7 @@ namespace Scheduling.Tests
 		public readonly Form Form = new Form { Width = 900, Height = 650, StartPosition = FormStartPosition.Manual };
 		public readonly Calendar Calendar = new Calendar { Dock = DockStyle.Fill };
 
-		public MouseCalendar(CalendarView view, DateTime date)
+		public MouseCalendar(CalendarView view, DateTime date, Action<Calendar> setup = null)
 		{
 			Form.Controls.Add(Calendar);
 			Calendar.BeginInit();
@@ -33,6 +33,8 @@ namespace Scheduling.Tests
 			// The themes give month days no room for items.
 			Calendar.MonthSettings.DaySettings.HeaderSize = 16;
 			Calendar.DelayInplaceEdit = false;
+			if (setup != null)
+				setup(Calendar);
 			Calendar.EndInit();
 			Form.Show();
 			Application.DoEvents();
@@ -229,6 +231,40 @@ namespace Scheduling.Tests
 				Assert.Null(m.ItemIn(Monday.AddDays(5)));
 				Assert.Equal(RecurrenceState.Occurrence, m.ItemIn(Monday.AddDays(1)).RecurrenceState);
 				Assert.Equal(Monday.AddDays(1).AddHours(9), m.ItemIn(Monday.AddDays(1)).StartTime);
+			}
+		}
+
+		[Fact]
+		public void MoveToAnotherGroupsColumn_ChangesTheItemsContact()
+		{
+			Contact alice = new Contact { FirstName = "Alice" }, bob = new Contact { FirstName = "Bob" };
+			using (MouseCalendar m = new MouseCalendar(CalendarView.Timetable, Monday, c =>
+			{
+				c.TimetableSettings.CellTime = TimeSpan.FromHours(1);
+				c.TimetableSettings.CellSize = 20;
+				c.TimetableSettings.Dates.Clear();
+				c.TimetableSettings.Dates.Add(Monday);
+				c.Contacts.Add(alice);
+				c.Contacts.Add(bob);
+				c.GroupType = GroupType.GroupByContacts;
+				c.TimetableSettings.VisibleColumns = 2;
+			}))
+			{
+				Calendar c = m.Calendar;
+				Appointment a = m.Add(Monday.AddHours(9), Monday.AddHours(11), "a");
+				a.Contacts.Add(alice);
+				Application.DoEvents();
+
+				Rectangle r = c.GetItemBounds(a);
+				Point from = new Point(r.X + r.Width / 2, r.Y + 30);
+				Point to = Point.Empty;
+				for (int x = r.Right + 5; x < c.Width && to.IsEmpty; x += 5)
+					if (c.GetContactAt(new Point(x, from.Y)) == bob)
+						to = new Point(x + 20, from.Y);
+				m.Drag(from, new Point(to.X, to.Y + 20));
+
+				Assert.Equal(new[] { bob }, a.Contacts.Cast<Contact>());
+				Assert.Equal(Monday.AddHours(10), a.StartTime);
 			}
 		}
 

@@ -41,6 +41,20 @@ namespace Scheduling.Tests
 		}
 
 		[Fact]
+		public void PaddingDaysShowItemsOnlyWithShowPaddingItems()
+		{
+			using (MouseCalendar m = new MouseCalendar(CalendarView.SingleMonth, new DateTime(2026, 12, 1)))
+			{
+				Appointment a = m.Add(new DateTime(2026, 12, 30, 10, 0, 0), new DateTime(2027, 1, 2, 12, 0, 0), "a");
+				Assert.Same(a, m.ItemIn(new DateTime(2026, 12, 31)));
+				Assert.Null(m.ItemIn(new DateTime(2027, 1, 1)));
+
+				m.Calendar.MonthSettings.ShowPaddingItems = State.Enabled;
+				Assert.Same(a, m.ItemIn(new DateTime(2027, 1, 1)));
+			}
+		}
+
+		[Fact]
 		public void OverlappingItemsTakeTheirOwnLanes_AndOnlyWhatFitsIsShown()
 		{
 			using (MouseCalendar m = new MouseCalendar(CalendarView.SingleMonth, new DateTime(2026, 12, 1)))

@@ -357,23 +357,30 @@ namespace MindFusion.Scheduling.WinForms
 		{
 			switch (_calendar.RealGroupType)
 			{
+				// Items of the selection that are not in the row or column left stay where they are.
 				case GroupType.GroupByContacts:
+					if (from != null && !item.Contacts.Contains(from as Contact))
+						break;
 					if (from != null)
 						item.Contacts.Remove(from as Contact);
 					if (!item.Contacts.Contains(to as Contact))
 						item.Contacts.Add(to as Contact);
 					break;
 				case GroupType.GroupByResources:
+					if (from != null && !item.Resources.Contains(from))
+						break;
 					if (from != null)
 						item.Resources.Remove(from);
 					if (!item.Resources.Contains(to))
 						item.Resources.Add(to);
 					break;
 				case GroupType.GroupByLocations:
-					item.Location = to as Location;
+					if (item.Location == from)
+						item.Location = to as Location;
 					break;
 				case GroupType.GroupByTasks:
-					item.Task = to as Task;
+					if (item.Task == from)
+						item.Task = to as Task;
 					break;
 			}
 		}

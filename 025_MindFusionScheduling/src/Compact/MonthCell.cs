@@ -910,7 +910,9 @@ namespace MindFusion.Scheduling.WinForms
 			MonthSettings ms = Calendar.MonthSettings;
 			timeCells = new List<List<ITimeCell>>();
 
-			if (ms.ShowPaddingItems == State.Enabled)
+			// Without padding items, items are laid out only in the month's own days (_rows);
+			// with them, in every day shown, padding days included.
+			if (ms.ShowPaddingItems == State.Disabled)
 			{
 				foreach (Pair<int, int> row in _rows)
 				{
@@ -964,7 +966,7 @@ namespace MindFusion.Scheduling.WinForms
 				++firstCell;
 			}
 
-			if (Calendar.MonthSettings.ShowPaddingItems == State.Enabled)
+			if (Calendar.MonthSettings.ShowPaddingItems == State.Disabled)
 			{
 				for (int i = 0; i < RealLeadingWeekCount; ++i)
 				{
