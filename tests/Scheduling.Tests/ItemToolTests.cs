@@ -8,11 +8,6 @@ using MindFusion.Scheduling;
 using MindFusion.Scheduling.WinForms;
 using Xunit;
 
-// The tests show real forms; Mono's WinForms and GDI+ are not safe to use from several test
-// threads at once (crashes in GDI+, focus and timers shared between calendars), so the test
-// classes run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Scheduling.Tests
 {
 	/// <summary>
