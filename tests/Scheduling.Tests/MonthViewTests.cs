@@ -41,6 +41,20 @@ namespace Scheduling.Tests
 		}
 
 		[Fact]
+		public void PaddingDaysShowItemsOnlyWithShowPaddingItems()
+		{
+			using (MouseCalendar m = new MouseCalendar(CalendarView.SingleMonth, new DateTime(2026, 12, 1)))
+			{
+				Appointment a = m.Add(new DateTime(2026, 12, 30, 10, 0, 0), new DateTime(2027, 1, 2, 12, 0, 0), "a");
+				Assert.Same(a, m.ItemIn(new DateTime(2026, 12, 31)));
+				Assert.Null(m.ItemIn(new DateTime(2027, 1, 1)));
+
+				m.Calendar.MonthSettings.ShowPaddingItems = State.Enabled;
+				Assert.Same(a, m.ItemIn(new DateTime(2027, 1, 1)));
+			}
+		}
+
+		[Fact]
 		public void OverlappingItemsTakeTheirOwnLanes_AndOnlyWhatFitsIsShown()
 		{
 			using (MouseCalendar m = new MouseCalendar(CalendarView.SingleMonth, new DateTime(2026, 12, 1)))
@@ -133,6 +147,13 @@ namespace Scheduling.Tests
 				m.Calendar.Refresh();
 				Assert.Equal("February, 2027 - March, 2027", title);
 				Assert.Equal(new DateTime(2027, 2, 10), m.Calendar.GetDateAt(m.Day(new DateTime(2027, 2, 10))));
+
+				int step = m.Calendar.MonthRangeSettings.ScrollInterval;
+				m.Calendar.Controls.OfType<Button>().Single(b => b.Visible && b.Text == ">>").PerformClick();
+				Application.DoEvents();
+				Assert.Equal(new DateTime(2026, 12, 1).AddMonths(step), m.Calendar.Date);
+				m.Calendar.Refresh();
+				Assert.StartsWith(new DateTime(2026, 12, 1).AddMonths(step + 2 * bar.Value).ToString("MMMM, yyyy"), title);
 			}
 		}
 	}
