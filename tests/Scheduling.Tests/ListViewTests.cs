@@ -205,7 +205,7 @@ namespace Scheduling.Tests
 		}
 
 		[Fact]
-		public void ClickSelectsDragCreatesAndInplaceEditNamesTheItem()
+		public void ClickSelectsDragCreatesMovesAndInplaceEditNamesTheItem()
 		{
 			using (Form form = new Form())
 			{
@@ -221,7 +221,17 @@ namespace Scheduling.Tests
 				Assert.Single(calendar.Schedule.Items);
 				Item item = calendar.Schedule.Items[0];
 				Assert.Equal(Day.AddDays(4), item.StartTime);
-				Assert.False(calendar.GetItemBounds(item).IsEmpty);
+				Assert.Equal(Day.AddDays(6), item.EndTime);
+
+				// A drag from the item's middle two cells down moves it by two days.
+				Point grip = Center(calendar.GetItemBounds(item));
+				Rectangle cell = calendar.GetElementBounds(CalendarElement.Cell, 4);
+				Mouse(calendar, "MouseDown", grip);
+				Mouse(calendar, "MouseMove", new Point(grip.X, grip.Y + cell.Height));
+				Mouse(calendar, "MouseMove", new Point(grip.X, grip.Y + 2 * cell.Height));
+				Mouse(calendar, "MouseUp", new Point(grip.X, grip.Y + 2 * cell.Height));
+				Assert.Equal(Day.AddDays(6), item.StartTime);
+				Assert.Equal(Day.AddDays(8), item.EndTime);
 
 				calendar.StartInplaceEdit(item);
 				TextBox box = (TextBox)typeof(Calendar).GetField("_inplaceTextBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(calendar);
