@@ -7,7 +7,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.AdvancedViewers
   using System.Drawing;
   using System.Windows.Forms;
 
-  public class MainForm : SDI.BaseForm
+  public class MainForm : BaseForm
   {
     private Calendar _calendar;
     private ContextMenuStrip _contextMenu;
@@ -58,12 +58,13 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.AdvancedViewers
       this._calendar.Dock = System.Windows.Forms.DockStyle.Fill;
       this._calendar.EndDate = new System.DateTime(2006, 12, 6, 0, 0, 0, 0);
       this._calendar.ItemSettings.Size = 64;
+      this._calendar.MonthSettings.DaySettings.HeaderSize = 20;
       this._calendar.Location = new System.Drawing.Point(0, 0);
       this._calendar.Name = "_calendar";
       this._calendar.Size = new System.Drawing.Size(628, 619);
       this._calendar.TabIndex = 0;
       this._calendar.DragDrop += new System.Windows.Forms.DragEventHandler(this._calendar_DragDrop);
-      this._calendar.ItemClick += new System.EventHandler<MindFusion.Scheduling.ItemMouseEventArgs>(this.calendar_ItemClick);
+      this._calendar.ItemClick += new System.EventHandler<MindFusion.Scheduling.WinForms.ItemMouseEventArgs>(this.calendar_ItemClick);
       this._calendar.DragOver += new System.Windows.Forms.DragEventHandler(this._calendar_DragOver);
       // 
       // _contextMenu

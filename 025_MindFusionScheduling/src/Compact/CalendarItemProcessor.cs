@@ -518,7 +518,7 @@ namespace MindFusion.Scheduling.WinForms
 			// draw item
 			if (calendar.ItemSettings.EnableDefaultRendering == State.Enabled)
 			{
-				IItemViewer viewer = CreateDefaultItemViewer(painter);
+				IItemViewer viewer = item as IItemViewer ?? CreateDefaultItemViewer(painter);
 				viewer.Draw(new ItemDrawContext(
 					calendar,
 					item,

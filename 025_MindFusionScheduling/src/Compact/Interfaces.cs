@@ -104,9 +104,9 @@ namespace MindFusion.Scheduling.WinForms
 	}
 
 	/// <summary>
-	/// Draws an item.
+	/// Draws an item. An item class that implements it draws its own items.
 	/// </summary>
-	internal interface IItemViewer
+	public interface IItemViewer
 	{
 		void Draw(ItemDrawContext context);
 	}

@@ -9,9 +9,9 @@ namespace MindFusion.Scheduling.WinForms
 	/// Holds what is needed to draw one item into one rectangle. The icon methods below use the
 	/// calendar, the item, the graphics and the horizontal flag.
 	/// </summary>
-	class ItemDrawContext
+	public class ItemDrawContext
 	{
-		public ItemDrawContext(Calendar calendar, Item item,
+		internal ItemDrawContext(Calendar calendar, Item item,
 			MindFusion.Drawing.GraphicsEx graphics, Rectangle bounds,
 			Style style, bool allDayEvent, bool horizontal,
 			bool startsHere, bool endsHere, bool milestone, bool pointed)

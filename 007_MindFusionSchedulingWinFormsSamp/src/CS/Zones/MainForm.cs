@@ -96,7 +96,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Zones
 		private void _calendar_Draw(object sender, MindFusion.Scheduling.WinForms.DrawEventArgs e)
 		{
 			// custom-draws the day overlay in each timetable cell
-			if (e.Element == (MindFusion.Scheduling.WinForms.CustomDrawElements)1048576)
+			if (e.Element == MindFusion.Scheduling.WinForms.CustomDrawElements.TimetableCell)
 			{
 				// determine the date and time associated with the current day overlay
 				DateTime cellDateTime = e.Date + e.StartTime;
@@ -139,7 +139,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Zones
 					isSelected = true;
 
 				System.Drawing.Rectangle r = e.Bounds;
-				MindFusion.Drawing.IGraphics g = e.Graphics;
+				MindFusion.Drawing.GraphicsEx g = e.Graphics;
 
 				Pen pn = new Pen(e.Style.LineColor, 0.0f);
 
@@ -380,7 +380,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Zones
 			// 
 			this._calendar.CurrentTime = new System.DateTime(2008, 3, 4, 15, 38, 42, 571);
 			this._calendar.CurrentView = ((MindFusion.Scheduling.WinForms.CalendarView)(4));
-			this._calendar.CustomDraw = ((MindFusion.Scheduling.WinForms.CustomDrawElements)(1048576));
+			this._calendar.CustomDraw = MindFusion.Scheduling.WinForms.CustomDrawElements.TimetableCell;
 			this._calendar.Date = new System.DateTime(2006, 10, 9, 0, 0, 0, 0);
 			this._calendar.DateTimeFormat = ((System.Globalization.DateTimeFormatInfo)(resources.GetObject("_calendar.DateTimeFormat")));
 			this._calendar.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -390,7 +390,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Zones
 			this._calendar.Selection.SelectedElementsStyle = ((MindFusion.Scheduling.Style)(resources.GetObject("_calendar.Selection.SelectedElementsStyle")));
 			this._calendar.Size = new System.Drawing.Size(628, 432);
 			this._calendar.TabIndex = 0;
-			this._calendar.Theme = ((MindFusion.Scheduling.WinForms.ThemeType)(4));
+			this._calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.Standard;
 			this._calendar.TimetableSettings.CellStyle = ((MindFusion.Scheduling.Style)(resources.GetObject("_calendar.TimetableSettings.CellStyle")));
 			this._calendar.TimetableSettings.Dates.Add(new System.DateTime(2006, 10, 9, 0, 0, 0, 0));
 			this._calendar.TimetableSettings.Dates.Add(new System.DateTime(2006, 10, 10, 0, 0, 0, 0));

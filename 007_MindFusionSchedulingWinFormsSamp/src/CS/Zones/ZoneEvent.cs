@@ -29,8 +29,6 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Zones
 			item.HeaderText = this.HeaderText;
 			item.Location = this.Location;
 			item.Locked = this.Locked;
-			item.PointedSelectedStyle = this.PointedSelectedStyle.Clone() as Style;
-			item.PointedStyle = this.PointedStyle.Clone() as Style;
 			item.Priority = this.Priority;
 			item.Reminder = this.Reminder;
 			item.SelectedStyle = this.SelectedStyle.Clone() as Style;

@@ -12,7 +12,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ListView
 	/// Shows a list-layout calendar filled with sample weekly entries. The Tools menu switches its
 	/// drag, sub-header and snapping settings.
 	/// </summary>
-	public class MainForm : MindFusion.Scheduling.WinForms.Samples.CS.ListView.BaseForm
+	public class MainForm : MindFusion.Scheduling.WinForms.Samples.BaseForm
 	{
 		/// <summary>
 		/// The container is disposed only when one was created; otherwise only the base form is
@@ -78,13 +78,12 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ListView
 			this.calendar.ListViewSettings.CellSettings.HeaderPosition = MindFusion.Scheduling.WinForms.Position.Top;
 			this.calendar.ListViewSettings.CellSettings.Style = ((MindFusion.Scheduling.Style)(resources.GetObject("calendar.ListViewSettings.CellSettings.Style")));
 			this.calendar.ListViewSettings.CellUnits = MindFusion.Scheduling.WinForms.TimeUnit.Week;
-			this.calendar.ListViewSettings.HeaderShadowColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.calendar.ListViewSettings.HeaderShadowOffset = 2;
-			this.calendar.ListViewSettings.HeaderShadowStyle = MindFusion.Scheduling.ShadowStyle.Small;
+			this.calendar.ListViewSettings.Style.HeaderTextShadowColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+			this.calendar.ListViewSettings.Style.HeaderTextShadowOffset = 2;
+			this.calendar.ListViewSettings.Style.HeaderTextShadowStyle = MindFusion.Scheduling.ShadowStyle.Solid;
 			this.calendar.ListViewSettings.HeaderSize = 20;
 			this.calendar.ListViewSettings.NumberOfCells = 52;
 			this.calendar.ListViewSettings.Orientation = MindFusion.Scheduling.WinForms.Orientation.Horizontal;
-			this.calendar.ListViewSettings.RotateHeaderTexts = MindFusion.Scheduling.WinForms.State.Disabled;
 			this.calendar.ListViewSettings.TitleFormat = "ddd MM/dd/yyyy";
 			this.calendar.ListViewSettings.VisibleCells = 4;
 			this.calendar.ListViewSettings.VisibleColumns = 3;
@@ -92,7 +91,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ListView
 			this.calendar.Name = "calendar";
 			this.calendar.Size = new System.Drawing.Size(628, 495);
 			this.calendar.TabIndex = 0;
-			this.calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.Black;
+			this.calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.Standard;
 			// 
 			// _mainMenu
 			// 
@@ -381,13 +380,13 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ListView
 		{
 			ListViewHeaderStyles current = this.calendar.ListViewSettings.HeaderStyle;
 			// Only the sub-header flag is flipped; the other header style flags are kept.
-			if ((ListViewHeaderStyles.ShowSubHeaders & current) == 0)
+			if ((ListViewHeaderStyles.SubheaderPerDivision & current) == 0)
 			{
-				current |= ListViewHeaderStyles.ShowSubHeaders;
+				current |= ListViewHeaderStyles.SubheaderPerDivision;
 			}
 			else
 			{
-				current &= ~ListViewHeaderStyles.ShowSubHeaders;
+				current &= ~ListViewHeaderStyles.SubheaderPerDivision;
 			}
 
 			this.calendar.ListViewSettings.HeaderStyle = current;
@@ -425,7 +424,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ListView
 		private void _menuItemTools_DropDownOpening(object sender, EventArgs e)
 		{
 			this._menuItemToggleFreeDrag.Checked = (this.calendar.ListViewSettings.FreeDrag == State.Enabled);
-			this._menuItemToggleSubHeaders.Checked = ((ListViewHeaderStyles.ShowSubHeaders & this.calendar.ListViewSettings.HeaderStyle) != 0);
+			this._menuItemToggleSubHeaders.Checked = ((ListViewHeaderStyles.SubheaderPerDivision & this.calendar.ListViewSettings.HeaderStyle) != 0);
 			this._menuItemSnapToCell.Checked = (this.calendar.ListViewSettings.EnableSnapping == State.Disabled);
 			this._menuItemSnapToSecond.Checked = (this.calendar.ListViewSettings.EnableSnapping == State.Enabled &&
 				this.calendar.ListViewSettings.SnapUnit == TimeUnit.Second);

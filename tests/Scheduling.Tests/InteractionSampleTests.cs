@@ -1,0 +1,56 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using MindFusion.Scheduling.WinForms;
+using Xunit;
+using TreeAppointment = MindFusion.Scheduling.WinForms.Samples.CS.AdvancedViewers.TreeAppointment;
+using TreeDragData = MindFusion.Scheduling.WinForms.Samples.CS.AdvancedViewers.TreeDragData;
+using ViewersForm = MindFusion.Scheduling.WinForms.Samples.CS.AdvancedViewers.MainForm;
+
+namespace Scheduling.Tests
+{
+	public class InteractionSampleTests
+	{
+		static TreeAppointment AddTree(Calendar calendar, DateTime day)
+		{
+			TreeAppointment item = new TreeAppointment { StartTime = day.AddHours(10), EndTime = day.AddHours(11) };
+			calendar.Schedule.Items.Add(item);
+			Application.DoEvents();
+			return item;
+		}
+
+		[Fact]
+		public void AdvancedViewers_ClickOnAnExpanderOpensTheNode_AndANodeDroppedOnAnotherAppointmentMovesThere()
+		{
+			using (ViewersForm form = new ViewersForm())
+			{
+				form.Show();
+				Calendar calendar = Sample.Field<Calendar>(form, "_calendar");
+				TreeAppointment source = AddTree(calendar, new DateTime(2006, 11, 15));
+				TreeAppointment target = AddTree(calendar, new DateTime(2006, 11, 16));
+				Rectangle bounds = calendar.GetItemBounds(source);
+				TreeNode root = source.View.Nodes[0];
+
+				// The expander is where the tree, as drawn in the item, says it is.
+				Point expander = Point.Empty;
+				for (int x = 0; x < root.Bounds.X; x++)
+					if (source.View.HitTest(x, root.Bounds.Y + root.Bounds.Height / 2).Location == TreeViewHitTestLocations.PlusMinus)
+						expander = new Point(bounds.X + x, bounds.Y + root.Bounds.Y + root.Bounds.Height / 2);
+				Assert.False(root.IsExpanded);
+				Sample.Mouse(calendar, "Down", expander);
+				Sample.Mouse(calendar, "Up", expander);
+				Assert.True(root.IsExpanded);
+
+				TreeNode child = root.Nodes[0];
+				Rectangle drop = calendar.GetItemBounds(target);
+				Point screen = calendar.PointToScreen(new Point(drop.X + drop.Width / 2, drop.Bottom - 4));
+				Sample.Call(calendar, "OnDragDrop", new DragEventArgs(new DataObject(new TreeDragData(source, child)),
+					0, screen.X, screen.Y, DragDropEffects.Move, DragDropEffects.Move));
+
+				Assert.Single(root.Nodes);
+				Assert.Same(target.View, child.TreeView);
+				Assert.Null(child.Parent);
+			}
+		}
+	}
+}
