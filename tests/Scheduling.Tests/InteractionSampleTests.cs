@@ -6,6 +6,8 @@ using Xunit;
 using TreeAppointment = MindFusion.Scheduling.WinForms.Samples.CS.AdvancedViewers.TreeAppointment;
 using TreeDragData = MindFusion.Scheduling.WinForms.Samples.CS.AdvancedViewers.TreeDragData;
 using ViewersForm = MindFusion.Scheduling.WinForms.Samples.CS.AdvancedViewers.MainForm;
+using ZoneEvent = MindFusion.Scheduling.WinForms.Samples.CS.Zones.ZoneEvent;
+using ZonesForm = MindFusion.Scheduling.WinForms.Samples.CS.Zones.MainForm;
 
 namespace Scheduling.Tests
 {
@@ -17,6 +19,45 @@ namespace Scheduling.Tests
 			calendar.Schedule.Items.Add(item);
 			Application.DoEvents();
 			return item;
+		}
+
+		static void Drag(Calendar calendar, Point from, Point to)
+		{
+			Sample.Mouse(calendar, "Down", from);
+			Sample.Mouse(calendar, "Move", to);
+			Sample.Mouse(calendar, "Up", to);
+			Application.DoEvents();
+		}
+
+		[Fact]
+		public void Zones_AnItemMovesWithinZonesOfItsKind_AndADropElsewhereIsRefused()
+		{
+			using (ZonesForm form = new ZonesForm())
+			{
+				form.Show();
+				Calendar calendar = Sample.Field<Calendar>(form, "_calendar");
+				DateTime day = new DateTime(2006, 10, 9), next = day.AddDays(1);
+				calendar.Selection.Set(day.AddHours(9), day.AddHours(12));
+				Sample.Field<Button>(form, "_btnDefineZoneA").PerformClick();
+				calendar.Selection.Set(next.AddHours(12), next.AddHours(16));
+				Sample.Field<Button>(form, "_btnDefineZoneB").PerformClick();
+
+				// A new item typed over a selection in zone A takes the zone's kind.
+				calendar.Selection.Set(day.AddHours(10), day.AddHours(11));
+				Sample.Call(calendar, "OnKeyPress", new KeyPressEventArgs('x'));
+				Sample.Call(calendar, "EndInplaceEdit", true);
+				ZoneEvent item = Assert.IsType<ZoneEvent>(Assert.Single(calendar.Schedule.Items));
+				Assert.True(item.ZoneType);
+
+				Rectangle bounds = calendar.GetItemBounds(item);
+				Point grip = new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
+				// Refused positions leave the item where the drag last had it: here, where it was.
+				Drag(calendar, grip, Sample.PointOf(calendar, next.AddHours(13)));
+				Assert.Equal(day.AddHours(10), item.StartTime);
+				Drag(calendar, grip, Sample.PointOf(calendar, day.AddHours(9)));
+				Assert.Equal(day.AddHours(9), item.StartTime);
+				Assert.Equal(day.AddHours(10), item.EndTime);
+			}
 		}
 
 		[Fact]
