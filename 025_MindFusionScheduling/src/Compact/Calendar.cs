@@ -231,6 +231,7 @@ namespace MindFusion.Scheduling.WinForms
 			_tasks.TaskAdded +=
 				new EventHandler<ResourceEventArgs>(OnTaskAdded);
 
+			_controlStyle = new ControlStyle(this);
 			_controls = new CalendarControls(this);
 			_controls.Scroll +=
 				new EventHandler(OnScroll);
@@ -442,6 +443,7 @@ namespace MindFusion.Scheduling.WinForms
 			Rectangle paintBounds = GetPaintBounds();
 			Bitmap drawingBuffer = new Bitmap(paintBounds.Width, paintBounds.Height);
 			Graphics drawGraphics = Graphics.FromImage(drawingBuffer);
+			drawGraphics.TextRenderingHint = _textRendering;
 			GraphicsEx graphics = new GraphicsEx(drawGraphics);
 
 			Brush backgroundBrush = new SolidBrush(BackColor);
@@ -498,6 +500,16 @@ namespace MindFusion.Scheduling.WinForms
 			// control that no longer has focus.
 			AbortDelayedInplaceEdit();
 			base.OnLostFocus(e);
+		}
+
+		/// <summary>
+		/// Scaling with the form resizes the control and then moves and sizes its scroll bars and
+		/// buttons as well, out of the places the resize gave them, so they are laid out again.
+		/// </summary>
+		protected override void ScaleCore(float dx, float dy)
+		{
+			base.ScaleCore(dx, dy);
+			OnResize(EventArgs.Empty);
 		}
 
 		/// <summary>
@@ -1462,6 +1474,35 @@ namespace MindFusion.Scheduling.WinForms
 				}
 			}
 			base.OnKeyPress(e);
+		}
+
+		/// <summary>
+		/// Raises the <see cref="Control.KeyDown"/> event.
+		/// </summary>
+		/// <param name="e">A <see cref="KeyEventArgs"/> that contains the event data.</param>
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			// Delete removes the selected items that the ItemDeleting handler lets go. An
+			// occurrence is marked as a deleted exception of its recurrence.
+			if (e.KeyCode == Keys.Delete && !_itemEditing && _itemSelection.Count > 0)
+			{
+				foreach (Item item in _itemSelection.Items)
+				{
+					ItemConfirmEventArgs info = new ItemConfirmEventArgs(item);
+					OnItemDeleting(info);
+					if (!info.Confirm)
+						continue;
+
+					_itemSelection.Remove(item);
+					if (item.RecurrenceState > RecurrenceState.Master)
+						item.Recurrence.MarkException(item, true);
+					else
+						_schedule.Items.Remove(item);
+					OnItemDeleted(new ItemEventArgs(item));
+				}
+				Invalidate();
+			}
+			base.OnKeyDown(e);
 		}
 
 		private void OnInplaceLostFocus(object sender, EventArgs e)
@@ -4377,7 +4418,7 @@ namespace MindFusion.Scheduling.WinForms
 			if (!info.IsOldListLaneSet)
 				info.OldListLane = GetItemListLane(item);
 
-			info.ResizeEnd = resizeStart;
+			info.ResizeStart = resizeStart;
 			info.ResizeEnd = resizeEnd;
 		}
 
