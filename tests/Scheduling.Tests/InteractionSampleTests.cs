@@ -1,8 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using MindFusion.Scheduling;
 using MindFusion.Scheduling.WinForms;
 using Xunit;
+using ListForm = MindFusion.Scheduling.WinForms.Samples.CS.ListView.MainForm;
 using TreeAppointment = MindFusion.Scheduling.WinForms.Samples.CS.AdvancedViewers.TreeAppointment;
 using TreeDragData = MindFusion.Scheduling.WinForms.Samples.CS.AdvancedViewers.TreeDragData;
 using ViewersForm = MindFusion.Scheduling.WinForms.Samples.CS.AdvancedViewers.MainForm;
@@ -92,6 +94,55 @@ namespace Scheduling.Tests
 				Assert.Same(target.View, child.TreeView);
 				Assert.Null(child.Parent);
 			}
+		}
+
+		/// <summary>
+		/// Clicks a Tools menu entry of a new List View sample (none for null), then drags its first
+		/// entry by the same distance; returns the entry and where it is drawn after.
+		/// </summary>
+		static Item DragInList(string entry, out Rectangle after, out int subheaderShift)
+		{
+			using (ListForm form = new ListForm())
+			{
+				form.Show();
+				Application.DoEvents();
+				Calendar calendar = Sample.Field<Calendar>(form, "calendar");
+				Item item = calendar.Schedule.Items[0];
+				Rectangle bounds = calendar.GetItemBounds(item);
+				Sample.Field<ToolStripMenuItem>(form, "_menuItemToggleSubHeaders").PerformClick();
+				Application.DoEvents();
+				subheaderShift = calendar.GetItemBounds(item).Y - bounds.Y;
+				Sample.Field<ToolStripMenuItem>(form, "_menuItemToggleSubHeaders").PerformClick();
+				if (entry != null)
+					Sample.Field<ToolStripMenuItem>(form, entry).PerformClick();
+				Application.DoEvents();
+
+				Point grip = new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
+				Drag(calendar, grip, new Point(grip.X + 290, grip.Y + 170));
+				after = calendar.GetItemBounds(item);
+				return item;
+			}
+		}
+
+		[Fact]
+		public void ListView_EachToolsEntryChangesWhereADraggedEntryLands()
+		{
+			Rectangle cell, second, hour, day, free;
+			int shift;
+			// 290 pixels of week cells about 200 wide are 10 days, 2 hours and some minutes.
+			DateTime start = DragInList(null, out cell, out shift).StartTime;
+			Assert.Equal(new DateTime(2008, 11, 6), start);
+			// The sub-header entry adds a band of day names under each week, pushing the entries down.
+			Assert.True(shift > 0);
+			start = DragInList("_menuItemSnapToSecond", out second, out shift).StartTime;
+			Assert.True(start.Minute != 0 && start.Second != 0);
+			Assert.Equal(new DateTime(2008, 11, 6, 2, 0, 0), DragInList("_menuItemSnapToHour", out hour, out shift).StartTime);
+			Assert.Equal(new DateTime(2008, 11, 6), DragInList("_menuItemSnapToDay", out day, out shift).StartTime);
+			// Snapped to cells, the moved week is drawn over the two week cells it touches.
+			Assert.True(cell.Width > 1.5 * day.Width);
+			// Free dragging also takes the entry down to the lane under the pointer.
+			Assert.Equal(new DateTime(2008, 11, 6), DragInList("_menuItemToggleFreeDrag", out free, out shift).StartTime);
+			Assert.True(free.Y > cell.Y + 100);
 		}
 	}
 }

@@ -321,6 +321,10 @@ namespace MindFusion.Scheduling.WinForms
 					TimeSpan left = new TimeSpan((long) (shift.Ticks * span));
 					info.ExactDate = info.Date + left;
 				}
+
+				// With list snapping on, the exact date (and so a drag) keeps to whole snap units.
+				if ( Calendar.CurrentView == CalendarView.List && Calendar.ListViewSettings.RealEnableSnapping )
+					info.ExactDate = GetAlignedStart( info.ExactDate, Calendar.ListViewSettings.SnapUnit, Calendar );
 			}
 		}
 
