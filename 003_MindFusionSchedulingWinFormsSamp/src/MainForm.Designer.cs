@@ -31,14 +31,14 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.CustomGrouping
             this.calendar.EndDate = new System.DateTime(2012, 4, 1, 0, 0, 0, 0);
             this.calendar.Location = new System.Drawing.Point(0, 0);
             this.calendar.Name = "calendar";
-            this.calendar.ResourceViewSettings.AllowResizeRowHeaders = MindFusion.Scheduling.WinForms.State.WhenSelected;
+            this.calendar.ResourceViewSettings.AllowResizeRowHeaders = MindFusion.Scheduling.WinForms.State.Enabled;
             this.calendar.ResourceViewSettings.RowHeaderSize = 200;
-            this.calendar.ResourceViewSettings.SnapUnit = MindFusion.Scheduling.TimeUnit.Hours;
+            this.calendar.ResourceViewSettings.SnapUnit = MindFusion.Scheduling.WinForms.TimeUnit.Hour;
             this.calendar.ResourceViewSettings.SnapUnitCount = 1;
-            this.calendar.ResourceViewSettings.ViewStyle = MindFusion.Scheduling.WinForms.ResourceViewStyle.Boxes;
+            this.calendar.ResourceViewSettings.ViewStyle = MindFusion.Scheduling.WinForms.ResourceViewStyle.Lanes;
             this.calendar.Size = new System.Drawing.Size(628, 519);
             this.calendar.TabIndex = 0;
-            this.calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.MacOSX;
+            this.calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.Standard;
             // 
             // MainForm
             // 

@@ -79,7 +79,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.CustomGrouping
             calendar.CustomSecondaryGroupType = typeof(Worker);
 
             // Only calendar items are custom drawn, matching the element check in OnDraw.
-            calendar.CustomDraw = CustomDrawElements.CalendarItem;
+            calendar.CustomDraw = CustomDrawElements.ResourceViewItem;
             calendar.Draw += OnDraw;
         }
 
@@ -107,7 +107,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.CustomGrouping
 		/// </summary>
         void OnDraw(object sender, DrawEventArgs e)
         {
-            if (e.Element == CustomDrawElements.CalendarItem)
+            if (e.Element == CustomDrawElements.ResourceViewItem)
             {
                 // Only the first Worker among the item's resources is checked; further workers on
                 // the same item are ignored.

@@ -1054,6 +1054,11 @@ namespace MindFusion.Scheduling.WinForms
 						if (_tasks.Count == 0)
 							return GroupType.None;
 						break;
+					case GroupType.Custom:
+						// A custom grouping groups the resources of CustomGroupType.
+						if (GetGroupResources(GroupType.Custom, _customGroupType).Count == 0)
+							return GroupType.None;
+						return GroupType.GroupByResources;
 					default:
 						break;
 				}
@@ -1085,6 +1090,25 @@ namespace MindFusion.Scheduling.WinForms
 					   RealGroupType == GroupType.GroupByTasks;
 			}
 		}
+
+		/// <summary>
+		/// Gets or sets how the control's text is rendered.
+		/// </summary>
+		[DefaultValue(System.Drawing.Text.TextRenderingHint.SystemDefault),
+		 Category("Appearance"),
+		 Description("Gets or sets how the control's text is rendered.")]
+		public System.Drawing.Text.TextRenderingHint TextRendering
+		{
+			get { return _textRendering; }
+			set
+			{
+				if (_textRendering == value)
+					return;
+				_textRendering = value;
+				Invalidate();
+			}
+		}
+		private System.Drawing.Text.TextRenderingHint _textRendering;
 
 		/// <summary>
 		/// Gets or sets whether to ensure that the newly selected region is visible.

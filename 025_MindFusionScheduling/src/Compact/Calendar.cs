@@ -442,6 +442,7 @@ namespace MindFusion.Scheduling.WinForms
 			Rectangle paintBounds = GetPaintBounds();
 			Bitmap drawingBuffer = new Bitmap(paintBounds.Width, paintBounds.Height);
 			Graphics drawGraphics = Graphics.FromImage(drawingBuffer);
+			drawGraphics.TextRenderingHint = _textRendering;
 			GraphicsEx graphics = new GraphicsEx(drawGraphics);
 
 			Brush backgroundBrush = new SolidBrush(BackColor);
@@ -610,6 +611,8 @@ namespace MindFusion.Scheduling.WinForms
 					((int)info.Result & (int)HitTestResults.ResourceRowHeaderExpand) > 0;
 				bool resourceHeaderHitTest =
 					((int)info.Result & (int)HitTestResults.ResourceRowHeader) > 0;
+				bool rowHeaderResizeHitTest =
+					((int)info.Result & (int)HitTestResults.ResourceRowHeaderResize) > 0;
 
 				// info.Bounds is relative to the paint area. This copy is shifted to client
 				// coordinates for the event arguments. The month header and hidden-item events
@@ -894,6 +897,7 @@ namespace MindFusion.Scheduling.WinForms
 								if (resourceCellHitTest)
 								{
 									_tool = new ResourceSelectTool(this, _isSelecting);
+									_selection.Parent = info.ParentResource;
 								}
 								else
 								{
@@ -1022,6 +1026,19 @@ namespace MindFusion.Scheduling.WinForms
 						_toolMoved = false;
 					}
 				}
+				else if (rowHeaderResizeHitTest)
+				{
+					if (e.Button == MouseButtons.Left)
+					{
+						if (_tool != null)
+							_tool.Complete(point);
+
+						_tool = new RowHeaderResizeTool(this);
+						_tool.Update(new ToolInfo(DateTime.MinValue, DateTime.MinValue,
+							DateTime.MinValue, false, point, null, null, null, null, -1));
+						_toolMoved = false;
+					}
+				}
 				else if (resourceViewTopTimelineHitTest)
 				{
 					OnResourceViewTopTimelineClick(new DateEventArgs(
@@ -1045,14 +1062,11 @@ namespace MindFusion.Scheduling.WinForms
 					// either way.
 					if (resourceHeaderExpandHitTest)
 					{
-						if (IsResourceRowExpanded(resource))
-						{
-							CollapseResourceRow(resource);
-						}
-						else
-						{
-							ExpandResourceRow(resource);
-						}
+						// The row is found by its index, since under a secondary grouping a
+						// resource may head several rows.
+						ResourceRowCell row = _root.Children[info.Index] as ResourceRowCell;
+						row.Expanded = !row.Expanded;
+						Update(UpdateType.Rebound, CellTypes.ResourceView);
 					}
 
 					OnResourceViewRowHeaderClick(
@@ -1179,6 +1193,7 @@ namespace MindFusion.Scheduling.WinForms
 					{
 						item.Task = _selection.Task;
 					}
+					AddSelectionParent(item);
 
 					// The new item is placed in the first visible lane of a virtual list view
 					// (ItemScroll is 0 in every other view) and raised above all others.
@@ -1308,8 +1323,9 @@ namespace MindFusion.Scheduling.WinForms
 				}
 				else
 				{
-					// Outside date cells, only a column resize keeps tracking the pointer.
-					if (_tool is ColumnResizeTool)
+					// Outside date cells, only a column or row header resize keeps tracking the
+					// pointer.
+					if (_tool is ColumnResizeTool || _tool is RowHeaderResizeTool)
 					{
 						_tool.Update(new ToolInfo(info.Date, info.EndDate, info.ExactDate,
 							false, point,
@@ -1430,6 +1446,7 @@ namespace MindFusion.Scheduling.WinForms
 					{
 						item.Task = _selection.Task;
 					}
+					AddSelectionParent(item);
 
 					GetItemData(item).ListLane = ItemScroll;
 
@@ -3638,7 +3655,8 @@ namespace MindFusion.Scheduling.WinForms
 					res = _contacts;
 					break;
 				case GroupType.GroupByResources:
-					res = _resources;
+					res = _groupType == GroupType.Custom ?
+						(ICollection)GetGroupResources(GroupType.Custom, _customGroupType) : _resources;
 					break;
 				case GroupType.GroupByLocations:
 					res = _locations;
@@ -3661,7 +3679,12 @@ namespace MindFusion.Scheduling.WinForms
 
 		internal void SetResourceToHitTestInfo(HitTestInfo info, Resource resource)
 		{
-			switch (RealGroupType)
+			SetResourceToHitTestInfo(info, resource, RealGroupType);
+		}
+
+		internal void SetResourceToHitTestInfo(HitTestInfo info, Resource resource, GroupType groupType)
+		{
+			switch (groupType)
 			{
 				case GroupType.GroupByContacts:
 					info.Contact = resource as Contact;
@@ -3708,7 +3731,8 @@ namespace MindFusion.Scheduling.WinForms
 		internal Resource GetResourceFromHitTestInfo(HitTestInfo info)
 		{
 			Resource resource = null;
-			switch (RealGroupType)
+			// A row of a secondary grouping stands for its own, secondary, resource.
+			switch (info.ParentResource != null ? RealSecondaryGroupType : RealGroupType)
 			{
 				case GroupType.GroupByContacts:
 					resource = info.Contact;
@@ -3730,8 +3754,13 @@ namespace MindFusion.Scheduling.WinForms
 
 		internal string GetResourceName(Resource resource)
 		{
+			return GetResourceName(resource, RealGroupType);
+		}
+
+		internal string GetResourceName(Resource resource, GroupType groupType)
+		{
 			string headerText = "";
-			switch (RealGroupType)
+			switch (groupType)
 			{
 				case GroupType.GroupByContacts:
 					Contact contact = resource as Contact;

@@ -111,7 +111,10 @@ namespace MindFusion.Scheduling.WinForms
 		TimetableItem = 1 << 14,
 		ResourceViewTimeline = 1 << 15,
 		ResourceViewTimelineCell = 1 << 16,
-		ResourceViewItem = 1 << 17
+		ResourceViewItem = 1 << 17,
+		// The header of a resource row, and each time cell of a row's item area (under its items).
+		ResourceViewRowHeader = 1 << 18,
+		ResourceViewItems = 1 << 19
 	}
 
 	/// <summary>

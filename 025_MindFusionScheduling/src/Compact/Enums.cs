@@ -92,7 +92,12 @@ namespace MindFusion.Scheduling.WinForms
 		FilterByContacts,
 		FilterByResources,
 		FilterByLocations,
-		FilterByTasks
+		FilterByTasks,
+		/// <summary>
+		/// Groups by the calendar's resources of the type set in CustomGroupType (or
+		/// CustomSecondaryGroupType); a secondary custom grouping raises CustomizeGrouping.
+		/// </summary>
+		Custom
 	}
 
 	/// <summary>
@@ -287,6 +292,7 @@ namespace MindFusion.Scheduling.WinForms
 		ResourceViewTopTimeline = 1 << 25,
 		ResourceViewMiddleTimeline = 1 << 26,
 		ResourceViewBottomTimeline = 1 << 27,
+		ResourceRowHeaderResize = 1 << 28,
 
 		Header = MonthHeader | MonthWeekHeader | MonthWeekHeaderCell | MonthRangeHeader |
 			MonthRangeWeekHeader | ListViewHeader | WeekRangeHeader | TimetableHeader |

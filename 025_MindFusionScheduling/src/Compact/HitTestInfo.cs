@@ -219,6 +219,17 @@ namespace MindFusion.Scheduling.WinForms
 		private Resource _resource;
 
 		/// <summary>
+		/// Gets or sets the primary resource of the resource view row that was hit, when the row
+		/// belongs to a secondary grouping; otherwise null.
+		/// </summary>
+		public Resource ParentResource
+		{
+			get { return _parentResource; }
+			set { _parentResource = value; }
+		}
+		private Resource _parentResource;
+
+		/// <summary>
 		/// Gets or sets the location in the Calendar control that was hit by a hit test.
 		/// </summary>
 		public Location Location

@@ -17,6 +17,12 @@ namespace MindFusion.Scheduling.WinForms
 	internal class ResourceRowCell : Cell
 	{
 		private Resource _resource;
+		/// <summary>
+		/// The primary resource of a row of a secondary grouping; null otherwise. Such a row holds
+		/// the items of both resources, and its header leaves the left half to the parent's header
+		/// of the group.
+		/// </summary>
+		private Resource _parent;
 		private int _index;
 		private bool _expanded;
 		private bool _firstVisible;
@@ -26,10 +32,11 @@ namespace MindFusion.Scheduling.WinForms
 		private int _laneCount;
 
 		public ResourceRowCell(Calendar calendar, ICell parent, Rectangle bounds,
-			Resource resource, int index)
+			Resource resource, Resource parentResource, int index)
 			: base(calendar, parent)
 		{
 			_resource = resource;
+			_parent = parentResource;
 			_index = index;
 			// Rows start expanded; ExpandableRows lets the user collapse them.
 			_expanded = true;
@@ -90,6 +97,12 @@ namespace MindFusion.Scheduling.WinForms
 						DrawGridLine(g, settings.InnerGridStyle, style.LineColor,
 							contents.Left, y, contents.Right - 1, y);
 
+				if (Calendar.ShouldRaiseDraw())
+					foreach (ITimeCell cell in cells)
+						Calendar.RaiseDraw(CustomDrawElements.ResourceViewItems, style, cell.Bounds, "", g,
+							_index, cell.StartTime.Date, cell.StartTime.TimeOfDay,
+							cell.EndTime - cell.StartTime.Date, null, _resource);
+
 				int firstLane;
 				Rectangle itemArea = GetItemArea(top, contents, out firstLane);
 				CreateProcessor(contents, firstLane).Paint(painter, GetRowItems(),
@@ -113,6 +126,10 @@ namespace MindFusion.Scheduling.WinForms
 				}
 
 				painter.DrawHeaderText(Title, textRect, style);
+
+				if (Calendar.ShouldRaiseDraw())
+					Calendar.RaiseDraw(CustomDrawElements.ResourceViewRowHeader, style, header, Title, g,
+						_index, DateTime.MinValue, TimeSpan.Zero, TimeSpan.Zero, null, _resource);
 
 				// Grid: the line between the header and the cells.
 				if (settings.RealGroupRowHeader)
@@ -138,7 +155,7 @@ namespace MindFusion.Scheduling.WinForms
 		private void DrawSelection(Painter painter, Rectangle contents)
 		{
 			Selection selection = Calendar.Selection;
-			if (selection.IsEmpty || !Calendar.IsResourceSelected(_resource))
+			if (selection.IsEmpty || !Calendar.IsResourceSelected(_resource, _parent))
 				return;
 
 			DateTime first = GetFirstVisibleDate();
@@ -164,7 +181,7 @@ namespace MindFusion.Scheduling.WinForms
 			}
 		}
 
-		private static void DrawGridLine(GraphicsEx g, LineStyle lineStyle, Color color,
+		internal static void DrawGridLine(GraphicsEx g, LineStyle lineStyle, Color color,
 			int x1, int y1, int x2, int y2)
 		{
 			if (lineStyle == LineStyle.None || lineStyle == LineStyle.Unspecified || color.A == 0)
@@ -190,8 +207,34 @@ namespace MindFusion.Scheduling.WinForms
 				return;
 
 			ResourceViewSettings settings = Calendar.ResourceViewSettings;
-			Calendar.SetResourceToHitTestInfo(info, _resource);
 			info.Index = _index;
+
+			// The right edge of the row headers can be dragged when AllowResizeRowHeaders is on.
+			if (settings.AllowResizeRowHeaders == State.Enabled && settings.RealGroupRowHeader &&
+				Math.Abs(point.X - header.Right) <= 2)
+			{
+				info.Result |= HitTestResults.ResourceRowHeaderResize;
+				info.ShouldStop = true;
+				return;
+			}
+
+			if (_parent != null)
+			{
+				Calendar.SetResourceToHitTestInfo(info, _parent, Calendar.RealGroupType);
+				// The left part of the header belongs to the group's primary resource.
+				if (point.X < PrimaryHeaderSize)
+				{
+					info.Result |= HitTestResults.ResourceRowHeader;
+					info.Bounds = ToGlobal(this, Rectangle.FromLTRB(0, top, PrimaryHeaderSize, header.Bottom));
+					info.Text = Calendar.GetResourceName(_parent);
+					info.ShouldStop = true;
+					return;
+				}
+				Calendar.SetResourceToHitTestInfo(info, _resource, Calendar.RealSecondaryGroupType);
+				info.ParentResource = _parent;
+			}
+			else
+				Calendar.SetResourceToHitTestInfo(info, _resource);
 
 			// The bounds are made global here; the parent is the root, which adds nothing.
 			if (header.Contains(point))
@@ -298,7 +341,7 @@ namespace MindFusion.Scheduling.WinForms
 				return;
 
 			_laneCount = Math.Max(1, CreateRangeProcessor().GetLaneCount(
-				Calendar.GetItems(GetFirstDate(), GetLastDate(), _resource), GetRangeCells(), false, 1));
+				GetItems(GetFirstDate(), GetLastDate()), GetRangeCells(), false, 1));
 		}
 
 		/// <summary>
@@ -313,7 +356,7 @@ namespace MindFusion.Scheduling.WinForms
 
 			int lane = 0;
 			CreateRangeProcessor().GetLane(item,
-				Calendar.GetItems(GetFirstDate(), GetLastDate(), _resource), GetRangeCells(), false, ref lane);
+				GetItems(GetFirstDate(), GetLastDate()), GetRangeCells(), false, ref lane);
 			return lane + (settings.RealGroupRowHeader ? 0 : 1);
 		}
 
@@ -352,12 +395,37 @@ namespace MindFusion.Scheduling.WinForms
 		{
 			DateTime first = GetFirstVisibleDate();
 			DateTime last = GetLastVisibleDate();
-			List<CalendarItem> items = Calendar.GetItems(first, last, _resource);
+			List<CalendarItem> items = GetItems(first, last);
 			items.RemoveAll(delegate(CalendarItem item)
 			{
 				return !(item.StartTime < last && (item.EndTime > first || item.StartTime == first));
 			});
 			return items;
+		}
+
+		/// <summary>
+		/// The items of the row's resource, and of its primary resource in a secondary grouping.
+		/// </summary>
+		private List<CalendarItem> GetItems(DateTime from, DateTime to)
+		{
+			if (_parent != null)
+				return Calendar.GetItems(from, to, _resource, _parent);
+			return Calendar.GetItems(from, to, _resource);
+		}
+
+		/// <summary>
+		/// The width of the left part of the header that the parent draws as the header of the
+		/// group of a secondary grouping: half the header; 0 for other rows.
+		/// </summary>
+		internal int PrimaryHeaderSize
+		{
+			get
+			{
+				ResourceViewSettings settings = Calendar.ResourceViewSettings;
+				if (_parent == null || !settings.RealGroupRowHeader)
+					return 0;
+				return Math.Min(settings.RowHeaderSize, ClientBounds.Width) / 2;
+			}
 		}
 
 		/// <summary>
@@ -384,7 +452,7 @@ namespace MindFusion.Scheduling.WinForms
 			if (settings.RealGroupRowHeader)
 			{
 				int size = Math.Min(settings.RowHeaderSize, client.Width);
-				header = Rectangle.FromLTRB(0, top, size, client.Bottom);
+				header = Rectangle.FromLTRB(PrimaryHeaderSize, top, size, client.Bottom);
 				contents = Rectangle.FromLTRB(size, top, client.Right, client.Bottom);
 			}
 			else
@@ -525,7 +593,8 @@ namespace MindFusion.Scheduling.WinForms
 				if (settings.EnableRowTitleFormat == State.Enabled)
 					return settings.RowFormat.Process(_resource, Calendar.GetFormatInfo());
 
-				return Calendar.GetResourceName(_resource);
+				return Calendar.GetResourceName(_resource,
+					_parent != null ? Calendar.RealSecondaryGroupType : Calendar.RealGroupType);
 			}
 		}
 
@@ -609,6 +678,11 @@ namespace MindFusion.Scheduling.WinForms
 		public Resource Resource
 		{
 			get { return _resource; }
+		}
+
+		public Resource ParentResource
+		{
+			get { return _parent; }
 		}
 
 		public bool Expanded

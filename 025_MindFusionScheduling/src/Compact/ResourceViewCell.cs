@@ -118,6 +118,48 @@ namespace MindFusion.Scheduling.WinForms
 			}
 
 			base.Draw(context);
+
+			DrawGroupHeaders(context, p);
+		}
+
+		/// <summary>
+		/// Draws the header of each group of a secondary grouping over the left part of the
+		/// headers of its rows, so it spans them.
+		/// </summary>
+		private void DrawGroupHeaders(DrawContext context, Painter p)
+		{
+			ResourceViewSettings settings = Calendar.ResourceViewSettings;
+			Style style = settings.Style;
+			for (int i = 0; i < _rows.Count; )
+			{
+				ResourceRowCell first = (ResourceRowCell)_rows[i];
+				int j = i + 1;
+				while (j < _rows.Count && ((ResourceRowCell)_rows[j]).ParentResource == first.ParentResource)
+					j++;
+
+				int size = first.PrimaryHeaderSize;
+				if (first.ParentResource != null && size > 0)
+				{
+					// The bottom pixel row is left to the grid line of the group's last row.
+					Rectangle r = Rectangle.FromLTRB(first.Bounds.X, first.Bounds.Y,
+						first.Bounds.X + size, _rows[j - 1].Bounds.Bottom - 1);
+					r.Intersect(_contentsBounds);
+					if (r.Width > 0 && r.Height > 0)
+					{
+						string text = Calendar.GetResourceName(first.ParentResource);
+						p.FillHeaderBackground(r, style, context.FillBrush);
+						p.DrawHeaderBorder(r, style);
+						p.DrawHeaderText(text, r, style);
+						ResourceRowCell.DrawGridLine(p.Target, settings.GridStyle, style.LineColor,
+							r.Right - 1, r.Top, r.Right - 1, r.Bottom - 1);
+
+						if (Calendar.ShouldRaiseDraw())
+							Calendar.RaiseDraw(CustomDrawElements.ResourceViewRowHeader, style, r, text, p.Target,
+								i, DateTime.MinValue, TimeSpan.Zero, TimeSpan.Zero, null, first.ParentResource);
+					}
+				}
+				i = j;
+			}
 		}
 
 		private Rectangle _absoluteNowPos;
@@ -1015,14 +1057,23 @@ namespace MindFusion.Scheduling.WinForms
 			if (resources != null)
 			{
 				ICell row = null;
+				bool secondary = Calendar.RealSecondaryGroupType != GroupType.None;
 				foreach (Resource resource in resources)
 				{
-					newRows.Add(row = new ResourceRowCell(
-						Calendar, this,
-						Rectangle.Empty, resource,
-						newRows.Count));
+					// Under a secondary grouping a resource heads one row per secondary resource;
+					// one with none keeps a row of its own.
+					List<Resource> subs = secondary ? Calendar.GetSecondaryResources(resource) : null;
+					bool grouped = subs != null && subs.Count > 0;
+					for (int i = 0; i < (grouped ? subs.Count : 1); i++)
+					{
+						newRows.Add(row = new ResourceRowCell(
+							Calendar, this,
+							Rectangle.Empty, grouped ? subs[i] : resource,
+							grouped ? resource : null,
+							newRows.Count));
 
-					row.OverrideVisibleRange(_overridenVisibleRows, _overridenVisibleColumns);
+						row.OverrideVisibleRange(_overridenVisibleRows, _overridenVisibleColumns);
+					}
 				}
 			}
 
@@ -1249,13 +1300,7 @@ namespace MindFusion.Scheduling.WinForms
 					return result;
 				}
 				else
-				{
-					ICollection resources = Calendar.GetResources();
-					if (resources != null)
-						return resources.Count;
-					else
-						return 0;
-				}
+					return _rows.Count;
 			}
 		}
 
@@ -1275,10 +1320,7 @@ namespace MindFusion.Scheduling.WinForms
 
 				int rows = settings.VisibleRows;
 
-				ICollection resources = Calendar.GetResources();
-				int resourceCount = 0;
-				if (resources != null)
-					resourceCount = resources.Count;
+				int resourceCount = _rows.Count;
 
 				// In row mode the count is capped by the number of resources and by how many rows
 				// of MinRowSize fit.

@@ -731,6 +731,17 @@ namespace MindFusion.Scheduling.WinForms
 		}
 
 		/// <summary>
+		/// Gets or sets whether the user can resize the row headers by dragging their right edge.
+		/// </summary>
+		[System.ComponentModel.DefaultValue(State.Disabled)]
+		public State AllowResizeRowHeaders
+		{
+			get { return _allowResizeRowHeaders; }
+			set { _allowResizeRowHeaders = value; }
+		}
+		private State _allowResizeRowHeaders = State.Disabled;
+
+		/// <summary>
 		/// Gets or sets whether a row can be resized.
 		/// </summary>
 		public State ExpandableRows

@@ -408,6 +408,42 @@ namespace MindFusion.Drawing
 		}
 
 		/// <summary>
+		/// Moves the origin by a fractional amount, on the underlying Graphics's transformation.
+		/// </summary>
+		public void TranslateTransform(float dx, float dy)
+		{
+			_graphics.TranslateTransform(dx, dy);
+		}
+
+		/// <summary>
+		/// Rotates later drawing by the given angle in degrees about the document origin (the
+		/// DocToDevice offset is taken out around the rotation, so a rotation about a document
+		/// point lands about that point on the device).
+		/// </summary>
+		public void RotateTransform(float angle)
+		{
+			_graphics.TranslateTransform(-_scroll.X, -_scroll.Y);
+			_graphics.RotateTransform(angle);
+			_graphics.TranslateTransform(_scroll.X, _scroll.Y);
+		}
+
+		/// <summary>
+		/// Saves the state of the underlying Graphics (transformation, clip) for Restore.
+		/// </summary>
+		public System.Drawing.Drawing2D.GraphicsState Save()
+		{
+			return _graphics.Save();
+		}
+
+		/// <summary>
+		/// Restores a state saved by Save.
+		/// </summary>
+		public void Restore(System.Drawing.Drawing2D.GraphicsState state)
+		{
+			_graphics.Restore(state);
+		}
+
+		/// <summary>
 		/// Resets the world transformation matrix of GraphicsEx to the identity matrix.
 		/// </summary>
 		public void ResetTransform()

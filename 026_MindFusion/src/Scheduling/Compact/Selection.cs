@@ -106,6 +106,12 @@ namespace MindFusion.Scheduling.WinForms
 		[Browsable(false)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public Task Task { get { return _task; } }
+
+		/// <summary>
+		/// The primary resource of the resource view row the selection was made in, when that row
+		/// belongs to a secondary grouping; the calendar sets it when a selection starts.
+		/// </summary>
+		internal Resource Parent { get; set; }
 		
 		[Description("Occurs when the selection has changed.")]
 		public event System.EventHandler Changed;
@@ -222,6 +228,7 @@ namespace MindFusion.Scheduling.WinForms
 			_resource = null;
 			_location = null;
 			_task = null;
+			Parent = null;
 			OnChanged();
 		}
 
