@@ -57,7 +57,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.MultipleGrouping
 			this.calendar.ResourceViewSettings.ViewStyle = MindFusion.Scheduling.WinForms.ResourceViewStyle.Lanes;
 			this.calendar.Size = new System.Drawing.Size(628, 375);
 			this.calendar.TabIndex = 0;
-			this.calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.Vista;
+			this.calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.LightBlue;
 			// 
 			// panel1
 			// 

@@ -71,24 +71,24 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.MultipleGrouping
 			if (groupby1None.Checked)
 				calendar.GroupType = GroupType.None;
 			else if (groupby1Contacts.Checked)
-				calendar.GroupType = GroupType.Contacts;
+				calendar.GroupType = GroupType.GroupByContacts;
 			else if (groupby1Locations.Checked)
-				calendar.GroupType = GroupType.Locations;
+				calendar.GroupType = GroupType.GroupByLocations;
 			else if (groupby1Tasks.Checked)
-				calendar.GroupType = GroupType.Tasks;
+				calendar.GroupType = GroupType.GroupByTasks;
 			else if (groupby1Resources.Checked)
-				calendar.GroupType = GroupType.Resources;
+				calendar.GroupType = GroupType.GroupByResources;
 
 			if (groupby2None.Checked)
 				calendar.SecondaryGroupType = GroupType.None;
 			else if (groupby2Contacts.Checked)
-				calendar.SecondaryGroupType = GroupType.Contacts;
+				calendar.SecondaryGroupType = GroupType.GroupByContacts;
 			else if (groupby2Locations.Checked)
-				calendar.SecondaryGroupType = GroupType.Locations;
+				calendar.SecondaryGroupType = GroupType.GroupByLocations;
 			else if (groupby2Tasks.Checked)
-				calendar.SecondaryGroupType = GroupType.Tasks;
+				calendar.SecondaryGroupType = GroupType.GroupByTasks;
 			else if (groupby2Resources.Checked)
-				calendar.SecondaryGroupType = GroupType.Resources;
+				calendar.SecondaryGroupType = GroupType.GroupByResources;
 		}
 	}
 }
