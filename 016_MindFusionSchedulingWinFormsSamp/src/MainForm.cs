@@ -58,7 +58,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceSchedule
 			// 
 			this.calendar.CurrentTime = new System.DateTime(2009, 3, 4, 14, 47, 2, 133);
 			this.calendar.CurrentView = MindFusion.Scheduling.WinForms.CalendarView.ResourceView;
-			this.calendar.CustomDraw = ((MindFusion.Scheduling.WinForms.CustomDrawElements)(503316480L));
+			this.calendar.CustomDraw = MindFusion.Scheduling.WinForms.CustomDrawElements.ResourceViewRowHeader | MindFusion.Scheduling.WinForms.CustomDrawElements.ResourceViewTimelineCell | MindFusion.Scheduling.WinForms.CustomDrawElements.ResourceViewItems | MindFusion.Scheduling.WinForms.CustomDrawElements.ResourceViewItem;
 			this.calendar.Date = new System.DateTime(2007, 6, 1, 0, 0, 0, 0);
 			this.calendar.DateTimeFormat = ((System.Globalization.DateTimeFormatInfo)(resources.GetObject("calendar.DateTimeFormat")));
 			this.calendar.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -71,17 +71,17 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceSchedule
 			this.calendar.ResourceViewSettings.BottomTimelineSettings.Format = "d-MMM-yy";
 			this.calendar.ResourceViewSettings.BottomTimelineSettings.Size = 75;
 			this.calendar.ResourceViewSettings.BottomTimelineSettings.Style = ((MindFusion.Scheduling.Style)(resources.GetObject("calendar.ResourceViewSettings.BottomTimelineSettings.Style")));
-			this.calendar.ResourceViewSettings.ExpandableRows = MindFusion.Scheduling.WinForms.State.Entire;
+			this.calendar.ResourceViewSettings.ExpandableRows = MindFusion.Scheduling.WinForms.State.Enabled;
 			this.calendar.ResourceViewSettings.GridStyle = MindFusion.Drawing.LineStyle.Dot;
 			this.calendar.ResourceViewSettings.InnerGridStyle = MindFusion.Drawing.LineStyle.Dot;
 			this.calendar.ResourceViewSettings.LaneSize = 60;
 			this.calendar.ResourceViewSettings.MiddleTimelineSettings.Format = "Week";
 			this.calendar.ResourceViewSettings.MiddleTimelineSettings.Style = ((MindFusion.Scheduling.Style)(resources.GetObject("calendar.ResourceViewSettings.MiddleTimelineSettings.Style")));
 			this.calendar.ResourceViewSettings.MiddleTimelineSettings.TickSize = 24;
-			this.calendar.ResourceViewSettings.MiddleTimelineSettings.Unit = MindFusion.Scheduling.TimeUnit.Days;
+			this.calendar.ResourceViewSettings.MiddleTimelineSettings.Unit = MindFusion.Scheduling.WinForms.TimeUnit.Day;
 			this.calendar.ResourceViewSettings.Style = ((MindFusion.Scheduling.Style)(resources.GetObject("calendar.ResourceViewSettings.Style")));
 			this.calendar.ResourceViewSettings.TimelineScale = 40;
-			this.calendar.ResourceViewSettings.ViewStyle = MindFusion.Scheduling.WinForms.ResourceViewStyle.MultipleResources;
+			this.calendar.ResourceViewSettings.ViewStyle = MindFusion.Scheduling.WinForms.ResourceViewStyle.Lanes;
 			this.calendar.Selection.SelectedElementsStyle = ((MindFusion.Scheduling.Style)(resources.GetObject("calendar.Selection.SelectedElementsStyle")));
 			this.calendar.ShowToolTips = true;
 			this.calendar.Size = new System.Drawing.Size(628, 519);
@@ -225,8 +225,8 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceSchedule
 			appointment.Resources.Add(this.calendar.Resources[0]);
 			appointment.Style.HeaderBrush = new MindFusion.Drawing.SolidBrush(Color.FromArgb(0, 255, 0));
 			appointment.SelectedStyle.HeaderBrush = new MindFusion.Drawing.SolidBrush(Color.FromArgb(0, 255, 0));
-			appointment.Style.HeaderTextAlignment = MindFusion.Drawing.TextAlignment.Center;
-			appointment.SelectedStyle.HeaderTextAlignment = MindFusion.Drawing.TextAlignment.Center;
+			appointment.Style.HeaderTextAlignment = MindFusion.Drawing.TextAlignment.MiddleCenter;
+			appointment.SelectedStyle.HeaderTextAlignment = MindFusion.Drawing.TextAlignment.MiddleCenter;
 			this.calendar.Schedule.Items.Add(appointment);
 
 			for(int i=0; i<5; i++)
@@ -243,15 +243,15 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceSchedule
 				appointment.SelectedStyle.HeaderBrush = new MindFusion.Drawing.SolidBrush(Color.FromArgb(255, 0, 0));
 				appointment.Style.HeaderTextColor = Color.White;
 				appointment.SelectedStyle.HeaderTextColor = Color.White;
-				appointment.Style.HeaderTextAlignment = MindFusion.Drawing.TextAlignment.Center;
-				appointment.SelectedStyle.HeaderTextAlignment = MindFusion.Drawing.TextAlignment.Center;
+				appointment.Style.HeaderTextAlignment = MindFusion.Drawing.TextAlignment.MiddleCenter;
+				appointment.SelectedStyle.HeaderTextAlignment = MindFusion.Drawing.TextAlignment.MiddleCenter;
 				this.calendar.Schedule.Items.Add(appointment);
 			}
 		}
 
 		private void calendar_Draw(object sender, DrawEventArgs e)
 		{
-			if(e.Element == CalendarElement.ResourceHeaderBackground)
+			if(e.Element == CustomDrawElements.ResourceViewRowHeader)
 			{
 				MindFusion.Scheduling.Resource resource = e.Resource;
 				// Every resource's Tag must be a ColorData. Any other Tag leaves cdata null, and
@@ -259,7 +259,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceSchedule
 				ColorData cdata = resource.Tag as ColorData;
 							
 				Rectangle bounds = e.Bounds;				
-				IGraphics graphics = e.Graphics;
+				GraphicsEx graphics = e.Graphics;
 
 				if(bounds.Height == 0)
 					return;
@@ -309,7 +309,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceSchedule
 					backBrush.Dispose();
 				}
 			}
-			else if(e.Element == CalendarElement.TimelineHeaderText)
+			else if(e.Element == CustomDrawElements.ResourceViewTimelineCell)
 			{
 				Rectangle bounds = e.Bounds;
 				string text = e.Text;
@@ -375,13 +375,13 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceSchedule
 
 				foreBrush.Dispose();
 			}
-			else if(e.Element == CalendarElement.TimelineCellBottomBorder)
+			else if(e.Element == CustomDrawElements.ResourceViewItems)
 			{
 				// The second weekend day gets a silver right edge that closes off the weekend.
 				if(this.IsSecondWeekend(e.Date))
 					e.Graphics.DrawLine(Pens.Silver, e.Bounds.Right-1, e.Bounds.Top, e.Bounds.Right-1, e.Bounds.Bottom);
 			}
-			else if(e.Element == CalendarElement.ItemHighPriorityInsignia)
+			else if(e.Element == CustomDrawElements.ResourceViewItem && e.Item.Priority > 0)
 			{
 				// This draws a red right triangle with 7-pixel legs in the item's top-right
 				// corner.

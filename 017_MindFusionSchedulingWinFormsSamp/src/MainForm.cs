@@ -9,7 +9,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceTable
 	/// Read-only week view of field staff against days: visits are appointments, and free days are
 	/// painted onto the cell background by calendar_Draw.
 	/// </summary>
-	public class MainForm : MindFusion.Scheduling.WinForms.Samples.CS.BaseForm
+	public class MainForm : MindFusion.Scheduling.WinForms.Samples.BaseForm
 	{
 		private System.ComponentModel.Container components = null;
 
@@ -303,17 +303,17 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceTable
             this._calendar.Contacts.Add(contact9);
             this._calendar.Contacts.Add(contact10);
             this._calendar.CurrentTime = new System.DateTime(2008, 3, 4, 14, 53, 30, 932);
-            this._calendar.CurrentView = MindFusion.Scheduling.CalendarView.ResourceView;
-            this._calendar.CustomDraw = ((MindFusion.Scheduling.CustomDrawElements)((MindFusion.Scheduling.CustomDrawElements.ResourceBackground 
-            | MindFusion.Scheduling.CustomDrawElements.TimelineSeparator)));
+            this._calendar.CurrentView = MindFusion.Scheduling.WinForms.CalendarView.ResourceView;
+            this._calendar.CustomDraw = ((MindFusion.Scheduling.WinForms.CustomDrawElements)((MindFusion.Scheduling.WinForms.CustomDrawElements.ResourceViewItems 
+            | MindFusion.Scheduling.WinForms.CustomDrawElements.ResourceViewTimelineCell)));
             this._calendar.Date = new System.DateTime(2006, 3, 27, 0, 0, 0, 0);
             this._calendar.DateTimeFormat = ((System.Globalization.DateTimeFormatInfo)(resources.GetObject("_calendar.DateTimeFormat")));
             this._calendar.Dock = System.Windows.Forms.DockStyle.Fill;
             this._calendar.Enabled = false;
             this._calendar.EndDate = new System.DateTime(2006, 4, 1, 0, 0, 0, 0);
-            this._calendar.GroupType = MindFusion.Scheduling.GroupType.Date;
+            this._calendar.GroupType = MindFusion.Scheduling.WinForms.GroupType.GroupByContacts;
             this._calendar.ItemSettings.SelectedItemStyle = ((MindFusion.Scheduling.Style)(resources.GetObject("_calendar.ItemSettings.SelectedItemStyle")));
-            this._calendar.ItemSettings.ShowMoreItemsCue = MindFusion.Scheduling.State.Off;
+            this._calendar.ItemSettings.ShowMoreItemsCue = MindFusion.Scheduling.WinForms.State.Disabled;
             this._calendar.ItemSettings.Spacing = 0;
             this._calendar.ItemSettings.Style = ((MindFusion.Scheduling.Style)(resources.GetObject("_calendar.ItemSettings.Style")));
             this._calendar.Location = new System.Drawing.Point(0, 0);
@@ -322,21 +322,21 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceTable
             this._calendar.ResourceViewSettings.BottomTimelineSettings.Size = 15;
             this._calendar.ResourceViewSettings.BottomTimelineSettings.Style = ((MindFusion.Scheduling.Style)(resources.GetObject("_calendar.ResourceViewSettings.BottomTimelineSettings.Style")));
             this._calendar.ResourceViewSettings.BottomTimelineSettings.TickSize = 15;
-            this._calendar.ResourceViewSettings.ExpandableRows = MindFusion.Scheduling.State.Off;
-            this._calendar.ResourceViewSettings.GridStyle = MindFusion.Scheduling.LineStyle.Single;
-            this._calendar.ResourceViewSettings.InnerGridStyle = MindFusion.Scheduling.LineStyle.None;
+            this._calendar.ResourceViewSettings.ExpandableRows = MindFusion.Scheduling.WinForms.State.Disabled;
+            this._calendar.ResourceViewSettings.GridStyle = MindFusion.Drawing.LineStyle.Solid;
+            this._calendar.ResourceViewSettings.InnerGridStyle = MindFusion.Drawing.LineStyle.None;
             this._calendar.ResourceViewSettings.LaneSize = 16;
             this._calendar.ResourceViewSettings.ScrollStep = System.TimeSpan.Parse("01:00:00");
-            this._calendar.ResourceViewSettings.ShowPaddingDates = MindFusion.Scheduling.State.Off;
-            this._calendar.ResourceViewSettings.ShowResourceDuration = MindFusion.Scheduling.State.Off;
+            this._calendar.ResourceViewSettings.ShowPaddingDates = MindFusion.Scheduling.WinForms.State.Disabled;
+            this._calendar.ResourceViewSettings.ShowResourceDuration = MindFusion.Scheduling.WinForms.State.Disabled;
             this._calendar.ResourceViewSettings.Style = ((MindFusion.Scheduling.Style)(resources.GetObject("_calendar.ResourceViewSettings.Style")));
             this._calendar.ResourceViewSettings.Timelines = 1;
             this._calendar.ResourceViewSettings.TimelineScale = 180;
-            this._calendar.ResourceViewSettings.ViewStyle = MindFusion.Scheduling.ResourceViewStyle.Pinned;
+            this._calendar.ResourceViewSettings.ViewStyle = MindFusion.Scheduling.WinForms.ResourceViewStyle.Lanes;
             this._calendar.Size = new System.Drawing.Size(900, 550);
             this._calendar.TabIndex = 0;
             this._calendar.TextRendering = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-            this._calendar.Draw += new System.EventHandler<MindFusion.Scheduling.DrawEventArgs>(this.calendar_Draw);
+            this._calendar.Draw += new System.EventHandler<MindFusion.Scheduling.WinForms.DrawEventArgs>(this.calendar_Draw);
             // 
             // MainForm
             // 
@@ -356,9 +356,9 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceTable
         /// constructor: a contact is painted on a day only when they have no named visit then.
         /// Moving or adding a visit means updating the matching branch here.
         /// </summary>
-        void calendar_Draw(object sender, MindFusion.Scheduling.DrawEventArgs e)
+        void calendar_Draw(object sender, MindFusion.Scheduling.WinForms.DrawEventArgs e)
         {
-            if (e.Element == CustomDrawElements.ResourceBackground)
+            if (e.Element == CustomDrawElements.ResourceViewItems)
             {
                 Rectangle rc = e.Bounds;
                 // Leaves the leftmost pixel column of the cell unpainted, so the fill does not
@@ -447,7 +447,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceTable
                     }
                 }
             }
-            else if (e.Element == CustomDrawElements.TimelineSeparator)
+            else if (e.Element == CustomDrawElements.ResourceViewTimelineCell)
             {
                 // Right is X + Width and lies outside the bounds, so Right - 1 is the last pixel
                 // column inside; the line ends two pixels above Bottom.

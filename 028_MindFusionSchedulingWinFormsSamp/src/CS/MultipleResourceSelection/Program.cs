@@ -55,13 +55,13 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.MultipleResourceSelection
 			// calendar
 			// 
 			this.calendar.CurrentTime = new System.DateTime(2008, 3, 4, 14, 26, 2, 942);
-			this.calendar.CurrentView = MindFusion.Scheduling.WinForms.CalendarView.ResourceTimelineDay;
+			this.calendar.CurrentView = MindFusion.Scheduling.WinForms.CalendarView.ResourceView;
 			this.calendar.CustomDraw = ((MindFusion.Scheduling.WinForms.CustomDrawElements)((MindFusion.Scheduling.WinForms.CustomDrawElements.ResourceViewItems | MindFusion.Scheduling.WinForms.CustomDrawElements.ResourceViewRowHeader)));
 			this.calendar.Date = new System.DateTime(2007, 9, 27, 0, 0, 0, 0);
 			this.calendar.DateTimeFormat = ((System.Globalization.DateTimeFormatInfo)(resources.GetObject("calendar.DateTimeFormat")));
 			this.calendar.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.calendar.EndDate = new System.DateTime(2007, 10, 27, 0, 0, 0, 0);
-			this.calendar.GroupType = MindFusion.Scheduling.GroupType.ByDates;
+			this.calendar.GroupType = MindFusion.Scheduling.WinForms.GroupType.GroupByResources;
 			this.calendar.Location = new System.Drawing.Point(0, 0);
 			this.calendar.Name = "calendar";
 			resource1.Id = "r1";
@@ -74,10 +74,10 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.MultipleResourceSelection
 			this.calendar.Resources.Add(resource2);
 			this.calendar.Resources.Add(resource3);
 			this.calendar.ResourceViewSettings.Style = ((MindFusion.Scheduling.Style)(resources.GetObject("calendar.ResourceViewSettings.Style")));
-			this.calendar.ResourceViewSettings.ViewStyle = MindFusion.Scheduling.WinForms.ResourceViewStyle.MultipleResources;
+			this.calendar.ResourceViewSettings.ViewStyle = MindFusion.Scheduling.WinForms.ResourceViewStyle.Lanes;
 			this.calendar.Size = new System.Drawing.Size(628, 519);
 			this.calendar.TabIndex = 0;
-			this.calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.BlueWhite;
+			this.calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.LightBlue;
 			this.calendar.Draw += new System.EventHandler<MindFusion.Scheduling.WinForms.DrawEventArgs>(this.calendar_Draw);
 			this.calendar.ResourceViewRowHeaderClick += new System.EventHandler<MindFusion.Scheduling.WinForms.ResourceDateEventArgs>(this.calendar_ResourceViewRowHeaderClick);
 			this.calendar.ItemCreated += new System.EventHandler<MindFusion.Scheduling.ItemEventArgs>(this.calendar_ItemCreated);
@@ -124,7 +124,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.MultipleResourceSelection
 				if( calendar.Selection.Ranges.Count > 2 )
 					return;
 
-				MindFusion.Drawing.IGraphics graph = e.Graphics;
+				MindFusion.Drawing.GraphicsEx graph = e.Graphics;
 				Rectangle bounds = e.Bounds;
 
 				DateTime start = e.Date + e.StartTime;
@@ -171,7 +171,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.MultipleResourceSelection
 			}
 			else if (e.Element == CustomDrawElements.ResourceViewRowHeader)
 			{
-				MindFusion.Drawing.IGraphics graph = e.Graphics;
+				MindFusion.Drawing.GraphicsEx graph = e.Graphics;
 				Rectangle bounds = e.Bounds;
 
 				// This box must match the hit rectangle in calendar_ResourceViewRowHeaderClick, or
