@@ -7,13 +7,9 @@ using System;
 namespace MindFusion.Scheduling
 {
 	/// <summary>
-	/// The converter is named by assembly-qualified string so the designer can expand Style's
-	/// properties in the property grid without a compile-time type reference.
+	/// The converter lets the designer and the property grid expand Style's properties.
 	/// </summary>
-	[TypeConverter(@"
-      System.ComponentModel.ExpandableObjectConverter, System,
-      Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089
-    ")]
+	[TypeConverter(typeof(ExpandableObjectConverter))]
 	[Serializable]
 	public class Style 
 	{
