@@ -159,6 +159,15 @@ namespace Scheduling.Tests
 				Point center = Center(calendar.GetItemBounds(item));
 				Assert.Same(location3, calendar.GetLocationAt(center));
 				Assert.Same(calendar.Contacts[1], calendar.GetContactAt(center));
+
+				// Dragged to the row of another location under another contact, it takes both.
+				Point target = RowsOf(calendar, calendar.Locations[0], day)[2];
+				Sample.Mouse(calendar, "Down", center);
+				Sample.Mouse(calendar, "Move", new Point(center.X, target.Y));
+				Sample.Mouse(calendar, "Up", new Point(center.X, target.Y));
+				Assert.Same(calendar.Contacts[2], item.Contacts[0]);
+				Assert.Single(item.Contacts);
+				Assert.Same(calendar.Locations[0], item.Location);
 			}
 		}
 

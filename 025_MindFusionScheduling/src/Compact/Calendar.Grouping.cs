@@ -14,6 +14,8 @@ namespace MindFusion.Scheduling.WinForms
 		GroupType _secondaryGroupType = GroupType.None;
 		Type _customGroupType;
 		Type _customSecondaryGroupType;
+		// The primary resource of the secondary-grouping row last seen by a drag.
+		Resource _lastSelectedParent;
 
 		/// <summary>
 		/// Gets or sets how the rows of each group are grouped again in a resource view.

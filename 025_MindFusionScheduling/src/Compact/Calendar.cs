@@ -830,7 +830,7 @@ namespace MindFusion.Scheduling.WinForms
 						{
 							_tool.Update(new ToolInfo(info.Date, info.EndDate,
 								info.ExactDate, allDayEventHitTest, point, info.Contact,
-								info.Resource, info.Location, info.Task, info.ListLane));
+								info.Resource, info.Location, info.Task, info.ListLane) { ParentResource = info.ParentResource });
 							// _lastSelected* records the cell last seen. OnMouseMove compares
 							// against it to decide whether the pointer has entered a new cell.
 							_lastSelected = info.Date;
@@ -852,7 +852,7 @@ namespace MindFusion.Scheduling.WinForms
 							_tool.Update(
 								new ToolInfo(item.StartTime, item.EndTime,
 								item.StartTime, allDayEventHitTest, point, info.Contact,
-								info.Resource, info.Location, info.Task, info.ListLane));
+								info.Resource, info.Location, info.Task, info.ListLane) { ParentResource = info.ParentResource });
 							_lastSelected = item.StartTime;
 							_lastSelectedEnd = item.EndTime;
 							_lastSelectedResource = GetResourceFromHitTestInfo(info);
@@ -1311,6 +1311,7 @@ namespace MindFusion.Scheduling.WinForms
 					// a cell count.
 					if (_lastSelected != info.Date ||
 						_lastSelectedResource != resource ||
+						_lastSelectedParent != info.ParentResource ||
 						_lastSelectedAllDay != allDayEventHitTest ||
 						_timetableSettings.EnableSnapping == State.Enabled ||
 						_listViewSettings.RealEnableSnapping ||
@@ -1320,9 +1321,10 @@ namespace MindFusion.Scheduling.WinForms
 						_tool.Update(new ToolInfo(info.Date, info.EndDate, info.ExactDate,
 							allDayEventHitTest, point,
 							info.Contact, info.Resource, info.Location, info.Task,
-							info.ListLane));
+							info.ListLane) { ParentResource = info.ParentResource });
 						_toolMoved = true;
 					}
+					_lastSelectedParent = info.ParentResource;
 					_lastSelected = info.Date;
 					if (info.EndDate != DateTime.MinValue)
 					{

@@ -87,6 +87,7 @@ namespace MindFusion.Scheduling.WinForms
 				_anchored = true;
 				_anchor = info;
 				_resource = _startResource = GroupResource(info);
+				_secondary = _startSecondary = SecondaryResource(info);
 				return;
 			}
 
@@ -103,6 +104,9 @@ namespace MindFusion.Scheduling.WinForms
 			Resource resource = GroupResource(info);
 			if (_action != ItemToolAction.Move || resource == null)
 				resource = _resource;
+			Resource secondary = SecondaryResource(info);
+			if (_action != ItemToolAction.Move || secondary == null)
+				secondary = _secondary;
 
 			int laneDelta = 0;
 			if (_calendar.CurrentView == CalendarView.List &&
@@ -204,7 +208,9 @@ namespace MindFusion.Scheduling.WinForms
 					item.AllDayEvent = allDay[i];
 
 				if (resource != _resource)
-					ReplaceResource(item, _resource, resource);
+					ReplaceResource(item, _resource, resource, _calendar.RealGroupType);
+				if (secondary != _secondary)
+					ReplaceResource(item, _secondary, secondary, _calendar.RealSecondaryGroupType);
 
 				ItemAttachedData data = _calendar.GetItemData(item);
 				if (data.ListLane != lanes[i])
@@ -215,6 +221,7 @@ namespace MindFusion.Scheduling.WinForms
 				}
 			}
 			_resource = resource;
+			_secondary = secondary;
 
 			_calendar.Invalidate();
 		}
@@ -277,7 +284,7 @@ namespace MindFusion.Scheduling.WinForms
 					ItemState state = _states[i];
 					Item item = _items[i];
 					if (state.StartTime == item.StartTime && state.EndTime == item.EndTime &&
-						_resource == _startResource &&
+						_resource == _startResource && _secondary == _startSecondary &&
 						_lanes[i] == _calendar.GetItemData(item).ListLane)
 						continue;
 
@@ -340,7 +347,27 @@ namespace MindFusion.Scheduling.WinForms
 		/// </summary>
 		private Resource GroupResource(ToolInfo info)
 		{
+			// A row of a secondary grouping names its primary resource itself.
+			if (info.ParentResource != null)
+				return info.ParentResource;
 			switch (_calendar.RealGroupType)
+			{
+				case GroupType.GroupByContacts: return info.Contact;
+				case GroupType.GroupByResources: return info.Resource;
+				case GroupType.GroupByLocations: return info.Location;
+				case GroupType.GroupByTasks: return info.Task;
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The resource of the row of a secondary grouping under the pointer; null elsewhere.
+		/// </summary>
+		private Resource SecondaryResource(ToolInfo info)
+		{
+			if (info.ParentResource == null)
+				return null;
+			switch (_calendar.RealSecondaryGroupType)
 			{
 				case GroupType.GroupByContacts: return info.Contact;
 				case GroupType.GroupByResources: return info.Resource;
@@ -353,9 +380,9 @@ namespace MindFusion.Scheduling.WinForms
 		/// <summary>
 		/// Moves an item from one group's row or column to another's.
 		/// </summary>
-		private void ReplaceResource(Item item, Resource from, Resource to)
+		private void ReplaceResource(Item item, Resource from, Resource to, GroupType groupType)
 		{
-			switch (_calendar.RealGroupType)
+			switch (groupType)
 			{
 				// Items of the selection that are not in the row or column left stay where they are.
 				case GroupType.GroupByContacts:
@@ -404,6 +431,8 @@ namespace MindFusion.Scheduling.WinForms
 		private ToolInfo _anchor;
 		private Resource _resource;
 		private Resource _startResource;
+		private Resource _secondary;
+		private Resource _startSecondary;
 		private bool _changed;
 	}
 }

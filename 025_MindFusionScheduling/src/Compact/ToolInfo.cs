@@ -31,6 +31,12 @@ namespace MindFusion.Scheduling.WinForms
             this.listLane = listLane;
         }
 
+        /// <summary>
+        /// The primary resource of the resource view row under the pointer, when the row belongs
+        /// to a secondary grouping.
+        /// </summary>
+        public Resource ParentResource { get; set; }
+
         public DateTime Date
         {
             get { return this.date; }
