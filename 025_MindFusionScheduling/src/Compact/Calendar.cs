@@ -830,7 +830,8 @@ namespace MindFusion.Scheduling.WinForms
 						{
 							_tool.Update(new ToolInfo(info.Date, info.EndDate,
 								info.ExactDate, allDayEventHitTest, point, info.Contact,
-								info.Resource, info.Location, info.Task, info.ListLane) { ParentResource = info.ParentResource });
+								info.Resource, info.Location, info.Task, info.ListLane)
+								{ ParentResource = info.ParentResource });
 							// _lastSelected* records the cell last seen. OnMouseMove compares
 							// against it to decide whether the pointer has entered a new cell.
 							_lastSelected = info.Date;
@@ -852,7 +853,8 @@ namespace MindFusion.Scheduling.WinForms
 							_tool.Update(
 								new ToolInfo(item.StartTime, item.EndTime,
 								item.StartTime, allDayEventHitTest, point, info.Contact,
-								info.Resource, info.Location, info.Task, info.ListLane) { ParentResource = info.ParentResource });
+								info.Resource, info.Location, info.Task, info.ListLane)
+								{ ParentResource = info.ParentResource });
 							_lastSelected = item.StartTime;
 							_lastSelectedEnd = item.EndTime;
 							_lastSelectedResource = GetResourceFromHitTestInfo(info);
