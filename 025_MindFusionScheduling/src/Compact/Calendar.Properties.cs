@@ -1110,6 +1110,11 @@ namespace MindFusion.Scheduling.WinForms
 						if (_tasks.Count == 0)
 							return GroupType.None;
 						break;
+					case GroupType.Custom:
+						// A custom grouping groups the resources of CustomGroupType.
+						if (GetGroupResources(GroupType.Custom, _customGroupType).Count == 0)
+							return GroupType.None;
+						return GroupType.GroupByResources;
 					default:
 						break;
 				}

@@ -622,6 +622,8 @@ namespace MindFusion.Scheduling.WinForms
 					((int)info.Result & (int)HitTestResults.ResourceRowHeaderExpand) > 0;
 				bool resourceHeaderHitTest =
 					((int)info.Result & (int)HitTestResults.ResourceRowHeader) > 0;
+				bool rowHeaderResizeHitTest =
+					((int)info.Result & (int)HitTestResults.ResourceRowHeaderResize) > 0;
 
 				// info.Bounds is relative to the paint area. This copy is shifted to client
 				// coordinates for the event arguments. The month header and hidden-item events
@@ -828,7 +830,8 @@ namespace MindFusion.Scheduling.WinForms
 						{
 							_tool.Update(new ToolInfo(info.Date, info.EndDate,
 								info.ExactDate, allDayEventHitTest, point, info.Contact,
-								info.Resource, info.Location, info.Task, info.ListLane));
+								info.Resource, info.Location, info.Task, info.ListLane)
+								{ ParentResource = info.ParentResource });
 							// _lastSelected* records the cell last seen. OnMouseMove compares
 							// against it to decide whether the pointer has entered a new cell.
 							_lastSelected = info.Date;
@@ -850,7 +853,8 @@ namespace MindFusion.Scheduling.WinForms
 							_tool.Update(
 								new ToolInfo(item.StartTime, item.EndTime,
 								item.StartTime, allDayEventHitTest, point, info.Contact,
-								info.Resource, info.Location, info.Task, info.ListLane));
+								info.Resource, info.Location, info.Task, info.ListLane)
+								{ ParentResource = info.ParentResource });
 							_lastSelected = item.StartTime;
 							_lastSelectedEnd = item.EndTime;
 							_lastSelectedResource = GetResourceFromHitTestInfo(info);
@@ -910,6 +914,7 @@ namespace MindFusion.Scheduling.WinForms
 								if (resourceCellHitTest)
 								{
 									_tool = new ResourceSelectTool(this, _isSelecting);
+									_selection.Parent = info.ParentResource;
 								}
 								else
 								{
@@ -1038,6 +1043,19 @@ namespace MindFusion.Scheduling.WinForms
 						_toolMoved = false;
 					}
 				}
+				else if (rowHeaderResizeHitTest)
+				{
+					if (e.Button == MouseButtons.Left)
+					{
+						if (_tool != null)
+							_tool.Complete(point);
+
+						_tool = new RowHeaderResizeTool(this);
+						_tool.Update(new ToolInfo(DateTime.MinValue, DateTime.MinValue,
+							DateTime.MinValue, false, point, null, null, null, null, -1));
+						_toolMoved = false;
+					}
+				}
 				else if (resourceViewTopTimelineHitTest)
 				{
 					OnResourceViewTopTimelineClick(new DateEventArgs(
@@ -1061,14 +1079,11 @@ namespace MindFusion.Scheduling.WinForms
 					// either way.
 					if (resourceHeaderExpandHitTest)
 					{
-						if (IsResourceRowExpanded(resource))
-						{
-							CollapseResourceRow(resource);
-						}
-						else
-						{
-							ExpandResourceRow(resource);
-						}
+						// The row is found by its index, since under a secondary grouping a
+						// resource may head several rows.
+						ResourceRowCell row = _root.Children[info.Index] as ResourceRowCell;
+						row.Expanded = !row.Expanded;
+						Update(UpdateType.Rebound, CellTypes.ResourceView);
 					}
 
 					OnResourceViewRowHeaderClick(
@@ -1195,6 +1210,7 @@ namespace MindFusion.Scheduling.WinForms
 					{
 						item.Task = _selection.Task;
 					}
+					AddSelectionParent(item);
 
 					// The new item is placed in the first visible lane of a virtual list view
 					// (ItemScroll is 0 in every other view) and raised above all others.
@@ -1297,6 +1313,7 @@ namespace MindFusion.Scheduling.WinForms
 					// a cell count.
 					if (_lastSelected != info.Date ||
 						_lastSelectedResource != resource ||
+						_lastSelectedParent != info.ParentResource ||
 						_lastSelectedAllDay != allDayEventHitTest ||
 						_timetableSettings.EnableSnapping == State.Enabled ||
 						_listViewSettings.RealEnableSnapping ||
@@ -1306,9 +1323,10 @@ namespace MindFusion.Scheduling.WinForms
 						_tool.Update(new ToolInfo(info.Date, info.EndDate, info.ExactDate,
 							allDayEventHitTest, point,
 							info.Contact, info.Resource, info.Location, info.Task,
-							info.ListLane));
+							info.ListLane) { ParentResource = info.ParentResource });
 						_toolMoved = true;
 					}
+					_lastSelectedParent = info.ParentResource;
 					_lastSelected = info.Date;
 					if (info.EndDate != DateTime.MinValue)
 					{
@@ -1324,8 +1342,9 @@ namespace MindFusion.Scheduling.WinForms
 				}
 				else
 				{
-					// Outside date cells, only a column resize keeps tracking the pointer.
-					if (_tool is ColumnResizeTool)
+					// Outside date cells, only a column or row header resize keeps tracking the
+					// pointer.
+					if (_tool is ColumnResizeTool || _tool is RowHeaderResizeTool)
 					{
 						_tool.Update(new ToolInfo(info.Date, info.EndDate, info.ExactDate,
 							false, point,
@@ -1446,6 +1465,7 @@ namespace MindFusion.Scheduling.WinForms
 					{
 						item.Task = _selection.Task;
 					}
+					AddSelectionParent(item);
 
 					GetItemData(item).ListLane = ItemScroll;
 
@@ -3683,7 +3703,8 @@ namespace MindFusion.Scheduling.WinForms
 					res = _contacts;
 					break;
 				case GroupType.GroupByResources:
-					res = _resources;
+					res = _groupType == GroupType.Custom ?
+						(ICollection)GetGroupResources(GroupType.Custom, _customGroupType) : _resources;
 					break;
 				case GroupType.GroupByLocations:
 					res = _locations;
@@ -3706,7 +3727,12 @@ namespace MindFusion.Scheduling.WinForms
 
 		internal void SetResourceToHitTestInfo(HitTestInfo info, Resource resource)
 		{
-			switch (RealGroupType)
+			SetResourceToHitTestInfo(info, resource, RealGroupType);
+		}
+
+		internal void SetResourceToHitTestInfo(HitTestInfo info, Resource resource, GroupType groupType)
+		{
+			switch (groupType)
 			{
 				case GroupType.GroupByContacts:
 					info.Contact = resource as Contact;
@@ -3753,7 +3779,8 @@ namespace MindFusion.Scheduling.WinForms
 		internal Resource GetResourceFromHitTestInfo(HitTestInfo info)
 		{
 			Resource resource = null;
-			switch (RealGroupType)
+			// A row of a secondary grouping stands for its own, secondary, resource.
+			switch (info.ParentResource != null ? RealSecondaryGroupType : RealGroupType)
 			{
 				case GroupType.GroupByContacts:
 					resource = info.Contact;
@@ -3775,8 +3802,13 @@ namespace MindFusion.Scheduling.WinForms
 
 		internal string GetResourceName(Resource resource)
 		{
+			return GetResourceName(resource, RealGroupType);
+		}
+
+		internal string GetResourceName(Resource resource, GroupType groupType)
+		{
 			string headerText = "";
-			switch (RealGroupType)
+			switch (groupType)
 			{
 				case GroupType.GroupByContacts:
 					Contact contact = resource as Contact;
