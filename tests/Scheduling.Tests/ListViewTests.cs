@@ -53,23 +53,12 @@ namespace Scheduling.Tests
 			return item;
 		}
 
-		static Point Center(Rectangle r)
-		{
-			return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
-		}
-
-		static void Mouse(Calendar calendar, string name, Point point)
-		{
-			typeof(Control).GetMethod("On" + name, BindingFlags.NonPublic | BindingFlags.Instance)
-				.Invoke(calendar, new object[] { new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0) });
-		}
-
 		/// <summary>
 		/// The middle of the visible cell at the given index, seen through its element bounds.
 		/// </summary>
 		static Point CellPoint(Calendar calendar, int index)
 		{
-			return Center(calendar.GetElementBounds(CalendarElement.Cell, index));
+			return Sample.Center(calendar.GetElementBounds(CalendarElement.Cell, index));
 		}
 
 		[Fact]
@@ -88,10 +77,10 @@ namespace Scheduling.Tests
 					{
 						Rectangle bounds = calendar.GetItemBounds(item);
 						Assert.False(bounds.IsEmpty, orientation.ToString());
-						Assert.Same(item, calendar.GetItemAt(Center(bounds)));
-						Assert.Equal(item.StartTime.Date, calendar.GetDateAt(Center(bounds)));
+						Assert.Same(item, calendar.GetItemAt(Sample.Center(bounds)));
+						Assert.Equal(item.StartTime.Date, calendar.GetDateAt(Sample.Center(bounds)));
 						Rectangle cell = calendar.GetElementBounds(CalendarElement.Cell, (item.StartTime.Date - Day).Days);
-						Assert.True(cell.Contains(Center(bounds)), orientation + " " + cell + " " + bounds);
+						Assert.True(cell.Contains(Sample.Center(bounds)), orientation + " " + cell + " " + bounds);
 					}
 
 					// The overlapping items of one cell lie in separate lanes, across the time axis.
@@ -165,9 +154,9 @@ namespace Scheduling.Tests
 
 				Rectangle bounds = calendar.GetItemBounds(item);
 				Assert.False(bounds.IsEmpty);
-				Assert.Same(item, calendar.GetItemAt(Center(bounds)));
-				Assert.Same(bob, calendar.GetContactAt(Center(bounds)));
-				Assert.Equal(item.StartTime.Date, calendar.GetDateAt(Center(bounds)));
+				Assert.Same(item, calendar.GetItemAt(Sample.Center(bounds)));
+				Assert.Same(bob, calendar.GetContactAt(Sample.Center(bounds)));
+				Assert.Equal(item.StartTime.Date, calendar.GetDateAt(Sample.Center(bounds)));
 				// The scroll bars follow: Bob's column across, the cells down.
 				Assert.Equal(new Point(1, calendar.ScrollPosition.Y), calendar.ScrollPosition);
 				Assert.Equal(calendar.ScrollPosition, new Point(calendar.HScrollPos, calendar.VScrollPos));
@@ -194,7 +183,7 @@ namespace Scheduling.Tests
 				Assert.Equal(Day.AddDays(3), calendar.GetDateAt(new Point(first.Left + first.Width / 2, first.Top - 40)));
 				Rectangle after = calendar.GetItemBounds(item);
 				Assert.InRange(after.Left, before.Left - 3 * first.Width - 3, before.Left - 3 * first.Width + 3);
-				Assert.Same(item, calendar.GetItemAt(Center(after)));
+				Assert.Same(item, calendar.GetItemAt(Sample.Center(after)));
 
 				// The last cells cannot scroll past the end.
 				calendar.HScrollPos = 20;
@@ -211,25 +200,25 @@ namespace Scheduling.Tests
 			{
 				Calendar calendar = Show(form, Orientation.Vertical);
 
-				Mouse(calendar, "MouseDown", CellPoint(calendar, 2));
-				Mouse(calendar, "MouseUp", CellPoint(calendar, 2));
+				Sample.Mouse(calendar, "Down", CellPoint(calendar, 2));
+				Sample.Mouse(calendar, "Up", CellPoint(calendar, 2));
 				Assert.Equal(new[] { Day.AddDays(2), Day.AddDays(3) }, calendar.Selection.Ranges);
 
-				Mouse(calendar, "MouseDown", CellPoint(calendar, 4));
-				Mouse(calendar, "MouseMove", CellPoint(calendar, 5));
-				Mouse(calendar, "MouseUp", CellPoint(calendar, 5));
+				Sample.Mouse(calendar, "Down", CellPoint(calendar, 4));
+				Sample.Mouse(calendar, "Move", CellPoint(calendar, 5));
+				Sample.Mouse(calendar, "Up", CellPoint(calendar, 5));
 				Assert.Single(calendar.Schedule.Items);
 				Item item = calendar.Schedule.Items[0];
 				Assert.Equal(Day.AddDays(4), item.StartTime);
 				Assert.Equal(Day.AddDays(6), item.EndTime);
 
 				// A drag from the item's middle two cells down moves it by two days.
-				Point grip = Center(calendar.GetItemBounds(item));
+				Point grip = Sample.Center(calendar.GetItemBounds(item));
 				Rectangle cell = calendar.GetElementBounds(CalendarElement.Cell, 4);
-				Mouse(calendar, "MouseDown", grip);
-				Mouse(calendar, "MouseMove", new Point(grip.X, grip.Y + cell.Height));
-				Mouse(calendar, "MouseMove", new Point(grip.X, grip.Y + 2 * cell.Height));
-				Mouse(calendar, "MouseUp", new Point(grip.X, grip.Y + 2 * cell.Height));
+				Sample.Mouse(calendar, "Down", grip);
+				Sample.Mouse(calendar, "Move", new Point(grip.X, grip.Y + cell.Height));
+				Sample.Mouse(calendar, "Move", new Point(grip.X, grip.Y + 2 * cell.Height));
+				Sample.Mouse(calendar, "Up", new Point(grip.X, grip.Y + 2 * cell.Height));
 				Assert.Equal(Day.AddDays(6), item.StartTime);
 				Assert.Equal(Day.AddDays(8), item.EndTime);
 

@@ -106,11 +106,6 @@ namespace Scheduling.Tests
 			}
 		}
 
-		static Point Center(Rectangle r)
-		{
-			return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
-		}
-
 		[Fact]
 		public void CustomGrouping_AWorkerBookedOnTwoMachinesAtOnce_IsDrawnRedUnderBoth()
 		{
@@ -125,12 +120,12 @@ namespace Scheduling.Tests
 
 				Item first = Create(calendar, kimRows[0], kimRows[0] + new Size(60, 0));
 				Assert.True(first.Resources.Contains(calendar.Resources[6]));
-				Assert.NotEqual(Color.Red.ToArgb(), PixelAt(calendar, Center(calendar.GetItemBounds(first))).ToArgb());
+				Assert.NotEqual(Color.Red.ToArgb(), PixelAt(calendar, Sample.Center(calendar.GetItemBounds(first))).ToArgb());
 
 				Item second = Create(calendar, kimRows[1], kimRows[1] + new Size(60, 0));
 				Assert.True(second.Resources.Contains(calendar.Resources[8]));
-				Assert.Equal(Color.Red.ToArgb(), PixelAt(calendar, Center(calendar.GetItemBounds(first))).ToArgb());
-				Assert.Equal(Color.Red.ToArgb(), PixelAt(calendar, Center(calendar.GetItemBounds(second))).ToArgb());
+				Assert.Equal(Color.Red.ToArgb(), PixelAt(calendar, Sample.Center(calendar.GetItemBounds(first))).ToArgb());
+				Assert.Equal(Color.Red.ToArgb(), PixelAt(calendar, Sample.Center(calendar.GetItemBounds(second))).ToArgb());
 			}
 		}
 
@@ -156,7 +151,7 @@ namespace Scheduling.Tests
 				Assert.Same(calendar.Contacts[1], item.Contacts[0]);
 				Assert.Same(location3, item.Location);
 				Assert.Single(calendar.GetVisibleItems());
-				Point center = Center(calendar.GetItemBounds(item));
+				Point center = Sample.Center(calendar.GetItemBounds(item));
 				Assert.Same(location3, calendar.GetLocationAt(center));
 				Assert.Same(calendar.Contacts[1], calendar.GetContactAt(center));
 
@@ -211,7 +206,7 @@ namespace Scheduling.Tests
 				Assert.Equal(Color.Yellow.ToArgb(),
 					PixelAt(calendar, header + new Size(0, calendar.ResourceViewSettings.LaneSize - 10)).ToArgb());
 
-				Sample.Mouse(calendar, "Move", Center(jobBounds));
+				Sample.Mouse(calendar, "Move", Sample.Center(jobBounds));
 				ToolTip tip = Sample.Field<ToolTip>(calendar, "_toolTip");
 				Assert.Equal("This is a custom tooltip for item TN014201", tip.GetToolTip(calendar));
 			}

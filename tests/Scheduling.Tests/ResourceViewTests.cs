@@ -47,17 +47,6 @@ namespace Scheduling.Tests
 			return item;
 		}
 
-		static Point Center(Rectangle r)
-		{
-			return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
-		}
-
-		static void Mouse(Calendar calendar, string method, Point point)
-		{
-			typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
-				.Invoke(calendar, new object[] { new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0) });
-		}
-
 		[Fact]
 		public void ItemsLandInTheRowOfTheirResourceAtTheirDates()
 		{
@@ -72,9 +61,9 @@ namespace Scheduling.Tests
 				{
 					Rectangle bounds = calendar.GetItemBounds(item);
 					Assert.False(bounds.IsEmpty);
-					Assert.Same(item, calendar.GetItemAt(Center(bounds)));
-					Assert.Same(item.Resources[0], calendar.GetResourceAt(Center(bounds)));
-					Assert.Equal(item.StartTime.Date, calendar.GetDateAt(bounds.X + 1, Center(bounds).Y));
+					Assert.Same(item, calendar.GetItemAt(Sample.Center(bounds)));
+					Assert.Same(item.Resources[0], calendar.GetResourceAt(Sample.Center(bounds)));
+					Assert.Equal(item.StartTime.Date, calendar.GetDateAt(bounds.X + 1, Sample.Center(bounds).Y));
 				}
 				Assert.True(calendar.GetItemBounds(inB).Top >= calendar.GetItemBounds(inA).Bottom);
 				Assert.Equal(2, calendar.GetVisibleItems().Count);
@@ -106,12 +95,12 @@ namespace Scheduling.Tests
 
 				// The expand button sits in the top left corner of the row header.
 				Rectangle cell = Rectangle.Empty;
-				calendar.GetDateAt(Center(calendar.GetItemBounds(first)), ref cell);
+				calendar.GetDateAt(Sample.Center(calendar.GetItemBounds(first)), ref cell);
 				Point button = new Point(8, cell.Top + 7);
 				Resource clicked = null;
 				calendar.ResourceViewRowHeaderClick += (s, e) => clicked = e.Resource;
-				Mouse(calendar, "OnMouseDown", button);
-				Mouse(calendar, "OnMouseUp", button);
+				Sample.Mouse(calendar, "Down", button);
+				Sample.Mouse(calendar, "Up", button);
 				Assert.Same(a, clicked);
 				Assert.True(calendar.IsResourceRowExpanded(a));
 				Assert.Equal(otherTop, calendar.GetItemBounds(other).Top);
@@ -141,8 +130,8 @@ namespace Scheduling.Tests
 				{
 					Rectangle bounds = calendar.GetItemBounds(item);
 					Assert.False(bounds.IsEmpty);
-					Assert.Equal(item.StartTime, calendar.GetDateAt(bounds.X + 2, Center(bounds).Y));
-					Assert.InRange(calendar.GetExactDateAt(bounds.Right - 1, Center(bounds).Y),
+					Assert.Equal(item.StartTime, calendar.GetDateAt(bounds.X + 2, Sample.Center(bounds).Y));
+					Assert.InRange(calendar.GetExactDateAt(bounds.Right - 1, Sample.Center(bounds).Y),
 						item.EndTime.AddMinutes(-10), item.EndTime);
 				}
 			}
@@ -156,16 +145,16 @@ namespace Scheduling.Tests
 			{
 				Resource a = AddResource(calendar, "A"), b = AddResource(calendar, "B");
 				Appointment inB = AddItem(calendar, b, Start.AddDays(1), Start.AddDays(2));
-				Point from = Center(calendar.GetItemBounds(inB));
+				Point from = Sample.Center(calendar.GetItemBounds(inB));
 				from.X += 200;
 				Point to = new Point(from.X + 120, from.Y);
 				DateTime expectedStart = calendar.GetExactDateAt(from.X, from.Y);
 				DateTime expectedEnd = calendar.GetExactDateAt(to.X, to.Y);
 
-				Mouse(calendar, "OnMouseDown", from);
-				Mouse(calendar, "OnMouseMove", new Point(from.X + 60, from.Y));
-				Mouse(calendar, "OnMouseMove", to);
-				Mouse(calendar, "OnMouseUp", to);
+				Sample.Mouse(calendar, "Down", from);
+				Sample.Mouse(calendar, "Move", new Point(from.X + 60, from.Y));
+				Sample.Mouse(calendar, "Move", to);
+				Sample.Mouse(calendar, "Up", to);
 
 				Assert.Same(b, calendar.Selection.Resource);
 				Assert.Equal(new[] { expectedStart, expectedEnd }, calendar.Selection.Ranges);

@@ -62,6 +62,11 @@ namespace Scheduling.Tests
 			throw new ArgumentException(date.ToString());
 		}
 
+		public static Point Center(Rectangle r)
+		{
+			return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
+		}
+
 		public static void Mouse(Calendar calendar, string what, Point point, MouseButtons button = MouseButtons.Left, int clicks = 1)
 		{
 			Call(calendar, "OnMouse" + what, new MouseEventArgs(button, clicks, point.X, point.Y, 0));

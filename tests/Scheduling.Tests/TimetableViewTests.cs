@@ -51,17 +51,6 @@ namespace Scheduling.Tests
 			return item;
 		}
 
-		static Point Center(Rectangle r)
-		{
-			return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
-		}
-
-		static void Mouse(Calendar calendar, string name, Point point)
-		{
-			typeof(Control).GetMethod("On" + name, BindingFlags.NonPublic | BindingFlags.Instance)
-				.Invoke(calendar, new object[] { new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0) });
-		}
-
 		/// <summary>
 		/// The point in the middle of the cell of the given hour in the column of the given
 		/// header index (vertical timetable).
@@ -86,8 +75,8 @@ namespace Scheduling.Tests
 				{
 					Rectangle bounds = calendar.GetItemBounds(item);
 					Assert.False(bounds.IsEmpty);
-					Assert.Same(item, calendar.GetItemAt(Center(bounds)));
-					DateTime date = calendar.GetDateAt(Center(bounds));
+					Assert.Same(item, calendar.GetItemAt(Sample.Center(bounds)));
+					DateTime date = calendar.GetDateAt(Sample.Center(bounds));
 					Assert.True(item.StartTime <= date && date < item.EndTime, item.StartTime + " " + date);
 					Assert.Equal(item.EndTime - item.StartTime, TimeSpan.FromHours(bounds.Height / 20.0));
 				}
@@ -110,14 +99,14 @@ namespace Scheduling.Tests
 			{
 				Calendar calendar = Show(form);
 
-				Mouse(calendar, "MouseDown", CellPoint(calendar, 2, 8));
-				Mouse(calendar, "MouseUp", CellPoint(calendar, 2, 8));
+				Sample.Mouse(calendar, "Down", CellPoint(calendar, 2, 8));
+				Sample.Mouse(calendar, "Up", CellPoint(calendar, 2, 8));
 				Assert.Equal(new[] { Day.AddDays(2).AddHours(8), Day.AddDays(2).AddHours(9) }, calendar.Selection.Ranges);
 
-				Mouse(calendar, "MouseDown", CellPoint(calendar, 0, 9));
-				Mouse(calendar, "MouseMove", CellPoint(calendar, 0, 10));
-				Mouse(calendar, "MouseMove", CellPoint(calendar, 0, 11));
-				Mouse(calendar, "MouseUp", CellPoint(calendar, 0, 11));
+				Sample.Mouse(calendar, "Down", CellPoint(calendar, 0, 9));
+				Sample.Mouse(calendar, "Move", CellPoint(calendar, 0, 10));
+				Sample.Mouse(calendar, "Move", CellPoint(calendar, 0, 11));
+				Sample.Mouse(calendar, "Up", CellPoint(calendar, 0, 11));
 				Assert.Single(calendar.Schedule.Items);
 				Assert.Equal(Day.AddHours(9), calendar.Schedule.Items[0].StartTime);
 			}
@@ -142,7 +131,7 @@ namespace Scheduling.Tests
 				Rectangle bounds = calendar.GetItemBounds(item);
 				Rectangle column = calendar.GetElementBounds(CalendarElement.TimetableHeader, 3);
 				Assert.True(column.Left <= bounds.Left && bounds.Right <= column.Right + 1, column + " " + bounds);
-				Assert.Same(bob, calendar.GetContactAt(Center(bounds)));
+				Assert.Same(bob, calendar.GetContactAt(Sample.Center(bounds)));
 				Assert.Same(alice, calendar.GetContactAt(new Point(column.Left - 20, bounds.Y + 5)));
 
 				// The main header above the two contacts of a day names that day.
@@ -173,7 +162,7 @@ namespace Scheduling.Tests
 						item.StartTime < calendar.GetLastVisibleDate(), orientation + " " + calendar.GetFirstVisibleDate());
 					Rectangle bounds = calendar.GetItemBounds(item);
 					Assert.False(bounds.IsEmpty, orientation.ToString());
-					Assert.Same(item, calendar.GetItemAt(Center(bounds)));
+					Assert.Same(item, calendar.GetItemAt(Sample.Center(bounds)));
 					// Time runs down a vertical timetable and across a horizontal one.
 					Assert.Equal(80, orientation == Orientation.Vertical ? bounds.Height : bounds.Width);
 

@@ -43,11 +43,6 @@ namespace Scheduling.Tests
 			return item;
 		}
 
-		static Point Center(Rectangle r)
-		{
-			return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
-		}
-
 		// Sends a mouse event the way the control receives it, in client coordinates.
 		static void Mouse(Calendar calendar, string name, Point root)
 		{
@@ -69,12 +64,12 @@ namespace Scheduling.Tests
 
 				Rectangle ra = calendar.GetItemBounds(a), rb = calendar.GetItemBounds(b);
 				Assert.False(ra.IsEmpty);
-				Assert.Same(a, calendar.GetItemAt(Center(ra)));
-				Assert.Equal(new DateTime(2026, 12, 15), calendar.GetDateAt(Center(ra)));
+				Assert.Same(a, calendar.GetItemAt(Sample.Center(ra)));
+				Assert.Equal(new DateTime(2026, 12, 15), calendar.GetDateAt(Sample.Center(ra)));
 				// Overlapping items share the day in separate lanes.
 				Assert.Equal(ra.X, rb.X);
 				Assert.True(rb.Top >= ra.Bottom);
-				Assert.Same(b, calendar.GetItemAt(Center(rb)));
+				Assert.Same(b, calendar.GetItemAt(Sample.Center(rb)));
 
 				// Thursday to Sunday: the part on the week's row starts on Thursday and reaches
 				// into the weekend place, where Saturday lies above Sunday.
@@ -107,26 +102,26 @@ namespace Scheduling.Tests
 			{
 				Appointment a = Add(calendar, new DateTime(2026, 12, 15, 9, 0, 0), new DateTime(2026, 12, 15, 11, 0, 0));
 				Rectangle ra = calendar.GetItemBounds(a), day15 = Rectangle.Empty, day8 = Rectangle.Empty;
-				calendar.GetDateAt(Center(ra), ref day15);
+				calendar.GetDateAt(Sample.Center(ra), ref day15);
 				// 8 December is above 15 December, and 10 December two places right of it.
-				Assert.Equal(new DateTime(2026, 12, 8), calendar.GetDateAt(new Point(Center(day15).X, day15.Top - 20), ref day8));
+				Assert.Equal(new DateTime(2026, 12, 8), calendar.GetDateAt(new Point(Sample.Center(day15).X, day15.Top - 20), ref day8));
 				Rectangle day10 = day8;
 				day10.Offset(2 * day8.Width, 0);
-				Assert.Equal(new DateTime(2026, 12, 10), calendar.GetDateAt(Center(day10)));
+				Assert.Equal(new DateTime(2026, 12, 10), calendar.GetDateAt(Sample.Center(day10)));
 
-				Mouse(calendar, "OnMouseDown", Center(day8));
-				Mouse(calendar, "OnMouseMove", Center(day10));
-				Mouse(calendar, "OnMouseUp", Center(day10));
+				Mouse(calendar, "OnMouseDown", Sample.Center(day8));
+				Mouse(calendar, "OnMouseMove", Sample.Center(day10));
+				Mouse(calendar, "OnMouseUp", Sample.Center(day10));
 				Assert.Equal(new[] { new DateTime(2026, 12, 8), new DateTime(2026, 12, 11) }, calendar.Selection.Ranges);
 
-				Mouse(calendar, "OnMouseDown", Center(ra));
-				Mouse(calendar, "OnMouseUp", Center(ra));
+				Mouse(calendar, "OnMouseDown", Sample.Center(ra));
+				Mouse(calendar, "OnMouseUp", Sample.Center(ra));
 				Assert.Equal(new Item[] { a }, calendar.ItemSelection.Items);
 
 				calendar.EnableDragCreate = true;
-				Mouse(calendar, "OnMouseDown", Center(day10));
-				Mouse(calendar, "OnMouseMove", new Point(day10.Right + 4, Center(day10).Y));
-				Mouse(calendar, "OnMouseUp", new Point(day10.Right + 4, Center(day10).Y));
+				Mouse(calendar, "OnMouseDown", Sample.Center(day10));
+				Mouse(calendar, "OnMouseMove", new Point(day10.Right + 4, Sample.Center(day10).Y));
+				Mouse(calendar, "OnMouseUp", new Point(day10.Right + 4, Sample.Center(day10).Y));
 				Assert.Equal(2, calendar.Schedule.Items.Count);
 				Assert.Equal(new DateTime(2026, 12, 10), calendar.Schedule.Items[1].StartTime);
 			});
@@ -152,7 +147,7 @@ namespace Scheduling.Tests
 
 				calendar.EnsureVisible(a);
 				Assert.Equal(0, calendar.VScrollPos);
-				Assert.Same(a, calendar.GetItemAt(Center(calendar.GetItemBounds(a))));
+				Assert.Same(a, calendar.GetItemAt(Sample.Center(calendar.GetItemBounds(a))));
 			}, c => c.WeekRangeSettings.VisibleRows = 3);
 		}
 
@@ -167,14 +162,14 @@ namespace Scheduling.Tests
 				a.Contacts.Add(bob);
 				Rectangle ra = calendar.GetItemBounds(a);
 				Assert.True(ra.Left > calendar.Width / 2);
-				Assert.Same(bob, calendar.GetContactAt(Center(ra)));
-				Assert.Same(a, calendar.GetItemAt(Center(ra)));
+				Assert.Same(bob, calendar.GetContactAt(Sample.Center(ra)));
+				Assert.Same(a, calendar.GetItemAt(Sample.Center(ra)));
 				Assert.Same(alice, calendar.GetContactAt(new Point(ra.X - calendar.Width / 2, ra.Y)));
 
 				// The third contact is scrolled in by the horizontal scroll bar.
 				calendar.HScrollPos = 1;
 				Assert.True(calendar.GetItemBounds(a).Left < calendar.Width / 2);
-				Assert.Same(carol, calendar.GetContactAt(Center(ra)));
+				Assert.Same(carol, calendar.GetContactAt(Sample.Center(ra)));
 			}, c =>
 			{
 				c.Contacts.Add(alice);
