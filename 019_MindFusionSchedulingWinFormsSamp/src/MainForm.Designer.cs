@@ -23,7 +23,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.GoogleCalendar
 			// 
 			// calendar1
 			// 
-			this.calendar1.CurrentView = MindFusion.Scheduling.CalendarView.Timetable;
+			this.calendar1.CurrentView = MindFusion.Scheduling.WinForms.CalendarView.Timetable;
 			this.calendar1.Date = new System.DateTime(2011, 6, 6, 0, 0, 0, 0);
 			this.calendar1.DateTimeFormat = ((System.Globalization.DateTimeFormatInfo)(resources.GetObject("calendar1.DateTimeFormat")));
 			this.calendar1.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 using System.Reflection;
 
-using MindFusion.Common.WinForms;
-
 namespace MindFusion.Scheduling.WinForms.Samples.CS.GoogleCalendar
 {
 	/// <summary>
@@ -78,16 +76,16 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.GoogleCalendar
 			calendar1.TimetableSettings.InfoHeaderBrush = new MindFusion.Drawing.SolidBrush(headerFillColor);
 
 			// No work time
-			calendar1.TimetableSettings.ShowWorkTime = State.False;
-			calendar1.TimetableSettings.ShowDayHeader = State.True;
-			calendar1.TimetableSettings.ShowInfoHeader = State.True;
+			calendar1.TimetableSettings.ShowWorkTime = State.Disabled;
+			calendar1.TimetableSettings.ShowDayHeader = State.Enabled;
+			calendar1.TimetableSettings.ShowInfoHeader = State.Enabled;
 			calendar1.TimetableSettings.ColumnBandSize = 0;
 
 			// Each listed element is passed to OnDraw.
-			calendar1.CustomDraw = CustomDrawElements.HourStrip | CustomDrawElements.Cell | CustomDrawElements.Band | CustomDrawElements.Column | CustomDrawElements.HeaderStrip;
+			calendar1.CustomDraw = CustomDrawElements.TimetableTimelineCell | CustomDrawElements.TimetableWholeDayHeader | CustomDrawElements.TimetableInfoHeader | CustomDrawElements.TimetableCell | CustomDrawElements.TimetableColumnHeader;
 			calendar1.Draw += new System.EventHandler<DrawEventArgs>(OnDraw);
 
-			calendar1.ItemSettings.ShowClocks = ShowClocks.False;
+			// The library draws no clocks on items, so nothing needs to turn them off (was: ItemSettings.ShowClocks = ShowClocks.False).
 
 			calendar1.HiddenItemClick += new System.EventHandler<DateEventArgs>(calendar1_HiddenItemClick);
 			calendar1.Paint += new System.Windows.Forms.PaintEventHandler(calendar1_Paint);
@@ -178,7 +176,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.GoogleCalendar
 			// A one-day all-day appointment is added for each info header under the point, e.g.
 			// 6/25 0:00 to 6/26 0:00.
 			for (int i = 0; i < calendar1.TimetableSettings.Dates.Count; i++)
-				if (calendar1.GetElementBounds(CalendarElement.InfoHeader, i).Contains(pt))
+				if (calendar1.GetElementBounds(CalendarElement.TimetableInfoHeader, i).Contains(pt))
 				{
 					Appointment a = new Appointment();
 					a.StartTime = calendar1.TimetableSettings.Dates[i];
@@ -203,7 +201,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.GoogleCalendar
 
 			// The overlay spans from below the date header to 2 px above the control's bottom.
 			// With the strip at Y=0 and Height 459, the result is Y=18 and Height 439.
-			Rectangle bounds = calendar1.GetElementBounds(CalendarElement.HeaderStrip, column);
+			Rectangle bounds = calendar1.GetElementBounds(CalendarElement.TimetableHeader, column);
 			// make it stretch to the bottom
 			bounds.Height = calendar1.Height - bounds.Y - 2;
 			bounds.Y += calendar1.TimetableSettings.MainHeaderSize;
@@ -213,9 +211,9 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.GoogleCalendar
 			infoColumn = column;
 
 			// Disable hilighting of the hour strip
-			calendar1.Selection.Enabled = State.False;
+			calendar1.Selection.Enabled = State.Disabled;
 			// Disable more items cue
-			calendar1.ItemSettings.ShowMoreItemsCue = State.False;
+			calendar1.ItemSettings.ShowMoreItemsCue = State.Disabled;
 
 			// Covers midnight to the next midnight. It is not refreshed until the next
 			// hidden-items click.
@@ -262,7 +260,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.GoogleCalendar
 						new object[] { 
 							calendar1, 
 							item, 
-							new MindFusion.Drawing.GdiGraphics(e.Graphics),
+							new MindFusion.Drawing.GraphicsEx(e.Graphics),
 							new Rectangle(pt.X + Gap, pt.Y + Gap, currentColumnBounds.Value.Width - 2 * Gap,
 							calendar1.ItemSettings.Size), 
 							st, 
@@ -285,8 +283,8 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.GoogleCalendar
 			// The stored bounds no longer fit the new layout, so the overlay is dropped.
 			currentColumnBounds = null;
 			infoColumn = -1;
-			calendar1.Selection.Enabled = State.True;
-			calendar1.ItemSettings.ShowMoreItemsCue = State.True;
+			calendar1.Selection.Enabled = State.Enabled;
+			calendar1.ItemSettings.ShowMoreItemsCue = State.Enabled;
 		}
 
 		private void calendar1_Click(object sender, EventArgs e)
@@ -327,8 +325,8 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.GoogleCalendar
 			// cue.
 			currentColumnBounds = null;
 			infoColumn = -1;
-			calendar1.Selection.Enabled = State.True;
-			calendar1.ItemSettings.ShowMoreItemsCue = State.True;
+			calendar1.Selection.Enabled = State.Enabled;
+			calendar1.ItemSettings.ShowMoreItemsCue = State.Enabled;
 			calendar1.Invalidate();
 		}
 
@@ -337,7 +335,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.GoogleCalendar
 		{
 			const int CurrentTimeIndicatorWidth = 8;
 
-			if (e.Element == CustomDrawElements.HourStrip)
+			if (e.Element == CustomDrawElements.TimetableTimelineCell)
 			{
 				// Left, top, right and bottom are cell boundaries
 				Rectangle r = e.Bounds;
@@ -381,7 +379,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.GoogleCalendar
 						e.Graphics.DrawLine(framePen, e.Bounds.Left, e.Bounds.Top - 1, e.Bounds.Right - 1, e.Bounds.Top - 1);
 				}
 			}
-			else if (e.Element == CustomDrawElements.Cell)
+			else if (e.Element == CustomDrawElements.TimetableWholeDayHeader)
 			{
 				bool selected = e.Date == DateTime.Today;
 				// The day after today draws its left edge in the dark colour, closing today's
@@ -404,12 +402,12 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.GoogleCalendar
 
 				}
 			}
-			else if (e.Element == CustomDrawElements.Band)
+			else if (e.Element == CustomDrawElements.TimetableInfoHeader)
 			{
 				using (Pen framePen = new Pen(frameColor))
 					e.Graphics.DrawLine(framePen, e.Bounds.Left, e.Bounds.Bottom - 1, e.Bounds.Right - 1, e.Bounds.Bottom - 1);
 			}
-			else if (e.Element == CustomDrawElements.Column)
+			else if (e.Element == CustomDrawElements.TimetableCell)
 			{
 
 				DateTime DtStart = e.Date.Add(e.StartTime);
@@ -474,7 +472,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.GoogleCalendar
 					}
 				}
 			}
-			else if (e.Element == CustomDrawElements.HeaderStrip)
+			else if (e.Element == CustomDrawElements.TimetableColumnHeader)
 			{
 				// Draw today's header cell
 				bool today = e.Date == DateTime.Today;

@@ -60,6 +60,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.LinearMonthView
 			this._calendar.MonthSettings.DaySettings.Style = ((MindFusion.Scheduling.Style)(resources.GetObject("_calendar.MonthSettings.DaySettings.Style")));
 			this._calendar.MonthSettings.HeaderStyle = ((MindFusion.Scheduling.WinForms.MonthHeaderStyles)(MindFusion.Scheduling.WinForms.MonthHeaderStyles.Title | MindFusion.Scheduling.WinForms.MonthHeaderStyles.SubheaderPerDay));
 			this._calendar.MonthSettings.MainHeaderHeight = 100;
+			this._calendar.MonthSettings.ShowDayOfWeek = MindFusion.Scheduling.WinForms.State.Enabled;
 			this._calendar.Name = "_calendar";
 			this._calendar.Size = new System.Drawing.Size(940, 375);
 			this._calendar.TabIndex = 0;

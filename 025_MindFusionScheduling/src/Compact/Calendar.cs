@@ -17,6 +17,7 @@ namespace MindFusion.Scheduling.WinForms
 	public partial class Calendar : Control, ISupportInitialize
 	{
 		bool _initializing;
+		bool _datesSeedTaken;
 		CultureInfo _culture;
 		TextBox _inplaceTextBox;
 		bool _itemEditing;
@@ -335,6 +336,13 @@ namespace MindFusion.Scheduling.WinForms
 			// While this flag is set, Update, UpdateView and UpdateSelection return early, and
 			// lane updates from item additions are only accumulated.
 			_initializing = true;
+
+			// Initialization code fills TimetableSettings.Dates as a list that starts empty, so
+			// the date the constructor put there is taken out until EndInit.
+			_datesSeedTaken = _timetableSettings.Dates.Count == 1 &&
+				_timetableSettings.Dates[0] == _date;
+			if (_datesSeedTaken)
+				_timetableSettings.Dates.Clear();
 		}
 
 		/// <summary>
@@ -345,6 +353,11 @@ namespace MindFusion.Scheduling.WinForms
 			// The flag is cleared before the deferred work runs. UpdateItemLanes and UpdateView
 			// would otherwise still see _initializing and skip it.
 			_initializing = false;
+
+			// Nothing added to the dates: the timetable shows Date, as before BeginInit.
+			if (_datesSeedTaken && _timetableSettings.Dates.Count == 0)
+				_timetableSettings.Dates.Add(_date);
+			_datesSeedTaken = false;
 
 			// This range is the union of the start and end times of every item added or re-laned
 			// during BeginInit/EndInit. For example, items added for 3–5 March and 10–11 March
@@ -2492,7 +2505,7 @@ namespace MindFusion.Scheduling.WinForms
 		{
 			// Elements drawn by the scroll and navigation controls are measured there; all other
 			// elements are measured by the cell tree.
-			if (element == CalendarElement.TimetableInfoHeader ||
+			if (element == CalendarElement.NavigationButtonLeft ||
 				element == CalendarElement.NavigationButtonLeftFast ||
 				element == CalendarElement.NavigationButtonRight ||
 				element == CalendarElement.NavigationButtonRightFast ||

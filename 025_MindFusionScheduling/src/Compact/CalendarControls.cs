@@ -768,7 +768,7 @@ namespace MindFusion.Scheduling.WinForms
 		{
 			switch (element)
 			{
-				case CalendarElement.TimetableInfoHeader:
+				case CalendarElement.NavigationButtonLeft:
 					if (IsLeftButtonVisible)
 						return _btnLeft.Bounds;
 					break;

@@ -530,7 +530,8 @@ namespace MindFusion.Scheduling.WinForms
 					info.StartsHere,
 					info.EndsHere,
 					Milestone,
-					false));
+					false,
+					null));
 			}
 
 			// raise draw event

@@ -111,7 +111,8 @@ namespace MindFusion.Scheduling.WinForms
 		TimetableItem = 1 << 14,
 		ResourceViewTimeline = 1 << 15,
 		ResourceViewTimelineCell = 1 << 16,
-		ResourceViewItem = 1 << 17
+		ResourceViewItem = 1 << 17,
+		TimetableTimelineCell = 1 << 18
 	}
 
 	/// <summary>

@@ -9,12 +9,13 @@ namespace MindFusion.Scheduling.WinForms
 	/// Holds what is needed to draw one item into one rectangle. The icon methods below use the
 	/// calendar, the item, the graphics and the horizontal flag.
 	/// </summary>
-	class ItemDrawContext
+	public class ItemDrawContext
 	{
-		public ItemDrawContext(Calendar calendar, Item item,
+		internal ItemDrawContext(Calendar calendar, Item item,
 			MindFusion.Drawing.GraphicsEx graphics, Rectangle bounds,
 			Style style, bool allDayEvent, bool horizontal,
-			bool startsHere, bool endsHere, bool milestone, bool pointed)
+			bool startsHere, bool endsHere, bool milestone, bool pointed,
+			MindFusion.Drawing.Brush fillBrush)
 		{
 			this._calendar = calendar;
 			this._item = item;
@@ -27,8 +28,15 @@ namespace MindFusion.Scheduling.WinForms
 			this._endsHere = endsHere;
 			this._isMilestone = milestone;
 			this._pointed = pointed;
-			// The fill brush always starts out null here.
-			this._fillBrush = null;
+			this._fillBrush = fillBrush;
+		}
+
+		/// <summary>
+		/// Draws the item as the calendar draws it by default.
+		/// </summary>
+		public void DrawDefault()
+		{
+			new DefaultItemViewer(new Painter(_graphics, _calendar.ImageList, _calendar.ColorKey)).Draw(this);
 		}
 
 		/// <summary>

@@ -375,6 +375,17 @@ namespace MindFusion.Scheduling.WinForms
 							if (twoBands)
 								painter.DrawContentsText(FormatMinutes(minute), Span(minuteBand, pos, length), style);
 						}
+
+						// Each header cell of the ruler is handed to custom drawing once its
+						// label is drawn, with the times it spans on the first shown date.
+						if (pass == 1 && (!round || minute == 0 || i == 0) && Calendar.ShouldRaiseDraw())
+						{
+							int cells = round ? Math.Min(perHour - minute / cellMinutes, count - i) : 1;
+							Calendar.RaiseDraw(CustomDrawElements.TimetableTimelineCell, style,
+								Span(band, pos, cells * length), "", context.Target, i,
+								_shownCount > 0 ? _dates[_firstShown] : Calendar.Date.Date,
+								time, time + new TimeSpan(cellTime.Ticks * cells));
+						}
 					}
 				}
 			}

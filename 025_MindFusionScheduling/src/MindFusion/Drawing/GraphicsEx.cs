@@ -344,6 +344,15 @@ namespace MindFusion.Drawing
 		}
 
 		/// <summary>
+		/// Fills the interior of a rectangle specified by a pair of coordinates, a width and a
+		/// height.
+		/// </summary>
+		public void FillRectangle(System.Drawing.Brush brush, int x, int y, int width, int height)
+		{
+			FillRectangle(brush, new Rectangle(x, y, width, height));
+		}
+
+		/// <summary>
 		/// Draws a polygon defined by an array of points.
 		/// </summary>
 		public void DrawPolygon(System.Drawing.Pen pen, Point[] points)
