@@ -70,7 +70,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.InfoHeader
             this.calendar.Date = new System.DateTime(2007, 5, 8, 0, 0, 0, 0);
             this.calendar.DateTimeFormat = ((System.Globalization.DateTimeFormatInfo)(resources.GetObject("calendar.DateTimeFormat")));
             this.calendar.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.calendar.EnableOptimization = true;
+            // The library has no optimization switch (was: this.calendar.EnableOptimization = true;).
             this.calendar.EndDate = new System.DateTime(2007, 8, 4, 0, 0, 0, 0);
             this.calendar.GroupType = MindFusion.Scheduling.WinForms.GroupType.GroupByContacts;
             this.calendar.Location = new System.Drawing.Point(0, 0);
@@ -78,11 +78,11 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.InfoHeader
             this.calendar.ShowToolTips = true;
             this.calendar.Size = new System.Drawing.Size(628, 488);
             this.calendar.TabIndex = 0;
-            this.calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.CorporateGlassOrange;
+            this.calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.LightBrown;
             this.calendar.TimetableSettings.Dates.Add(new System.DateTime(2007, 5, 8, 0, 0, 0, 0));
             this.calendar.TimetableSettings.Dates.Add(new System.DateTime(2007, 5, 9, 0, 0, 0, 0));
             this.calendar.TimetableSettings.InfoHeaderBrush = new MindFusion.Drawing.SolidBrush("#FFD3D3C2");
-            this.calendar.TimetableSettings.ShowInfoHeader = MindFusion.Scheduling.WinForms.State.Checked;
+            this.calendar.TimetableSettings.ShowInfoHeader = MindFusion.Scheduling.WinForms.State.Enabled;
             this.calendar.TimetableSettings.SubHeaderSize = 20;
             this.calendar.TimetableSettings.VisibleColumns = 4;
             this.calendar.TooltipDisplaying += new System.EventHandler<MindFusion.Scheduling.WinForms.TooltipEventArgs>(this.Calendar_TooltipDisplaying);

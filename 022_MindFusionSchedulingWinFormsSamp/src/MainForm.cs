@@ -25,7 +25,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.InfoHeader {
         private void MainForm_Load(object sender, EventArgs e) {
             // Setup needs a graphics object to measure text; it is used only here and disposed
             // after.
-            MindFusion.Drawing.GdiGraphics gg = new MindFusion.Drawing.GdiGraphics(CreateGraphics());
+            MindFusion.Drawing.GraphicsEx gg = new MindFusion.Drawing.GraphicsEx(CreateGraphics());
 
             aText1.Setup("This is a <b>formatted</b> string.", gg, aFont);
             aText2.Setup("This is <color=#009900>another</color> formatted string.", gg, aFont);
@@ -118,11 +118,11 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.InfoHeader {
         // Toggles visibility of the info header
         private void Button1_Click(object sender, EventArgs e) {
             // Any state other than Checked turns the header on.
-            if (calendar.TimetableSettings.ShowInfoHeader == State.Checked) {
-                calendar.TimetableSettings.ShowInfoHeader = State.Unchecked;
+            if (calendar.TimetableSettings.ShowInfoHeader == State.Enabled) {
+                calendar.TimetableSettings.ShowInfoHeader = State.Disabled;
             }
             else {
-                calendar.TimetableSettings.ShowInfoHeader = State.Checked;
+                calendar.TimetableSettings.ShowInfoHeader = State.Enabled;
             }
         }
     }

@@ -190,6 +190,14 @@ namespace MindFusion.Drawing
 		}
 
 		/// <summary>
+		/// Draws the specified text string at the specified location.
+		/// </summary>
+		public void DrawString(string s, System.Drawing.Font f, System.Drawing.Brush brush, float x, float y)
+		{
+			_graphics.DrawString(s, f, brush, x - _scroll.X, y - _scroll.Y);
+		}
+
+		/// <summary>
 		/// Draws the specified text string inside the specified rectangle using
 		/// the specified Brush and Font objects.
 		/// </summary>

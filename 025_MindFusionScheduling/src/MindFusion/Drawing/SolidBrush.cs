@@ -18,9 +18,10 @@ namespace MindFusion.Drawing
 		private Color _color;
 
 		/// <summary>
-		/// Rebuilds the colour from text made by Store; Clone and deserialization use it.
+		/// Rebuilds the colour from text made by Store ("#AARRGGBB" or a colour name); Clone and
+		/// deserialization use it.
 		/// </summary>
-		internal SolidBrush(string representation)
+		public SolidBrush(string representation)
 		{
 			Restore(representation);
 		}
