@@ -354,9 +354,14 @@ namespace MindFusion.Scheduling.WinForms
 			// would otherwise still see _initializing and skip it.
 			_initializing = false;
 
-			// Nothing added to the dates: the timetable shows Date, as before BeginInit.
+			// Nothing added to the dates: the timetable shows Date, as before BeginInit. It is
+			// put back quietly, as the view is built below.
 			if (_datesSeedTaken && _timetableSettings.Dates.Count == 0)
+			{
+				_timetableSettings.Dates.Notify = false;
 				_timetableSettings.Dates.Add(_date);
+				_timetableSettings.Dates.Notify = true;
+			}
 			_datesSeedTaken = false;
 
 			// This range is the union of the start and end times of every item added or re-laned
