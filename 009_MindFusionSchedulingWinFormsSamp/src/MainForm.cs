@@ -12,7 +12,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Highlighting
 {
 	public class MainForm : BaseForm
 	{
-		private MindFusion.Scheduling.Calendar _calendar;
+		private MindFusion.Scheduling.WinForms.Calendar _calendar;
 		private System.Windows.Forms.ContextMenuStrip _contextMenu;
 		private System.Windows.Forms.ToolStripMenuItem _menuAction1;
 		private System.Windows.Forms.ToolStripMenuItem _menuAction2;
@@ -55,7 +55,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Highlighting
             Contact contact1 = new Contact();
             Contact contact2 = new Contact();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            this._calendar = new MindFusion.Scheduling.Calendar();
+            this._calendar = new MindFusion.Scheduling.WinForms.Calendar();
             this._contextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this._menuAction1 = new System.Windows.Forms.ToolStripMenuItem();
             this._menuAction2 = new System.Windows.Forms.ToolStripMenuItem();
@@ -101,21 +101,21 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Highlighting
             this._calendar.Contacts.Add(contact1);
             this._calendar.Contacts.Add(contact2);
             this._calendar.CurrentTime = new System.DateTime(2008, 3, 4, 9, 30, 21, 211);
-            this._calendar.CustomDraw = ((MindFusion.Scheduling.CustomDrawElements)((MindFusion.Scheduling.CustomDrawElements.DayHeaders
-            | MindFusion.Scheduling.CustomDrawElements.DayArea)));
+            this._calendar.CustomDraw = ((MindFusion.Scheduling.WinForms.CustomDrawElements)((MindFusion.Scheduling.WinForms.CustomDrawElements.TimetableColumnHeader
+            | MindFusion.Scheduling.WinForms.CustomDrawElements.TimetableCell | MindFusion.Scheduling.WinForms.CustomDrawElements.ResourceViewCell)));
             this._calendar.Date = new System.DateTime(2006, 8, 8, 0, 0, 0, 0);
             this._calendar.DateTimeFormat = ((System.Globalization.DateTimeFormatInfo)(resources.GetObject("_calendar.DateTimeFormat")));
             this._calendar.Dock = System.Windows.Forms.DockStyle.Fill;
             this._calendar.EndDate = new System.DateTime(2006, 9, 7, 0, 0, 0, 0);
-            this._calendar.GroupType = MindFusion.Scheduling.GroupType.AllContacts;
+            this._calendar.GroupType = MindFusion.Scheduling.WinForms.GroupType.GroupByContacts;
             this._calendar.Location = new System.Drawing.Point(0, 0);
             this._calendar.Name = "_calendar";
-            this._calendar.ResourceViewSettings.ViewStyle = MindFusion.Scheduling.ResourceViewStyle.Compact;
-            this._calendar.Selection.Enabled = MindFusion.Scheduling.State.Off;
+            this._calendar.ResourceViewSettings.ViewStyle = MindFusion.Scheduling.WinForms.ResourceViewStyle.General;
+            this._calendar.Selection.Enabled = MindFusion.Scheduling.WinForms.State.Disabled;
             this._calendar.Size = new System.Drawing.Size(628, 495);
             this._calendar.TabIndex = 0;
-            this._calendar.Draw += new System.EventHandler<MindFusion.Scheduling.DrawEventArgs>(this._calendar_Draw);
-            this._calendar.DateClick += new System.EventHandler<MindFusion.Scheduling.ResourceDateEventArgs>(this._calendar_DateClick);
+            this._calendar.Draw += new System.EventHandler<MindFusion.Scheduling.WinForms.DrawEventArgs>(this._calendar_Draw);
+            this._calendar.DateClick += new System.EventHandler<MindFusion.Scheduling.WinForms.ResourceDateEventArgs>(this._calendar_DateClick);
             // 
             // _contextMenu
             // 
@@ -295,7 +295,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Highlighting
 
 		private void _menuResource_Click(object sender, System.EventArgs e)
 		{
-			_calendar.CurrentView = CalendarView.Resources;
+			_calendar.CurrentView = CalendarView.ResourceView;
 
 			_menuSingleMonth.Checked = false;	
 			_menuTimetable.Checked = false;
@@ -323,7 +323,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Highlighting
             // get their highlight from the DayStyles entry alone.
             if (_clickedDate != DateTime.MinValue && _clickedResource != null && e.Resource == _clickedResource)
 			{
-                if (e.Element == CustomDrawElements.DayHeaders)
+                if (e.Element == CustomDrawElements.TimetableColumnHeader)
                 {
                     // The cell's own date plus its offset gives its absolute start. For example,
                     // 2006-08-08 plus 09:30 gives 09:30 on that day.
@@ -340,7 +340,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Highlighting
                         e.Graphics.FillRectangle(System.Drawing.Brushes.Yellow, r);
                     }
                 }
-                else if (e.Element == CustomDrawElements.DayArea)
+                else if (e.Element == CustomDrawElements.TimetableCell || e.Element == CustomDrawElements.ResourceViewCell)
                 {
                     DateTime dtDay = e.Date + e.StartTime;
                     DateTime dtDayEnd = e.Date + e.EndTime;

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using MindFusion.Scheduling;
 using MindFusion.Scheduling.WinForms;
 using Xunit;
+using HighlightingForm = MindFusion.Scheduling.WinForms.Samples.CS.Highlighting.MainForm;
 using GoogleCalendarForm = MindFusion.Scheduling.WinForms.Samples.CS.GoogleCalendar.MainForm;
 using InfoHeaderForm = MindFusion.Scheduling.WinForms.Samples.CS.InfoHeader.MainForm;
 using LinearMonthForm = MindFusion.Scheduling.WinForms.Samples.CS.LinearMonthView.MainForm;
@@ -32,6 +33,33 @@ namespace Scheduling.Tests
 			item.HeaderText = header;
 			item.DescriptionText = description;
 			calendar.Schedule.Items.Add(item);
+		}
+
+		[Fact]
+		public void Highlighting_RightClickInTheResourceView_HighlightsTheDayOfThatResourceUntilTheMenuCloses()
+		{
+			using (HighlightingForm form = new HighlightingForm())
+			{
+				form.Show();
+				Sample.Field<ToolStripMenuItem>(form, "_menuResource").PerformClick();
+				Application.DoEvents();
+				Calendar calendar = Sample.Field<Calendar>(form, "_calendar");
+				Assert.Equal(CalendarView.ResourceView, calendar.CurrentView);
+
+				Point point = Sample.PointOf(calendar, new DateTime(2006, 8, 14));
+				point.Offset(10, 30);
+				Sample.Mouse(calendar, "Down", point, MouseButtons.Right);
+				ContextMenuStrip menu = Sample.Field<ContextMenuStrip>(form, "_contextMenu");
+				Assert.True(menu.Visible);
+				using (Bitmap bitmap = Render(calendar))
+					Assert.Equal(Color.Yellow.ToArgb(), bitmap.GetPixel(point.X, point.Y).ToArgb());
+
+				menu.Close();
+				Application.DoEvents();
+				Assert.Empty(calendar.DayStyles);
+				using (Bitmap bitmap = Render(calendar))
+					Assert.NotEqual(Color.Yellow.ToArgb(), bitmap.GetPixel(point.X, point.Y).ToArgb());
+			}
 		}
 
 		[Fact]

@@ -112,7 +112,8 @@ namespace MindFusion.Scheduling.WinForms
 		ResourceViewTimeline = 1 << 15,
 		ResourceViewTimelineCell = 1 << 16,
 		ResourceViewItem = 1 << 17,
-		TimetableTimelineCell = 1 << 18
+		TimetableTimelineCell = 1 << 18,
+		ResourceViewCell = 1 << 19
 	}
 
 	/// <summary>

@@ -90,6 +90,13 @@ namespace MindFusion.Scheduling.WinForms
 						DrawGridLine(g, settings.InnerGridStyle, style.LineColor,
 							contents.Left, y, contents.Right - 1, y);
 
+				// Each cell is handed to custom drawing with its day, its times within the day and
+				// the row's resource.
+				if (Calendar.ShouldRaiseDraw())
+					foreach (ITimeCell cell in cells)
+						Calendar.RaiseDraw(CustomDrawElements.ResourceViewCell, style, cell.Bounds, "", g, 0,
+							cell.StartTime.Date, cell.StartTime.TimeOfDay, cell.EndTime - cell.StartTime.Date, null, _resource);
+
 				int firstLane;
 				Rectangle itemArea = GetItemArea(top, contents, out firstLane);
 				CreateProcessor(contents, firstLane).Paint(painter, GetRowItems(),
