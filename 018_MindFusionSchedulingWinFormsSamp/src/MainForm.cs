@@ -44,8 +44,8 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.FullYear
 			// 
 			this.calendar.CurrentView = CalendarView.List;
 			this.calendar.CustomDraw = ((MindFusion.Scheduling.WinForms.CustomDrawElements)(
-			(MindFusion.Scheduling.WinForms.CustomDrawElements.ListHeaders
-			| MindFusion.Scheduling.WinForms.CustomDrawElements.ListContent)));
+			(MindFusion.Scheduling.WinForms.CustomDrawElements.CellHeader
+			| MindFusion.Scheduling.WinForms.CustomDrawElements.CellContents)));
 			this.calendar.Date = new System.DateTime(2009, 1, 1, 0, 0, 0, 0);
 			this.calendar.DateTimeFormat = ((System.Globalization.DateTimeFormatInfo)(resources.GetObject("calendar.DateTimeFormat")));
 			this.calendar.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -55,21 +55,21 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.FullYear
 			this.calendar.ListViewSettings.CellSettings.FirstDayOfYearFormat = "  ";
 			this.calendar.ListViewSettings.CellSettings.GeneralFormat = "  ";
 			this.calendar.ListViewSettings.CellSettings.HeaderSize = 36;
-			this.calendar.ListViewSettings.CellSettings.ShowToday = MindFusion.Scheduling.WinForms.State.False;
-			this.calendar.ListViewSettings.CellUnits = MindFusion.Scheduling.TimeUnit.Day;
+			this.calendar.ListViewSettings.CellSettings.ShowToday = MindFusion.Scheduling.WinForms.State.Disabled;
+			this.calendar.ListViewSettings.CellUnits = MindFusion.Scheduling.WinForms.TimeUnit.Day;
 			this.calendar.ListViewSettings.HeaderSize = 24;
 			this.calendar.ListViewSettings.NumberOfCells = 12;
 			this.calendar.ListViewSettings.OddWeeksBrush = new MindFusion.Drawing.SolidBrush("#FFE1E1E1");
-			this.calendar.ListViewSettings.Orientation = System.Windows.Forms.Orientation.Horizontal;
-			this.calendar.ListViewSettings.RotateHeaderTexts = MindFusion.Scheduling.WinForms.State.False;
+			this.calendar.ListViewSettings.Orientation = MindFusion.Scheduling.WinForms.Orientation.Horizontal;
+			// The library does not rotate the list's header texts (was: ListViewSettings.RotateHeaderTexts = State.False).
 			this.calendar.ListViewSettings.TitleFormat = "MMMM";
 			this.calendar.ListViewSettings.VisibleCells = 12;
 			this.calendar.Location = new System.Drawing.Point(0, 0);
 			this.calendar.Name = "calendar";
-			this.calendar.Selection.AllowMultiple = MindFusion.Scheduling.WinForms.State.False;
+			this.calendar.Selection.AllowMultiple = MindFusion.Scheduling.WinForms.State.Disabled;
 			this.calendar.Size = new System.Drawing.Size(1030, 659);
 			this.calendar.TabIndex = 0;
-			this.calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.Olive;
+			this.calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.LightBrown;
 			this.calendar.ItemModifying += new System.EventHandler<MindFusion.Scheduling.WinForms.ItemModifyConfirmEventArgs>(this.calendar_ItemModifying);
 			this.calendar.Draw += new System.EventHandler<MindFusion.Scheduling.WinForms.DrawEventArgs>(this.calendar_Draw);
 			this.calendar.ItemCreated += new System.EventHandler<MindFusion.Scheduling.ItemEventArgs>(this.calendar_ItemCreated);
@@ -93,7 +93,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.FullYear
 		{
 			InitializeComponent();
 
-			this.calendar.ListViewSettings.FreeDrag = State.True;
+			this.calendar.ListViewSettings.FreeDrag = State.Enabled;
 		}
 
 		private void calendar_Draw(object sender, DrawEventArgs e)
@@ -102,8 +102,8 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.FullYear
 
 			DateTime date = e.Date;
 
-			if (e.Element == CustomDrawElements.ListHeaders ||
-				e.Element == CustomDrawElements.ListContent)
+			if (e.Element == CustomDrawElements.CellHeader ||
+				e.Element == CustomDrawElements.CellContents)
 			{
 				// Clip to this cell so the last row cannot spill past its bounds. The old clip is
 				// restored below.
@@ -120,7 +120,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.FullYear
 						e.Bounds.Left, y, e.Bounds.Width, itemSize);
 
 					// draw current day
-					if (e.Element == CustomDrawElements.ListHeaders)
+					if (e.Element == CustomDrawElements.CellHeader)
 					{
 						painter.FillHeaderBackground(rect,
 							this.calendar.ListViewSettings.Style);

@@ -13,8 +13,16 @@ namespace MindFusion.Scheduling
 	/// brush or pen is created for a single call and disposed right after it, so nothing is cached
 	/// between calls.
 	/// </summary>
-	internal sealed class Painter
+	public sealed class Painter
 	{
+		/// <summary>
+		/// A painter drawing through the given graphics, without images.
+		/// </summary>
+		public Painter(GraphicsEx target)
+			: this(target, null, Color.Empty)
+		{
+		}
+
 		public Painter(GraphicsEx target, ImageList imageList, Color colorKey)
 		{
 			_target = target;
