@@ -44,8 +44,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.CustomDrawElements
 			foreach(CustomDrawElements elements in values)
 			{
 				// All and None are skipped so that each row maps to a single element.
-				if(elements != CustomDrawElements.All &&
-					elements != CustomDrawElements.None)
+				if(elements != CustomDrawElements.None)
 				{
 					// add checkable item
 					ListViewItem item = new ListViewItem(elements.ToString());
@@ -61,16 +60,16 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.CustomDrawElements
 
 			// set a few calendar properties so that
 			// the specified elements appear in the calendar
-			calendar.MonthSettings.WeekHeaderStyle = MonthWeekHeaderStyle.Fixed;
+			calendar.MonthSettings.WeekHeaderStyle = MonthWeekHeaderStyle.Left;
 			// These settings make the week header, compact list header, tabbed resources, info
 			// header and hourly timeline appear, so those elements have something to paint.
 			calendar.ListViewSettings.CellUnits = TimeUnit.Week;
 			// The |= adds Compact while keeping the header flags that are already set.
-			calendar.ListViewSettings.HeaderStyle |= ListViewHeaderStyles.Compact;
-			calendar.ResourceViewSettings.ViewStyle = ResourceViewStyle.Tabbed;
+			calendar.ListViewSettings.HeaderStyle |= ListViewHeaderStyles.SubheaderPerDivision;
+			calendar.ResourceViewSettings.ViewStyle = ResourceViewStyle.Lanes;
 			calendar.ResourceViewSettings.BottomTimelineSettings.Unit = TimeUnit.Hour;
 			calendar.ResourceViewSettings.BottomTimelineSettings.Format = "HH:mm";
-			calendar.TimetableSettings.ShowInfoHeader = State.True;
+			calendar.TimetableSettings.ShowInfoHeader = State.Enabled;
 			calendar.TimetableSettings.VisibleColumns = 3;
 
 			// set an event handler for the calendar's Draw event
@@ -192,45 +191,36 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.CustomDrawElements
 				{
 					// Elements not listed in this switch keep the current view and only change
 					// CustomDraw.
-					case CustomDrawElements.MonthViewHeader:
-					case CustomDrawElements.MonthViewDayHeader:
-					case CustomDrawElements.MonthViewCell:
-					case CustomDrawElements.MonthViewCellHeader:
-					case CustomDrawElements.MonthViewCellContents:
-					case CustomDrawElements.MonthViewItem:
-					case CustomDrawElements.MonthViewWeekHeader:
+					case CustomDrawElements.MonthMainHeader:
+					case CustomDrawElements.MonthSubHeader:
+					case CustomDrawElements.MonthSubHeaderCell:
+					case CustomDrawElements.MonthContents:
+					case CustomDrawElements.CellHeader:
+					case CustomDrawElements.MonthWeekNumbersHeader:
+					case CustomDrawElements.MonthWeekNumbersHeaderCell:
 						calendar.CurrentView = CalendarView.SingleMonth;
 						break;
-					case CustomDrawElements.WeekViewHeader:
-					case CustomDrawElements.WeekViewTimeScale:
-					case CustomDrawElements.WeekViewTimeScaleContent:
-					case CustomDrawElements.WeekViewItem:
+					case CustomDrawElements.MonthRangeHeader:
+						calendar.CurrentView = CalendarView.MonthRange;
+						break;
+					// The month's days show no contents with the library's themes, so their
+					// contents and items are shown in the week range.
+					case CustomDrawElements.CellContents:
+					case CustomDrawElements.CalendarItem:
 						calendar.CurrentView = CalendarView.WeekRange;
 						break;
-					case CustomDrawElements.TimetableViewInner:
-					case CustomDrawElements.TimetableViewInnerLeft:
-					case CustomDrawElements.TimetableViewItems:
-					case CustomDrawElements.TimetableViewTimelineLeft:
+					case CustomDrawElements.TimetableCell:
+					case CustomDrawElements.TimetableColumnHeader:
+					case CustomDrawElements.TimetableWholeDayHeader:
+					case CustomDrawElements.TimetableInfoHeader:
+					case CustomDrawElements.TimetableItem:
+					case CustomDrawElements.TimetableTimelineCell:
 						calendar.CurrentView = CalendarView.Timetable;
 						break;
-					case CustomDrawElements.ListViewHeader:
-					case CustomDrawElements.ListViewHeaderText:
-					case CustomDrawElements.ListViewItem:
-					case CustomDrawElements.ListViewItemText:
-					case CustomDrawElements.ListViewCell:
-					case CustomDrawElements.ListViewCellHeader:
-					case CustomDrawElements.ListViewCellContents:
-					case CustomDrawElements.ListViewDayHeader:
-					case CustomDrawElements.ListViewCompactHeader:
-					case CustomDrawElements.ListViewGroupHeader:
-						calendar.CurrentView = CalendarView.List;
-						break;
-					case CustomDrawElements.ResourceViewInner:
-					case CustomDrawElements.ResourceViewInnerLeft:
-					case CustomDrawElements.ResourceViewInnerRight:
-					case CustomDrawElements.ResourceViewItems:
-					case CustomDrawElements.ResourceViewTimelineBottom:
-					case CustomDrawElements.ResourceViewTimelineTop:
+					case CustomDrawElements.ResourceViewCell:
+					case CustomDrawElements.ResourceViewItem:
+					case CustomDrawElements.ResourceViewTimelineCell:
+					case CustomDrawElements.ResourceViewTimeline:
 						calendar.CurrentView = CalendarView.ResourceView;
 						break;
 				}
@@ -300,7 +290,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.CustomDrawElements
 			this.calendar.Name = "calendar";
 			this.calendar.Size = new System.Drawing.Size(523, 479);
 			this.calendar.TabIndex = 0;
-			this.calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.Vista;
+			this.calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.Standard;
 			// 
 			// splitContainer
 			// 

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using MindFusion.Scheduling;
 using MindFusion.Scheduling.WinForms;
 using Xunit;
+using CustomDrawForm = MindFusion.Scheduling.WinForms.Samples.CS.CustomDrawElements.MainForm;
 using HighlightingForm = MindFusion.Scheduling.WinForms.Samples.CS.Highlighting.MainForm;
 using GoogleCalendarForm = MindFusion.Scheduling.WinForms.Samples.CS.GoogleCalendar.MainForm;
 using InfoHeaderForm = MindFusion.Scheduling.WinForms.Samples.CS.InfoHeader.MainForm;
@@ -33,6 +34,41 @@ namespace Scheduling.Tests
 			item.HeaderText = header;
 			item.DescriptionText = description;
 			calendar.Schedule.Items.Add(item);
+		}
+
+		[Fact]
+		public void CustomDrawElements_CheckingAnElement_SwitchesToItsViewAndOverlaysItInGold()
+		{
+			using (CustomDrawForm form = new CustomDrawForm())
+			{
+				form.Show();
+				Calendar calendar = Sample.Field<Calendar>(form, "calendar");
+				ListView list = Sample.Field<ListView>(form, "list");
+				ListViewItem row = null;
+				foreach (ListViewItem item in list.Items)
+					if (item.Text == "TimetableItem")
+						row = item;
+
+				row.Checked = true;
+				Application.DoEvents();
+				Assert.Equal(CalendarView.Timetable, calendar.CurrentView);
+				Assert.Equal(CustomDrawElements.TimetableItem, calendar.CustomDraw);
+				Rectangle bounds = calendar.GetItemBounds(calendar.Schedule.Items[2]);
+				Point inside = new Point(bounds.X + bounds.Width / 2, bounds.Bottom - 4);
+				Color gold;
+				using (Bitmap bitmap = Render(calendar))
+					gold = bitmap.GetPixel(inside.X, inside.Y);
+
+				row.Checked = false;
+				Application.DoEvents();
+				Assert.Equal(CustomDrawElements.None, calendar.CustomDraw);
+				using (Bitmap bitmap = Render(calendar))
+				{
+					Color plain = bitmap.GetPixel(inside.X, inside.Y);
+					// The translucent gold takes blue away from what is under it.
+					Assert.True(gold.B < plain.B - 30, gold + " over " + plain);
+				}
+			}
 		}
 
 		[Fact]
