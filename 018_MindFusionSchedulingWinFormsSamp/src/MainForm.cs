@@ -56,7 +56,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.FullYear
 			this.calendar.ListViewSettings.CellSettings.GeneralFormat = "  ";
 			this.calendar.ListViewSettings.CellSettings.HeaderSize = 36;
 			this.calendar.ListViewSettings.CellSettings.ShowToday = MindFusion.Scheduling.WinForms.State.Disabled;
-			this.calendar.ListViewSettings.CellUnits = MindFusion.Scheduling.WinForms.TimeUnit.Day;
+			this.calendar.ListViewSettings.CellUnits = MindFusion.Scheduling.WinForms.TimeUnit.Month;
 			this.calendar.ListViewSettings.HeaderSize = 24;
 			this.calendar.ListViewSettings.NumberOfCells = 12;
 			this.calendar.ListViewSettings.OddWeeksBrush = new MindFusion.Drawing.SolidBrush("#FFE1E1E1");
