@@ -69,7 +69,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.FullYear
 			this.calendar.Selection.AllowMultiple = MindFusion.Scheduling.WinForms.State.Disabled;
 			this.calendar.Size = new System.Drawing.Size(1030, 659);
 			this.calendar.TabIndex = 0;
-			this.calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.LightBrown;
+			this.calendar.Theme = MindFusion.Scheduling.WinForms.ThemeType.Standard;
 			this.calendar.ItemModifying += new System.EventHandler<MindFusion.Scheduling.WinForms.ItemModifyConfirmEventArgs>(this.calendar_ItemModifying);
 			this.calendar.Draw += new System.EventHandler<MindFusion.Scheduling.WinForms.DrawEventArgs>(this.calendar_Draw);
 			this.calendar.ItemCreated += new System.EventHandler<MindFusion.Scheduling.ItemEventArgs>(this.calendar_ItemCreated);
@@ -108,7 +108,9 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.FullYear
 				// Clip to this cell so the last row cannot spill past its bounds. The old clip is
 				// restored below.
 				Region oldClip = e.Graphics.Clip;
-				Region newClip = new Region(e.Bounds);
+				// The clip is in device coordinates, the bounds in the graphics' scrolled ones.
+				Region newClip = new Region(new Rectangle(e.Bounds.X + e.Graphics.Scroll.X,
+					e.Bounds.Y + e.Graphics.Scroll.Y, e.Bounds.Width, e.Bounds.Height));
 				e.Graphics.Clip = newClip;
 
 				// Each row is one item slot high, so the day labels line up with the item lanes.
@@ -157,7 +159,8 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.FullYear
 		{
 			// Lanes stand for days of the month, so a lane number above the day count of the new
 			// start month is refused. For example, lane 30 in February is rejected.
-			if (e.NewListLane > DateTime.DaysInMonth(e.NewStartTime.Year, e.NewStartTime.Month))
+			// Lanes count from 0, so lane 28 is the 29th day: >= refuses it in a 28-day February.
+			if (e.NewListLane >= DateTime.DaysInMonth(e.NewStartTime.Year, e.NewStartTime.Month))
 				e.Confirm = false;
 		}
 

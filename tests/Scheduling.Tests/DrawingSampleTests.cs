@@ -6,6 +6,7 @@ using MindFusion.Scheduling.WinForms;
 using Xunit;
 using CustomDrawForm = MindFusion.Scheduling.WinForms.Samples.CS.CustomDrawElements.MainForm;
 using HighlightingForm = MindFusion.Scheduling.WinForms.Samples.CS.Highlighting.MainForm;
+using FullYearForm = MindFusion.Scheduling.WinForms.Samples.CS.FullYear.MainForm;
 using GoogleCalendarForm = MindFusion.Scheduling.WinForms.Samples.CS.GoogleCalendar.MainForm;
 using InfoHeaderForm = MindFusion.Scheduling.WinForms.Samples.CS.InfoHeader.MainForm;
 using LinearMonthForm = MindFusion.Scheduling.WinForms.Samples.CS.LinearMonthView.MainForm;
@@ -95,6 +96,45 @@ namespace Scheduling.Tests
 				Assert.Empty(calendar.DayStyles);
 				using (Bitmap bitmap = Render(calendar))
 					Assert.NotEqual(Color.Yellow.ToArgb(), bitmap.GetPixel(point.X, point.Y).ToArgb());
+			}
+		}
+
+		[Fact]
+		public void FullYear_TypingOnAMonth_CreatesASingleDayItem_WhichMovesWithinTheMonthsDaysOnly()
+		{
+			using (FullYearForm form = new FullYearForm())
+			{
+				form.Show();
+				Application.DoEvents();
+				Calendar calendar = Sample.Field<Calendar>(form, "calendar");
+				Rectangle february = calendar.GetElementBounds(CalendarElement.Cell, 1);
+				Point inside = new Point(february.Right - 20, february.Bottom - 20);
+				Sample.Mouse(calendar, "Down", inside);
+				Sample.Mouse(calendar, "Up", inside);
+				Sample.Call(calendar, "OnKeyPress", new KeyPressEventArgs('T'));
+				Sample.Field<TextBox>(calendar, "_inplaceTextBox").Text = "Trip";
+				Sample.Call(calendar, "EndInplaceEdit", true);
+
+				Item trip = Assert.Single(calendar.Schedule.Items);
+				Assert.Equal(new DateTime(2009, 2, 1), trip.StartTime);
+				Assert.Equal(trip.StartTime, trip.EndTime);
+				Assert.False(trip.AllowChangeStart || trip.AllowChangeEnd);
+
+				// Its day rows are lanes one item high: lane 27 is February 28, lane 28 is past it.
+				Rectangle bounds = calendar.GetItemBounds(trip);
+				int lane = calendar.ItemSettings.Size + calendar.ItemSettings.Spacing;
+				Point grip = new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
+				foreach (int to in new[] { 28, 27 })
+				{
+					Point target = new Point(grip.X, grip.Y + to * lane);
+					Sample.Mouse(calendar, "Down", grip);
+					Sample.Mouse(calendar, "Move", target);
+					Sample.Mouse(calendar, "Up", target);
+					Application.DoEvents();
+					if (to == 28)
+						Assert.Equal(bounds, calendar.GetItemBounds(trip));
+				}
+				Assert.Equal(bounds.Y + 27 * lane, calendar.GetItemBounds(trip).Y);
 			}
 		}
 
