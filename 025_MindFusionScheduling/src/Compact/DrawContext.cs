@@ -114,7 +114,8 @@ namespace MindFusion.Scheduling.WinForms
 		ResourceViewItem = 1 << 17,
 		// The header of a resource row, and each time cell of a row's item area (under its items).
 		ResourceViewRowHeader = 1 << 18,
-		ResourceViewItems = 1 << 19
+		ResourceViewItems = 1 << 19,
+		TimetableTimelineCell = 1 << 20
 	}
 
 	/// <summary>
