@@ -19,13 +19,6 @@ namespace Scheduling.Tests
 	/// </summary>
 	public class DrawingSampleTests
 	{
-		static Bitmap Render(Control control)
-		{
-			Bitmap bitmap = new Bitmap(control.Width, control.Height);
-			control.DrawToBitmap(bitmap, new Rectangle(Point.Empty, control.Size));
-			return bitmap;
-		}
-
 		static void AddAllDay(Calendar calendar, DateTime day, string header, string description = "")
 		{
 			Appointment item = new Appointment();
@@ -57,13 +50,13 @@ namespace Scheduling.Tests
 				Rectangle bounds = calendar.GetItemBounds(calendar.Schedule.Items[2]);
 				Point inside = new Point(bounds.X + bounds.Width / 2, bounds.Bottom - 4);
 				Color gold;
-				using (Bitmap bitmap = Render(calendar))
+				using (Bitmap bitmap = Sample.Render(calendar))
 					gold = bitmap.GetPixel(inside.X, inside.Y);
 
 				row.Checked = false;
 				Application.DoEvents();
 				Assert.Equal(CustomDrawElements.None, calendar.CustomDraw);
-				using (Bitmap bitmap = Render(calendar))
+				using (Bitmap bitmap = Sample.Render(calendar))
 				{
 					Color plain = bitmap.GetPixel(inside.X, inside.Y);
 					// The translucent gold takes blue away from what is under it.
@@ -88,13 +81,13 @@ namespace Scheduling.Tests
 				Sample.Mouse(calendar, "Down", point, MouseButtons.Right);
 				ContextMenuStrip menu = Sample.Field<ContextMenuStrip>(form, "_contextMenu");
 				Assert.True(menu.Visible);
-				using (Bitmap bitmap = Render(calendar))
+				using (Bitmap bitmap = Sample.Render(calendar))
 					Assert.Equal(Color.Yellow.ToArgb(), bitmap.GetPixel(point.X, point.Y).ToArgb());
 
 				menu.Close();
 				Application.DoEvents();
 				Assert.Empty(calendar.DayStyles);
-				using (Bitmap bitmap = Render(calendar))
+				using (Bitmap bitmap = Sample.Render(calendar))
 					Assert.NotEqual(Color.Yellow.ToArgb(), bitmap.GetPixel(point.X, point.Y).ToArgb());
 			}
 		}
@@ -150,7 +143,7 @@ namespace Scheduling.Tests
 				for (int i = 0; i < 5; i++)
 					Assert.Equal(new DateTime(2011, 6, 25 + i), calendar.TimetableSettings.Dates[i]);
 				Rectangle header = calendar.GetElementBounds(CalendarElement.TimetableHeader, 0);
-				using (Bitmap bitmap = Render(calendar))
+				using (Bitmap bitmap = Sample.Render(calendar))
 					Assert.Equal(Color.FromArgb(246, 249, 252).ToArgb(), bitmap.GetPixel(header.X / 2, header.Bottom + 60).ToArgb());
 			}
 		}
@@ -194,7 +187,7 @@ namespace Scheduling.Tests
 				Rectangle overlay = Sample.Field<Rectangle?>(form, "currentColumnBounds").Value;
 				Assert.Equal(day.X, overlay.X);
 				// The first item's top border, in the sample's item color.
-				using (Bitmap bitmap = Render(calendar))
+				using (Bitmap bitmap = Sample.Render(calendar))
 					Assert.Equal(Color.Goldenrod.ToArgb(), bitmap.GetPixel(overlay.X + overlay.Width / 2, overlay.Y + 2).ToArgb());
 			}
 		}
@@ -237,7 +230,7 @@ namespace Scheduling.Tests
 				// The second column is contact2 on May 8: "This is <color=#009900>another</color> ...".
 				Rectangle info = calendar.GetElementBounds(CalendarElement.TimetableInfoHeader, 1);
 				bool green = false;
-				using (Bitmap bitmap = Render(calendar))
+				using (Bitmap bitmap = Sample.Render(calendar))
 					for (int x = info.Left; x < info.Right; x++)
 						for (int y = info.Top; y < info.Bottom; y++)
 						{

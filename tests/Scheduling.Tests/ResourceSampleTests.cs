@@ -99,11 +99,8 @@ namespace Scheduling.Tests
 
 		static Color PixelAt(Calendar calendar, Point point)
 		{
-			using (Bitmap bitmap = new Bitmap(calendar.Width, calendar.Height))
-			{
-				calendar.DrawToBitmap(bitmap, new Rectangle(0, 0, calendar.Width, calendar.Height));
+			using (Bitmap bitmap = Sample.Render(calendar))
 				return bitmap.GetPixel(point.X, point.Y);
-			}
 		}
 
 		[Fact]

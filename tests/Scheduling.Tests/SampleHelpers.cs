@@ -62,6 +62,16 @@ namespace Scheduling.Tests
 			throw new ArgumentException(date.ToString());
 		}
 
+		/// <summary>
+		/// Draws a control into a new bitmap, as it shows on screen.
+		/// </summary>
+		public static Bitmap Render(Control control)
+		{
+			Bitmap bitmap = new Bitmap(control.Width, control.Height);
+			control.DrawToBitmap(bitmap, new Rectangle(Point.Empty, control.Size));
+			return bitmap;
+		}
+
 		public static Point Center(Rectangle r)
 		{
 			return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
