@@ -43,16 +43,6 @@ namespace Scheduling.Tests
 			return calendar;
 		}
 
-		static Appointment Add(Calendar calendar, DateTime start, double hours, Contact contact = null)
-		{
-			Appointment item = new Appointment { StartTime = start, EndTime = start.AddHours(hours), HeaderText = "x" };
-			if (contact != null)
-				item.Contacts.Add(contact);
-			calendar.Schedule.Items.Add(item);
-			Application.DoEvents();
-			return item;
-		}
-
 		/// <summary>
 		/// The middle of the visible cell at the given index, seen through its element bounds.
 		/// </summary>
@@ -69,9 +59,9 @@ namespace Scheduling.Tests
 				using (Form form = new Form())
 				{
 					Calendar calendar = Show(form, orientation);
-					Appointment a = Add(calendar, Day.AddDays(1).AddHours(9), 2);
-					Appointment b = Add(calendar, Day.AddDays(1).AddHours(10), 2);
-					Appointment c = Add(calendar, Day.AddDays(3).AddHours(14), 1);
+					Appointment a = Sample.Add(calendar, Day.AddDays(1).AddHours(9), 2);
+					Appointment b = Sample.Add(calendar, Day.AddDays(1).AddHours(10), 2);
+					Appointment c = Sample.Add(calendar, Day.AddDays(3).AddHours(14), 1);
 
 					foreach (Appointment item in new[] { a, b, c })
 					{
@@ -143,7 +133,7 @@ namespace Scheduling.Tests
 					c.GroupType = GroupType.GroupByContacts;
 					c.ListViewSettings.VisibleColumns = 1;
 				});
-				Appointment item = Add(calendar, Day.AddDays(9).AddHours(9), 2, bob);
+				Appointment item = Sample.Add(calendar, Day.AddDays(9).AddHours(9), 2, bob);
 
 				// Alice's column and the first week show; Bob's item is off both axes.
 				Assert.True(calendar.GetItemBounds(item).IsEmpty);
@@ -170,7 +160,7 @@ namespace Scheduling.Tests
 			using (Form form = new Form())
 			{
 				Calendar calendar = Show(form, Orientation.Horizontal);
-				Appointment item = Add(calendar, Day.AddDays(4).AddHours(9), 2);
+				Appointment item = Sample.Add(calendar, Day.AddDays(4).AddHours(9), 2);
 				Rectangle before = calendar.GetItemBounds(item);
 
 				calendar.HScrollPos = 3;

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
+using MindFusion.Scheduling;
 using MindFusion.Scheduling.WinForms;
 
 namespace Scheduling.Tests
@@ -70,6 +71,20 @@ namespace Scheduling.Tests
 			Bitmap bitmap = new Bitmap(control.Width, control.Height);
 			control.DrawToBitmap(bitmap, new Rectangle(Point.Empty, control.Size));
 			return bitmap;
+		}
+
+		/// <summary>
+		/// Adds an appointment of the given length, with an optional contact, and lets the calendar
+		/// lay it out.
+		/// </summary>
+		public static Appointment Add(Calendar calendar, DateTime start, double hours, Contact contact = null)
+		{
+			Appointment item = new Appointment { StartTime = start, EndTime = start.AddHours(hours), HeaderText = "x" };
+			if (contact != null)
+				item.Contacts.Add(contact);
+			calendar.Schedule.Items.Add(item);
+			Application.DoEvents();
+			return item;
 		}
 
 		public static Point Center(Rectangle r)

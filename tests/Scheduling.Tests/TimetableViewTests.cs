@@ -41,16 +41,6 @@ namespace Scheduling.Tests
 			return calendar;
 		}
 
-		static Appointment Add(Calendar calendar, DateTime start, double hours, Contact contact = null)
-		{
-			Appointment item = new Appointment { StartTime = start, EndTime = start.AddHours(hours), HeaderText = "x" };
-			if (contact != null)
-				item.Contacts.Add(contact);
-			calendar.Schedule.Items.Add(item);
-			Application.DoEvents();
-			return item;
-		}
-
 		/// <summary>
 		/// The point in the middle of the cell of the given hour in the column of the given
 		/// header index (vertical timetable).
@@ -67,9 +57,9 @@ namespace Scheduling.Tests
 			using (Form form = new Form())
 			{
 				Calendar calendar = Show(form);
-				Appointment a = Add(calendar, Day.AddDays(1).AddHours(9), 2);
-				Appointment b = Add(calendar, Day.AddDays(1).AddHours(10), 2);
-				Appointment c = Add(calendar, Day.AddDays(2).AddHours(14), 1);
+				Appointment a = Sample.Add(calendar, Day.AddDays(1).AddHours(9), 2);
+				Appointment b = Sample.Add(calendar, Day.AddDays(1).AddHours(10), 2);
+				Appointment c = Sample.Add(calendar, Day.AddDays(2).AddHours(14), 1);
 
 				foreach (Appointment item in new[] { a, b, c })
 				{
@@ -125,7 +115,7 @@ namespace Scheduling.Tests
 					c.GroupType = GroupType.GroupByContacts;
 					c.TimetableSettings.VisibleColumns = 6;
 				});
-				Appointment item = Add(calendar, Day.AddDays(1).AddHours(9), 2, bob);
+				Appointment item = Sample.Add(calendar, Day.AddDays(1).AddHours(9), 2, bob);
 
 				// Dates first, then a column per contact: Bob's column of the second day is 3.
 				Rectangle bounds = calendar.GetItemBounds(item);
@@ -152,7 +142,7 @@ namespace Scheduling.Tests
 						c.TimetableSettings.CellTime = TimeSpan.FromMinutes(15);
 						c.TimetableSettings.Orientation = orientation;
 					});
-					Appointment item = Add(calendar, Day.AddDays(2).AddHours(20), 1);
+					Appointment item = Sample.Add(calendar, Day.AddDays(2).AddHours(20), 1);
 					Assert.True(calendar.GetItemBounds(item).IsEmpty);
 
 					calendar.EnsureVisible(item);
