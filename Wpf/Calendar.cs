@@ -16,6 +16,8 @@ namespace MindFusion.Scheduling.Wpf
 		public Calendar()
 		{
 			_calendar = new WinForms.Calendar();
+			// A window that sets no view shows Date..EndDate as weeks, with the vertical bar.
+			_calendar.CurrentView = WinForms.CalendarView.WeekRange;
 			_listViewSettings = new ListViewSettings(_calendar.ListViewSettings);
 			_selection = new Selection();
 			_selection.Attach(_calendar.Selection);
@@ -111,6 +113,12 @@ namespace MindFusion.Scheduling.Wpf
 		private void OnVScroll(object sender, System.Windows.Forms.ScrollEventArgs e)
 		{
 			if (VScroll == null)
+				return;
+			// WPF's bar ends only a thumb drag with EndScroll; the hosted one ends every scroll so.
+			bool dragged = _thumbDragged;
+			_thumbDragged = e.Type == System.Windows.Forms.ScrollEventType.ThumbTrack ||
+				e.Type == System.Windows.Forms.ScrollEventType.ThumbPosition;
+			if (e.Type == System.Windows.Forms.ScrollEventType.EndScroll && !dragged)
 				return;
 
 			_scrollBar.Minimum = 0;
@@ -229,6 +237,7 @@ namespace MindFusion.Scheduling.Wpf
 		private System.Windows.Forms.ScrollBar _vscroller;
 		private ScrollBar _scrollBar = new ScrollBar();
 		private bool _vscrollPosSet;
+		private bool _thumbDragged;
 		private List<WinForms.DateStyle> _cellStyles = new List<WinForms.DateStyle>();
 	}
 }

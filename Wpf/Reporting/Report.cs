@@ -178,6 +178,9 @@ namespace MindFusion.Scheduling.Reporting
 
 		private static object GetValue(Item item, string property)
 		{
+			// Item has no Duration; its column shows and sorts by the item's length.
+			if (property == "Duration")
+				return item.EndTime - item.StartTime;
 			PropertyInfo info = item.GetType().GetProperty(property);
 			return info == null ? null : info.GetValue(item, null);
 		}

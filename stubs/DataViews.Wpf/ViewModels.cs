@@ -33,7 +33,8 @@ namespace MindFusion.DataViews.Wpf
 		internal readonly List<ResourceViewModel> ResourceList = new List<ResourceViewModel>();
 		internal readonly List<AllocationViewModel> Allocations = new List<AllocationViewModel>();
 
-		// Raised around every change of an element; Changed(null) tells that an element was added.
+		// Raised after every change of an element, Changing (the charts' *Modifying) first, so its
+		// handlers see the new values; Changed(null) tells that an element was added.
 		internal event Action<object> Changing, Changed;
 
 		internal ProjectViewModel(IEnumerable activities, IEnumerable dependencies, IEnumerable resources, IEnumerable allocations,
@@ -104,8 +105,8 @@ namespace MindFusion.DataViews.Wpf
 
 		internal void Modify(object element, Action change)
 		{
-			Changing?.Invoke(element);
 			change();
+			Changing?.Invoke(element);
 			Changed?.Invoke(element);
 		}
 	}

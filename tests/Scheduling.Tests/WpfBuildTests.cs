@@ -1,0 +1,30 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Scheduling.Tests
+{
+	public class WpfBuildTests
+	{
+		/// <summary>
+		/// WPF opens App.xaml's StartupUri as that path's .baml in the exe's &lt;Name&gt;.g.resources.
+		/// </summary>
+		[Theory]
+		[InlineData("008_MindFusionSchedulingWpfSamplesCS", "Tutorial6")]
+		[InlineData("011_MindFusionDataViewsWpfSamplesCSC", "CustomAppearance")]
+		[InlineData("029_MindFusionSchedulingWpfSamplesCS", "Report")]
+		public void TheStartupWindowIsWhereAppXamlPoints(string folder, string name)
+		{
+			string root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../..", folder);
+			string startup = Regex.Match(File.ReadAllText(Path.Combine(root, "src/App.xaml")), "StartupUri=\"(.*)\\.xaml\"").Groups[1].Value;
+			Assembly exe = Assembly.LoadFrom(Path.Combine(root, "bin/Debug/net48", name + ".exe"));
+			using (ResourceReader reader = new ResourceReader(exe.GetManifestResourceStream(name + ".g.resources")))
+				Assert.Contains(startup.ToLowerInvariant() + ".baml", reader.Cast<DictionaryEntry>().Select(e => (string)e.Key));
+		}
+	}
+}
