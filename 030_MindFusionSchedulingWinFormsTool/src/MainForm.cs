@@ -1,4 +1,6 @@
 using System;
+using System.CodeDom.Compiler;
+using System.Collections;
 using System.IO;
 using System.Windows.Forms;
 
@@ -26,6 +28,7 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 			file.DropDownItems.Add("&Open Pack...", null, delegate { OpenPack(); });
 			file.DropDownItems.Add("&Save Pack", null, delegate { SavePack(false); });
 			file.DropDownItems.Add("Save Pack &As...", null, delegate { SavePack(true); });
+			file.DropDownItems.Add("&Compile Pack", null, delegate { CompilePack(); });
 			file.DropDownItems.Add(new ToolStripSeparator());
 			file.DropDownItems.Add("S&ettings...", null, delegate { EditSettings(); });
 			file.DropDownItems.Add("E&xit", null, delegate { Close(); });
@@ -131,6 +134,33 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 				_themePack.Save();
 			}
 			Text = "Theme Editor - " + Path.GetFileName(_themePack.FileName);
+		}
+
+		/// <summary>
+		/// Compiles the code of the pack's themes into the settings' output file, with the
+		/// references the settings name (an empty one is left out), and tells the outcome.
+		/// </summary>
+		private void CompilePack()
+		{
+			SourceCodeOptions options = _themePack.Options;
+			ArrayList references = new ArrayList();
+			foreach (string reference in new string[] { options.SystemReference, options.SystemDrawingReference,
+				options.PlannerReference, options.CommonReference })
+				if (reference != "")
+					references.Add(reference);
+			string[] sources = new string[_themePack.Themes.Count];
+			for (int i = 0; i < sources.Length; i++)
+				sources[i] = ((EditableTheme)_themePack.Themes[i]).GenerateSourceCode(options);
+			CompilerParameters parameters = new CompilerParameters((string[])references.ToArray(typeof(string)), options.OutputFile);
+			CompilerResults results = options.CreateCodeProvider().CompileAssemblyFromSource(parameters, sources);
+			string message = "The assembly was written to " + results.PathToAssembly + ".";
+			if (results.Errors.HasErrors)
+			{
+				message = "";
+				foreach (CompilerError error in results.Errors)
+					message += error.ToString() + "\n";
+			}
+			MessageBox.Show(this, message);
 		}
 
 		private void EditSettings()

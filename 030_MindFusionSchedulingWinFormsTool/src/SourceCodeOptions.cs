@@ -49,8 +49,7 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
         }
 
         /// <summary>
-        /// The System and System.Drawing references are fixed and read-only, shown only for
-        /// information in the grid.
+        /// The System and System.Drawing references are fixed and read-only in the grid.
         /// </summary>
         [Category("References")]
         public string SystemReference

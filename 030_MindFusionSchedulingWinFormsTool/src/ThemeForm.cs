@@ -328,6 +328,7 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 		public void LoadData()
 		{
 			_theme.Apply(_calendar);
+			_properties.Refresh();
 		}
 
 		/// <summary>

@@ -21,7 +21,7 @@ namespace Scheduling.Tests
 		/// A point near the top left of each row of the given resource (top down), in the cell of
 		/// the given day.
 		/// </summary>
-		static Point[] RowsOf(Calendar calendar, Resource resource, DateTime day)
+		internal static Point[] RowsOf(Calendar calendar, Resource resource, DateTime day)
 		{
 			int x = -1, inRow = 0;
 			while (At(calendar, new Point(calendar.Width / 2, inRow), resource) != resource)
@@ -97,7 +97,7 @@ namespace Scheduling.Tests
 			return Type(calendar);
 		}
 
-		static Color PixelAt(Calendar calendar, Point point)
+		internal static Color PixelAt(Calendar calendar, Point point)
 		{
 			using (Bitmap bitmap = Sample.Render(calendar))
 				return bitmap.GetPixel(point.X, point.Y);

@@ -23,7 +23,7 @@ namespace Scheduling.Tests
 			return theme;
 		}
 
-		private static T Find<T>(Control parent) where T : Control
+		internal static T Find<T>(Control parent) where T : Control
 		{
 			foreach (Control child in parent.Controls)
 			{

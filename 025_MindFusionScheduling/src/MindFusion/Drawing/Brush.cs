@@ -5,6 +5,7 @@ namespace MindFusion.Drawing
 	/// <summary>
 	/// Base class for brush implementations.
 	/// </summary>
+	[System.Serializable]
 	public abstract class Brush : GraphicObject
 	{
 		public abstract System.Drawing.Brush CreateGdiBrush(Rectangle rc);

@@ -7,6 +7,7 @@ namespace MindFusion.Drawing
 	/// Abstract base class for all graphic objects.
 	/// </summary>
 	/// <include file='doc.xml' path='doc/class[@name="GraphicObject"]/*' />
+	[Serializable]
 	public abstract class GraphicObject : ICloneable
 	{
 		// IClonable Members

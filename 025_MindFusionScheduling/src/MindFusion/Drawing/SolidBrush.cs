@@ -13,6 +13,7 @@ namespace MindFusion.Drawing
 	/// Defines a single color brush.
 	/// </summary>
 	/// <include file='doc.xml' path='doc/class[@name="SolidBrush"]/*' />
+	[Serializable]
 	public class SolidBrush : Brush
 	{
 		private Color _color;
