@@ -330,7 +330,7 @@ namespace MindFusion.Scheduling
 			ms.Position = 0;
 
 			StreamReader reader = new StreamReader(
-				ms, Encoding.Unicode);
+				ms, Encoding.UTF8);
 			string result = reader.ReadToEnd();
 			return result;
 		}

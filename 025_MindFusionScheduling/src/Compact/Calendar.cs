@@ -1540,7 +1540,30 @@ namespace MindFusion.Scheduling.WinForms
 				}
 				Invalidate();
 			}
+			// An arrow moves the selected date by the view's step, from Date when nothing is
+			// selected: a day, or in the timetable a point whose cell its select tool sizes. The
+			// select tool brings the new date into view.
+			else if (!_itemEditing && e.KeyCode >= Keys.Left && e.KeyCode <= Keys.Down)
+			{
+				if (_selection.IsEmpty)
+				{
+					_lastSelected = Date;
+					_lastSelectedEnd = _currentView == CalendarView.Timetable ? Date : Date + TimeSpans.Day;
+				}
+				TimeSpan offset = _currentSettings.GetKeyOffset(
+					_lastSelected, e.KeyCode, false, _root.ContentsBounds, WinForms.RightToLeft.WhoCares);
+				if (offset != TimeSpan.Zero)
+					SetSelectedEnsureVisible(_lastSelected + offset, _lastSelectedEnd + offset);
+			}
 			base.OnKeyDown(e);
+		}
+
+		/// <summary>
+		/// Lets the arrow keys reach OnKeyDown instead of moving the focus.
+		/// </summary>
+		protected override bool IsInputKey(Keys keyData)
+		{
+			return (keyData >= Keys.Left && keyData <= Keys.Down) || base.IsInputKey(keyData);
 		}
 
 		private void OnInplaceLostFocus(object sender, EventArgs e)

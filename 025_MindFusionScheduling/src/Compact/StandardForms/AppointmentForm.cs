@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace MindFusion.Scheduling.WinForms.StandardForms
@@ -43,7 +44,8 @@ namespace MindFusion.Scheduling.WinForms.StandardForms
 
 		private static DateTimePicker NewPicker()
 		{
-			return new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "g" };
+			DateTimeFormatInfo format = DateTimeFormatInfo.CurrentInfo;
+			return new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = format.ShortDatePattern + " " + format.ShortTimePattern };
 		}
 
 		private T AddField<T>(string label, T control, int y, int height) where T : Control
