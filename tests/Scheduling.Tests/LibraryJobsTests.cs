@@ -15,27 +15,6 @@ namespace Scheduling.Tests
 	public class LibraryJobsTests
 	{
 		/// <summary>
-		/// Calls a sample's method that shows a dialog, and acts on the dialog once it is up. The
-		/// dialog, which the sample leaves to the finalizer, is disposed here.
-		/// </summary>
-		static void OnDialog(Action<Form> act, Form owner, string method, params object[] args)
-		{
-			Form dialog = null;
-			EventHandler idle = null;
-			idle = (s, e) =>
-			{
-				dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-				if (dialog == null)
-					return;
-				Application.Idle -= idle;
-				act(dialog);
-			};
-			Application.Idle += idle;
-			Sample.Call(owner, method, args);
-			dialog.Dispose();
-		}
-
-		/// <summary>
 		/// Sends a key down as the message loop does: a key the control does not take as input is
 		/// a dialog key, which moves the focus instead.
 		/// </summary>
@@ -53,11 +32,11 @@ namespace Scheduling.Tests
 			{
 				form.Show();
 				string text = null;
-				OnDialog(about =>
+				Sample.OnDialog(about =>
 				{
 					text = string.Join("\n", about.Controls.OfType<Label>().Select(l => l.Text));
 					about.Controls.OfType<Button>().Single().PerformClick();
-				}, form, "OnAbout", form, EventArgs.Empty);
+				}, () => Sample.Call(form, "OnAbout", form, EventArgs.Empty));
 
 				Assembly library = typeof(Calendar).Assembly;
 				Assert.Contains(library.GetCustomAttribute<AssemblyProductAttribute>().Product, text);
@@ -111,13 +90,13 @@ namespace Scheduling.Tests
 				DateTime start = new DateTime(2026, 3, 2, 9, 30, 0), end = start.AddHours(1);
 				Appointment item = new Appointment { StartTime = start, EndTime = end };
 				string[] shown = null;
-				OnDialog(dialog =>
+				Sample.OnDialog(dialog =>
 				{
 					DateTimePicker[] pickers = dialog.Controls.OfType<DateTimePicker>().ToArray();
 					shown = pickers.Select(p => p.Text).ToArray();
 					pickers[1].Value = end.AddMinutes(30);
 					dialog.AcceptButton.PerformClick();
-				}, form, "EditItem", item);
+				}, () => Sample.Call(form, "EditItem", item));
 
 				Assert.Equal(new[] { start.ToString("g"), end.ToString("g") }, shown);
 				Assert.Equal(end.AddMinutes(30), item.EndTime);

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using MindFusion.Scheduling;
@@ -49,6 +50,27 @@ namespace Scheduling.Tests
 					return;
 				}
 			throw new ArgumentException(text);
+		}
+
+		/// <summary>
+		/// Runs what shows a modal dialog (a sample's dialog or a message box), and acts on the dialog
+		/// once it is up. The dialog, which the sample leaves to the finalizer, is disposed here.
+		/// </summary>
+		public static void OnDialog(Action<Form> act, Action show)
+		{
+			Form dialog = null;
+			EventHandler idle = null;
+			idle = (s, e) =>
+			{
+				dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+				if (dialog == null)
+					return;
+				Application.Idle -= idle;
+				act(dialog);
+			};
+			Application.Idle += idle;
+			show();
+			dialog.Dispose();
 		}
 
 		/// <summary>

@@ -19,23 +19,16 @@ namespace Scheduling.Tests
 		static string ClickFile(MainForm main, string text)
 		{
 			string message = null;
-			Timer timer = new Timer();
-			timer.Tick += delegate
+			Sample.OnDialog(box =>
 			{
-				foreach (Form form in Application.OpenForms)
-					if (form.GetType().Name == "MessageBoxForm")
-					{
-						message = Sample.Field<string>(form, "msgbox_text");
-						form.Close();
-						timer.Stop();
-						return;
-					}
-			};
-			timer.Start();
-			foreach (ToolStripItem item in ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems)
-				if (item.Text == text)
-					item.PerformClick();
-			timer.Dispose();
+				message = Sample.Field<string>(box, "msgbox_text");
+				box.Close();
+			}, () =>
+			{
+				foreach (ToolStripItem item in ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems)
+					if (item.Text == text)
+						item.PerformClick();
+			});
 			return message;
 		}
 
