@@ -465,7 +465,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 					else
 					{
 						r.Type = ReminderType.Leading;
-						r.TimeInterval = a.Trigger.Duration.Value + (item.EndTime - item.StartTime);
+						r.TimeInterval = -(a.Trigger.Duration.Value + (item.EndTime - item.StartTime));
 					}
 				}
 				else

@@ -87,5 +87,28 @@ namespace Scheduling.Tests
 				File.Delete(saved);
 			}
 		}
+
+		[Fact]
+		public void ICalendar_AnAlarmBeforeTheEnd_RemindsAtThatTimeOfTheEvent()
+		{
+			string file = Path.GetTempFileName();
+			try
+			{
+				File.WriteAllText(file, Ics.Replace("TRIGGER:", "TRIGGER;RELATED=END:"));
+				using (ICalendarForm form = new ICalendarForm())
+				{
+					form.Show();
+					Sample.Call(form, "LoadICalendar", file);
+
+					// Fifteen minutes before the end of 14:00 to 15:30 is 75 minutes after the start.
+					Item review = Sample.Field<Calendar>(form, "calendar").Schedule.Items.Cast<Item>().First(i => i.HeaderText == "Review");
+					Assert.Equal(TimeSpan.FromMinutes(-75), review.Reminder.TimeInterval);
+				}
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
 	}
 }
