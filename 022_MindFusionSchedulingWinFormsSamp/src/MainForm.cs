@@ -111,6 +111,10 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.InfoHeader {
                     }
                 }
 
+                if (text == null) {
+                    return;
+                }
+
                 e.Tooltip = text.PlainText;
             }
         }
