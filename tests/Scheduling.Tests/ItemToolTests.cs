@@ -294,5 +294,24 @@ namespace Scheduling.Tests
 				Assert.Equal(1, created);
 			}
 		}
+
+		[Fact]
+		public void ATypedItemCancelledWithEscape_LeavesTheNextEditItsOwnUndoStep()
+		{
+			using (MouseCalendar m = new MouseCalendar(CalendarView.SingleMonth, new DateTime(2026, 12, 1)))
+			{
+				m.Calendar.Schedule.UndoEnabled = true;
+				m.Mouse("OnMouseDown", m.Day(Monday));
+				m.Mouse("OnMouseUp", m.Day(Monday));
+				Sample.Call(m.Calendar, "OnKeyPress", new KeyPressEventArgs('x'));
+				Assert.Equal(1, m.Calendar.Schedule.Items.Count);
+				Sample.Call(m.Calendar, "OnInplaceKeyPress", null, new KeyPressEventArgs((char)27));
+				Assert.Equal(0, m.Calendar.Schedule.Items.Count);
+
+				m.Add(Monday.AddHours(9), Monday.AddHours(10), "a");
+				m.Calendar.Schedule.Undo();
+				Assert.Equal(0, m.Calendar.Schedule.Items.Count);
+			}
+		}
 	}
 }

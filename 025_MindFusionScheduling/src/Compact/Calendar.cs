@@ -2868,7 +2868,6 @@ namespace MindFusion.Scheduling.WinForms
 				}
 				if (_listViewSettings.CellSettings.HeaderPosition == Position.Right)
 				{
-					rc.X += _listViewSettings.CellSettings.HeaderSize;
 					rc.Width -= _listViewSettings.CellSettings.HeaderSize;
 				}
 				// Vertical orientation stacks lanes horizontally, with the padding taken off both
@@ -3400,6 +3399,7 @@ namespace MindFusion.Scheduling.WinForms
 			if (!accept && _destroyOnCancel)
 			{
 				_schedule.Items.Remove(_inplaceEdited);
+				_schedule.CancelCompositeOperation();
 				Invalidate();
 			}
 
