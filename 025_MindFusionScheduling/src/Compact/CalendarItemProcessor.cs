@@ -242,7 +242,7 @@ namespace MindFusion.Scheduling.WinForms
 
 			foreach (var x in infos)
 			{
-				if (x.Item.Item == item)
+				if (Equal(item, x.Item.Item))
 				{
 					lane = x.Position + calendar.ItemScroll;
 					return true;
@@ -416,7 +416,7 @@ namespace MindFusion.Scheduling.WinForms
 		/// Occurrences are regenerated objects, so two occurrences match by master and occurrence
 		/// index rather than by reference; a plain item never equals an occurrence.
 		/// </summary>
-		private static bool Equal(Item a, Item b)
+		protected static bool Equal(Item a, Item b)
 		{
 			bool ao = (
 				a.RecurrenceState == RecurrenceState.Occurrence ||

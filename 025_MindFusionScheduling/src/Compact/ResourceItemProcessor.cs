@@ -404,7 +404,7 @@ namespace MindFusion.Scheduling.WinForms
 				return false;
 
 			foreach (ItemInfo<CalendarItem> info in infos)
-				if (info.Item.Item == item)
+				if (Equal(item, info.Item.Item))
 				{
 					lane = info.Position + firstLane;
 					return true;
