@@ -198,6 +198,8 @@ namespace MindFusion.Scheduling.WinForms
 		{
 			// The first non-empty rectangle from a visible child wins; later children are not
 			// consulted.
+			_firstVisibleDateTemp = GetFirstVisibleDate();
+			_lastVisibleDateTemp = GetLastVisibleDate();
 			foreach (ICell cell in Children)
 			{
 				if (IsVisible(cell))
@@ -534,8 +536,9 @@ namespace MindFusion.Scheduling.WinForms
 		#endregion
 
 		/// <summary>
-		/// Scratch values written by Draw, HitTest, GetVisibleItems, GetItemRectangle and
-		/// UpdateItemLanes and read by IsVisible; they are valid only after one of those has run.
+		/// Scratch values written by Draw, HitTest, GetVisibleItems, GetItemRectangle,
+		/// GetElementRectangle and UpdateItemLanes and read by IsVisible; they are valid only
+		/// after one of those has run.
 		/// </summary>
 		DateTime _firstVisibleDateTemp;
 		DateTime _lastVisibleDateTemp;
