@@ -116,7 +116,8 @@ namespace MindFusion.Scheduling.WinForms
 		{
 			foreach ( DateTime date in InnerList )
 			{
-				collection.Insert(index++, date);
+				if ( !collection.Contains(date) )
+					collection.Insert(index++, date);
 			}
 			OnChanged( EventArgs.Empty );
 		}
