@@ -544,7 +544,7 @@ namespace MindFusion.Scheduling.WinForms
                     {
                         // In auto-size mode the item widens into the following lanes until one of
                         // them collides with its time range.
-                        for (int i = itemInfo.Position + 1; i < lanes.Count; i++)
+                        for (int i = itemInfo.Position + this.itemScroll + 1; i < lanes.Count; i++)
                         {
                             if (lanes[i].Intersects(itemInfo.StartTime, itemInfo.EndTime))
                                 break;
