@@ -20,13 +20,13 @@ namespace MindFusion.Scheduling.WinForms
 		#region IEqualityComparer<Item> Members
 
 		/// <summary>
-		/// Two non-recurring items always compare equal here, whatever they are; recurring ones are
+		/// Two non-recurring items compare equal only when they are the same item; recurring ones are
 		/// equal only when they share the same master and occurrence index.
 		/// </summary>
 		public bool Equals(Item a, Item b)
 		{
 			if (a.RecurrenceState == RecurrenceState.None)
-				return b.RecurrenceState == RecurrenceState.None;
+				return ReferenceEquals(a, b);
 
 			if (b.RecurrenceState == RecurrenceState.None)
 				return false;
