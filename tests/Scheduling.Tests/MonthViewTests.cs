@@ -55,6 +55,24 @@ namespace Scheduling.Tests
 		}
 
 		[Fact]
+		public void WithLeadingWeeks_EachWeekNumberCellTellsTheWeekOfItsRow()
+		{
+			using (MouseCalendar m = new MouseCalendar(CalendarView.SingleMonth, new DateTime(2026, 12, 1), c =>
+			{
+				c.MonthSettings.WeekHeaderStyle = MonthWeekHeaderStyle.Left;
+				c.MonthSettings.WeekNumbersHeaderWidth = 30;
+				c.MonthSettings.ShowPaddingDays = State.Enabled;
+				c.MonthSettings.LeadingWeekCount = 1;
+			}))
+			{
+				Rectangle day = Rectangle.Empty;
+				m.Calendar.GetDateAt(m.Day(Monday), ref day);
+				DateTime week = m.Calendar.GetDateAt(new Point(10, day.Y + day.Height / 2));
+				Assert.InRange((Monday - week).TotalDays, 0, 6);
+			}
+		}
+
+		[Fact]
 		public void OverlappingItemsTakeTheirOwnLanes_AndOnlyWhatFitsIsShown()
 		{
 			using (MouseCalendar m = new MouseCalendar(CalendarView.SingleMonth, new DateTime(2026, 12, 1)))

@@ -227,7 +227,7 @@ namespace MindFusion.Scheduling.WinForms
 				
 				for (int row = 0; row < RowCount; row++)
 				{
-					System.DateTime date = _firstDate + TimeSpans.FromDays(row * 7);
+					System.DateTime date = _firstDate + TimeSpans.FromDays((row - RealLeadingWeekCount) * 7);
 					// Steps back to the first day of the week containing the row's date, so the
 					// week number and range start on FirstDayOfWeek.
 					while (date.DayOfWeek != info.FirstDayOfWeek)
@@ -552,7 +552,7 @@ namespace MindFusion.Scheduling.WinForms
 						weekBounds.Height -= 1;
 					}
 
-					System.DateTime date = _firstDate + TimeSpans.FromDays(row * 7);
+					System.DateTime date = _firstDate + TimeSpans.FromDays((row - RealLeadingWeekCount) * 7);
 					while (date.DayOfWeek != formatInfo.FirstDayOfWeek)
 						date -= TimeSpans.Day;
 
