@@ -86,7 +86,10 @@ namespace MindFusion.Scheduling.WinForms
                 {
                     // Holding Ctrl appends the range instead of replacing the selection.
                     if (Calendar.IsControlDown)
+                    {
+                        selection.Restore(_selectionState);
                         selection.Add(startIgnore, endIgnore, _contact, _resource, _location, _task);
+                    }
                     else
                         selection.Set(startIgnore, endIgnore, _contact, _resource, _location, _task);
                 }
