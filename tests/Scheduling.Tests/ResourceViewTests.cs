@@ -48,6 +48,20 @@ namespace Scheduling.Tests
 		}
 
 		[Fact]
+		public void EnsureVisible_ScrollsBackToTheFirstDate()
+		{
+			Calendar calendar;
+			using (Show(out calendar, null))
+			{
+				AddResource(calendar, "A");
+				calendar.EnsureVisible(Start.AddDays(25));
+				Assert.True(calendar.GetFirstVisibleDate() > Start);
+				calendar.EnsureVisible(Start);
+				Assert.Equal(Start, calendar.GetFirstVisibleDate());
+			}
+		}
+
+		[Fact]
 		public void ItemsLandInTheRowOfTheirResourceAtTheirDates()
 		{
 			Calendar calendar;

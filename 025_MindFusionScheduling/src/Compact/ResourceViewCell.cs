@@ -1189,9 +1189,9 @@ namespace MindFusion.Scheduling.WinForms
 			float col = (float)Math.Floor(
 				(float)relativeSpan / (float)tspan);
 
-			// Only a column past 0 and before ColumnCount scrolls here. Others, including the
-			// first column, go to the base implementation.
-			if (0f < col && col < this.ColumnCount)
+			// Only a column from 0 up to before ColumnCount scrolls here. Others go to the
+			// base implementation.
+			if (0f <= col && col < this.ColumnCount)
 			{
 				// The column is clamped so the view does not scroll past the last full page.
 				if (col > this.ColumnCount - this.VisibleColumnCount)
