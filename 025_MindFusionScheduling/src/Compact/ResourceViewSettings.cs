@@ -1530,7 +1530,7 @@ namespace MindFusion.Scheduling.WinForms
 			{
 				// The check is against the stored start, so to move the range earlier than the
 				// current start, set VisibleStartTime first.
-				if (value <= _visibleStartTime)
+				if (TimeSpans.FromHours((int)value.TotalHours) <= _visibleStartTime)
                     Utilities.RaiseArgumentOutOfRangeException("value", Resources.GetString("ExBelowLowBound", value, "VisibleEndTime", "VisibleStartTime"));
 
 				if (_visibleEndTime == value)
