@@ -1005,7 +1005,7 @@ namespace MindFusion.Scheduling.WinForms
 			TimetableSettings settings = Calendar.TimetableSettings;
 
 			// If the bounds are empty, make all inner areas empty
-			if (cell.Width == 0 && cell.Height == 0)
+			if (cell.Width == 0 || cell.Height == 0)
 			{
 				_headerBounds = Rectangle.Empty;
 				_dayHeaderBounds = Rectangle.Empty;
