@@ -230,9 +230,9 @@ namespace MindFusion.Scheduling.WinForms
 					bounds.Bottom - (resizeSize - 1) <= point.Y && point.Y <= bounds.Bottom &&
 					item.AllowChangeEnd)
 				{
-					// Subtracting mod2's complement plus one tick yields a time inside the last
-					// cell the item occupies.
-					hitTestInfo.Date = item.EndTime - new TimeSpan(settings.CellTime.Ticks - mod2 + 1);
+					// Subtracting mod2's complement, or one tick when the end is on a cell boundary,
+					// yields a time inside the last cell the item occupies.
+					hitTestInfo.Date = item.EndTime - new TimeSpan(mod2 == settings.CellTime.Ticks ? 1 : settings.CellTime.Ticks - mod2);
 					hitTestInfo.Result |= HitTestResults.ItemResizeEnd;
 				}
 			}
@@ -251,7 +251,7 @@ namespace MindFusion.Scheduling.WinForms
 					bounds.Right - (resizeSize - 1) <= point.X && point.X <= bounds.Right &&
 					!Calendar.IsRightToLeft && item.AllowChangeEnd)
 				{
-					hitTestInfo.Date = item.EndTime - new TimeSpan(settings.CellTime.Ticks - mod2 + 1);
+					hitTestInfo.Date = item.EndTime - new TimeSpan(mod2 == settings.CellTime.Ticks ? 1 : settings.CellTime.Ticks - mod2);
 					hitTestInfo.Result |= HitTestResults.ItemResizeEnd;
 				}
 			}
