@@ -208,6 +208,7 @@ namespace MindFusion.Scheduling.WinForms
 				ShouldSerializeInfoHeaderBrush() ||
 				ShouldSerializeInfoHeaderSize() ||
 				ShouldSerializeItemOffset() ||
+				ShouldSerializeMainHeaderSize() ||
 				ShouldSerializeMaxAllDayItems() ||
 				ShouldSerializeMaxItemSize() ||
 				ShouldSerializeMinColumnSize() ||
@@ -269,6 +270,7 @@ namespace MindFusion.Scheduling.WinForms
 			ResetInfoHeaderBrush();
 			ResetInfoHeaderSize();
 			ResetItemOffset();
+			ResetMainHeaderSize();
 			ResetMaxAllDayItems();
 			ResetMaxItemSize();
 			ResetMinColumnSize();
