@@ -79,9 +79,9 @@ namespace MindFusion.Scheduling.WinForms
 		/// <returns>A hash code for this instance, suitable for use in hashing algorithms and data structures like a hash table.</returns>
 		public override int GetHashCode()
 		{
-			// Uses the raw item, so two equal instances built from different occurrence objects
-			// can hash differently.
-			return _trueItem.GetHashCode() ^ _index;
+			// Uses the master item and the index, so equal instances built from different
+			// occurrence objects hash the same.
+			return _item.GetHashCode() ^ _index;
 		}
 
 		/// <summary>
