@@ -27,8 +27,6 @@ namespace MindFusion.Scheduling
 			// List.Add also runs OnInsertComplete, which raises ContactAdded and Changed as well.
 			// Duplicates are allowed.
 			List.Add(contact);
-			OnContactAdded(new ResourceEventArgs(contact));
-			OnChanged(EventArgs.Empty);
 		}
 
 		/// <summary>
@@ -39,8 +37,6 @@ namespace MindFusion.Scheduling
 		public void Insert(int index, Contact contact)
 		{
 			List.Insert(index, contact);
-			OnContactAdded(new ResourceEventArgs(contact));
-			OnChanged(EventArgs.Empty);
 		}
 
 		/// <summary>

@@ -15,11 +15,8 @@ namespace MindFusion.Scheduling
         public void Add(Resource resource)
         {
             // Going through List also runs OnInsertComplete, which raises ResourceAdded and
-            // Changed as well; the explicit calls below are raised in addition to those.
+            // Changed.
             List.Add(resource);
-            OnResourceAdded(new ResourceEventArgs(resource));
-
-            OnChanged(EventArgs.Empty);
         }
 
         /// <summary>
@@ -30,9 +27,6 @@ namespace MindFusion.Scheduling
         public void Insert(int index, Resource resource)
         {
             List.Insert(index, resource);
-            OnResourceAdded(new ResourceEventArgs(resource));
-            
-            OnChanged(EventArgs.Empty);
         }
 
         /// <summary>

@@ -17,11 +17,8 @@ namespace MindFusion.Scheduling
 		/// <param name="task">Task to add.</param>
 		public void Add(Task task)
 		{
-			// List.Add calls OnInsertComplete, which already raises TaskAdded and Changed, so
-			// these lines raise them a second time.
+			// List.Add calls OnInsertComplete, which raises TaskAdded and Changed.
 			this.List.Add(task);
-			this.OnTaskAdded(new ResourceEventArgs(task));
-			OnChanged(EventArgs.Empty);
 		}
 
 		/// <summary>
@@ -33,8 +30,6 @@ namespace MindFusion.Scheduling
 		public void Insert(int index, Task task)
 		{
 			this.List.Insert(index, task);
-			this.OnTaskAdded(new ResourceEventArgs(task));
-			OnChanged(EventArgs.Empty);
 		}
 
 		/// <summary>
