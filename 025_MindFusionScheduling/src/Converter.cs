@@ -415,12 +415,12 @@ namespace MindFusion.Scheduling
 			
 			try
 			{
-				// A name is looked up as a public static field; a name with no field throws a
-				// plain Exception, which is not caught here.
+				// A name is looked up as a public static field; a name with no field throws an
+				// ArgumentException, which leads on to the numeric lookup below.
 				FieldInfo typeField = type.GetField(s);
 				if (typeField == null)
 				{
-					throw new Exception("Not an enum.");
+					throw new ArgumentException("Not an enum.");
 				}
 
 				return typeField.GetValue(null);
@@ -433,7 +433,7 @@ namespace MindFusion.Scheduling
 					// The numeric fallback casts each field value to int, so it fits only
 					// int-based enums.
 					int number = ToInt32(s);
-					FieldInfo[] fi = type.GetFields();
+					FieldInfo[] fi = type.GetFields(BindingFlags.Public | BindingFlags.Static);
 					foreach (FieldInfo item in fi)
 					{
 						var val = item.GetValue(null);
