@@ -103,7 +103,12 @@ namespace Scheduling.Tests
 		{
 			ThemePack pack = new ThemePack();
 			pack.Options.Namespace = "Themes";
-			pack.Themes.Add(RedHeaderTheme(pack.GenerateThemeName()));
+			EditableTheme red = RedHeaderTheme(pack.GenerateThemeName());
+			Calendar calendar = new Calendar();
+			red.Apply(calendar);
+			calendar.TimetableSettings.Style.Brush = new MindFusion.Drawing.SolidBrush(Color.FromArgb(128, Color.Red));
+			red.Obtain(calendar);
+			pack.Themes.Add(red);
 			EditableTheme untouched = new EditableTheme();
 			untouched.Name = pack.GenerateThemeName();
 			pack.Themes.Add(untouched);

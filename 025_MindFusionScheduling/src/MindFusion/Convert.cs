@@ -251,12 +251,11 @@ namespace MindFusion
 				return Color.Black;
 			}
 
-			// Zero alpha reads back as Color.Empty; any other alpha is dropped and the colour
-			// comes back opaque.
+			// Zero alpha reads back as Color.Empty; any other alpha is kept in the colour.
 			if (alpha == 0)
 				return Color.Empty;
 
-			return Color.FromArgb(red, green, blue);
+			return Color.FromArgb(alpha, red, green, blue);
 		}
 
 		/// <summary>
@@ -289,12 +288,12 @@ namespace MindFusion
 		/// <returns>A new <see cref="Font">Font</see> representation of the string if it was possible; otherwise it returns null.</returns>
 		public static Font ToFont(string s)
 		{
-			// Expects the FromFont form "Name, 12pt, style=Bold"; fewer than two or more than
-			// three comma parts gives null. A null string throws here.
+			// Expects the FromFont form "Name, 12pt, style=Bold"; fewer than two comma parts
+			// gives null, and commas after the second stay in the style part. A null string throws here.
 			if (s.Length == 0)
 				return null;
 
-			string[] parts = s.Split(',');
+			string[] parts = s.Split(new char[] { ',' }, 3);
 
 			if(parts.Length < 2 || parts.Length > 3)
 				return null;
@@ -324,8 +323,8 @@ namespace MindFusion
 				// whole part is used.
 				int index = styleString.IndexOf("=");
 				styleString = styleString.Substring(index + 1);
-				// A comma inside the style list would have been split off by the earlier Split, so
-				// only one style name reaches here.
+				// A comma-separated style list such as "Bold, Italic" reaches here whole and is
+				// combined by ToEnum.
 				style = (FontStyle) ToEnum(typeof(FontStyle), styleString, false);
 			}
 
