@@ -79,7 +79,7 @@ namespace MindFusion.Drawing
 					return new Pen(data[1]);
 				case "s":
 					return new SolidBrush(data[1]);
-				// These tags all come back as solid brushes. For "h" and "l" the colour is the
+				// These tags all come back as solid brushes. For "h", "l" and "p" the colour is the
 				// second ';'-separated field, and "t" gives white.
 				case "h":
 					string[] parms = data[1].Split(';');
@@ -93,7 +93,7 @@ namespace MindFusion.Drawing
 					return new SolidBrush(cc);
 				case "p":
 					string[] lgparms = data[1].Split(';');
-					return new SolidBrush(Convert.ToColor(data[0]));
+					return new SolidBrush(Convert.ToColor(lgparms[1]));
 			}
 
 			// Unknown tags give null.
