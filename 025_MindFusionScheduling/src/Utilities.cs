@@ -129,9 +129,9 @@ namespace MindFusion.Scheduling
                     return time;
                 case TimeUnit.Year:
                     // The day is clamped to the target month, so Feb 29 plus one year gives Feb
-                    // 28. The result has no time-of-day part.
+                    // 28. The time of day is kept.
                     int newYear = time.Year + steps;
-                    return new DateTime(newYear, time.Month, Math.Min(time.Day, DateTime.DaysInMonth(newYear, time.Month)));
+                    return new DateTime(newYear, time.Month, Math.Min(time.Day, DateTime.DaysInMonth(newYear, time.Month))) + time.TimeOfDay;
                 default: return time;
             }
 		}
