@@ -752,6 +752,11 @@ namespace MindFusion.Scheduling
 
 			if (dataElement != null)
 				dataElement.SetAttribute("type", Converter.FromInt32(type));
+			else if (raiseIfNotSerializable)
+				throw new InvalidOperationException(
+					string.Format(
+						"{0} cannot be serialized because its type is not supported.",
+						value));
 
 			return dataElement;
 		}
