@@ -1208,6 +1208,7 @@ namespace MindFusion.Scheduling.Compact
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
+			base.Dispose( disposing );
         }
 
 
