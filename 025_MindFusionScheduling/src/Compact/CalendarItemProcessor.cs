@@ -77,13 +77,13 @@ namespace MindFusion.Scheduling.WinForms
 			}
 			else if (processor is MilestoneItemProcessor)
 			{
-				var miletoneProcessor = processor as MilestoneItemProcessor;
-				miletoneProcessor.EnableCollisions = true;
-				miletoneProcessor.ItemScroll = calendar.ItemScroll;
-				miletoneProcessor.ItemSize = calendar.ItemSettings.Size;
-				miletoneProcessor.ItemSpacing = calendar.ItemSettings.Spacing;
-				miletoneProcessor.RightToLeft = calendar.IsRightToLeft;
-				miletoneProcessor.SelectedLast = selectedLast;
+				var milestoneProcessor = processor as MilestoneItemProcessor;
+				milestoneProcessor.EnableCollisions = true;
+				milestoneProcessor.ItemScroll = calendar.ItemScroll;
+				milestoneProcessor.ItemSize = calendar.ItemSettings.Size;
+				milestoneProcessor.ItemSpacing = calendar.ItemSettings.Spacing;
+				milestoneProcessor.RightToLeft = calendar.IsRightToLeft;
+				milestoneProcessor.SelectedLast = selectedLast;
 			}
 
 			return processor.Process<CalendarItem>(items, cells);
@@ -97,20 +97,20 @@ namespace MindFusion.Scheduling.WinForms
 			DrawContext context)
 		{
 			// Selected items are processed last so they paint over overlapping ones.
-			var a = Process(items, cells, enableSnapping, true);
+			var infos = Process(items, cells, enableSnapping, true);
 
-			if (a == null)
+			if (infos == null)
 				return;
 
 			// Shadows are painted in their own pass first so no shadow falls over another item;
 			// printing omits them.
 			if (!context.IsPrinting)
-			foreach (var x in a)
+			foreach (var x in infos)
 			{
 				PaintShadow(painter, x);
 			}
 
-			foreach (var x in a)
+			foreach (var x in infos)
 			{
 				PaintItem(painter, x, context.FillBrush);
 			}
@@ -418,17 +418,17 @@ namespace MindFusion.Scheduling.WinForms
 		/// </summary>
 		protected static bool Equal(Item a, Item b)
 		{
-			bool ao = (
+			bool aIsOccurrence = (
 				a.RecurrenceState == RecurrenceState.Occurrence ||
 				a.RecurrenceState == RecurrenceState.Exception);
 			
-			bool bo = (
+			bool bIsOccurrence = (
 				b.RecurrenceState == RecurrenceState.Occurrence ||
 				b.RecurrenceState == RecurrenceState.Exception);
 
-			if (ao != bo)
+			if (aIsOccurrence != bIsOccurrence)
 				return false;
-			else if (!ao)
+			else if (!aIsOccurrence)
 				return a == b;
 			else
 				return
@@ -493,9 +493,7 @@ namespace MindFusion.Scheduling.WinForms
 			ItemInfo<CalendarItem> info, 
 			Brush fillBrush)
 		{
-			var o = info.Item.Item;
-			var r = info.Bounds;
-			DrawItem(painter, info, r);
+			DrawItem(painter, info, info.Bounds);
 		}
 
 		protected virtual void DrawItem(
