@@ -43,21 +43,21 @@ namespace MindFusion.Scheduling.WinForms
             {
                 // Data is fetched lazily from the calendar, so ListLane and ForcePriority only
                 // cost a lookup when free-drag ordering is active in List view.
-                ItemAttachedData ad = a.Data;
-                ItemAttachedData bd = b.Data;
+                ItemAttachedData dataA = a.Data;
+                ItemAttachedData dataB = b.Data;
 
                 // sort Lane ascending
-                int da = ad.ListLane;
-                int db = bd.ListLane;
-                if (da != db)
-                    return da.CompareTo(db);
+                int laneA = dataA.ListLane;
+                int laneB = dataB.ListLane;
+                if (laneA != laneB)
+                    return laneA.CompareTo(laneB);
                 else
                 {
                     // forcePriority descending
-                    int ba = ad.ForcePriority;
-                    int bb = bd.ForcePriority;
-                    if (ba != bb)
-                        return -ba.CompareTo(bb);
+                    int forcePriorityA = dataA.ForcePriority;
+                    int forcePriorityB = dataB.ForcePriority;
+                    if (forcePriorityA != forcePriorityB)
+                        return -forcePriorityA.CompareTo(forcePriorityB);
                 }
             }
 
