@@ -22,11 +22,11 @@ namespace MindFusion.Scheduling.WinForms
 
 		public object Clone()
 		{
-			ItemAttachedData cln = new ItemAttachedData();
-			cln.ListLane = ListLane;
-			cln.ForcePriority = ForcePriority;
+			ItemAttachedData clone = new ItemAttachedData();
+			clone.ListLane = ListLane;
+			clone.ForcePriority = ForcePriority;
 
-			return cln;
+			return clone;
 		}
 
 		public void InitializeFrom(ItemAttachedData data)
