@@ -647,8 +647,8 @@ namespace MindFusion.Scheduling.WinForms
 				// coordinates for the event arguments. The month header and hidden-item events
 				// still receive the unshifted bounds.
 				Rectangle cellBounds = info.Bounds;
-				Rectangle paintBounds2 = GetPaintBounds();
-				cellBounds.Offset(paintBounds2.X, paintBounds2.Y);
+				Rectangle currentPaintBounds = GetPaintBounds();
+				cellBounds.Offset(currentPaintBounds.X, currentPaintBounds.Y);
 
 				// Header hits are checked before item and cell hits, so clicking a header never
 				// starts a selection or a drag.
@@ -820,7 +820,7 @@ namespace MindFusion.Scheduling.WinForms
 						}
 
 						Item item = info.Item;
-						bool resizeStart = false;
+						bool created = false;
 
 						// Any tool left over from an earlier press is completed before it is
 						// replaced, so its pending changes are committed rather than lost.
@@ -830,7 +830,7 @@ namespace MindFusion.Scheduling.WinForms
 						// This tool drags the clicked item together with every selected item.
 						_tool = new ItemTool(
 							this, item, _itemSelection.Items, action,
-							point, cellStep, wasSelected, resizeStart, resizeStart,
+							point, cellStep, wasSelected, created, created,
 							false, false, true);
 						_toolMoved = false;
 
@@ -881,15 +881,14 @@ namespace MindFusion.Scheduling.WinForms
 					}
 
 					// The click offset sent with ItemClick is measured from the item's top-left
-					// corner. The ResizeStart and ResizeEnd flags are passed in its ctrl and shift
-					// slots.
+					// corner. The ResizeStart and ResizeEnd flags are passed along with it.
 					Rectangle bounds = _root.GetItemRectangle(info.Item);
 					int pointInCell_X = point.X - bounds.X;
 					int pointInCell_Y = point.Y - bounds.Y;
-					bool ctrl = ((int)info.Result & (int)HitTestResults.ItemResizeStart) > 0;
-					bool shift = ((int)info.Result & (int)HitTestResults.ItemResizeEnd) > 0;
+					bool resizeStartHit = ((int)info.Result & (int)HitTestResults.ItemResizeStart) > 0;
+					bool resizeEndHit = ((int)info.Result & (int)HitTestResults.ItemResizeEnd) > 0;
 					OnItemClick(new ItemMouseEventArgs(info.Item, e.Button,
-						pointInCell_X, pointInCell_Y, ctrl, shift) { Clicks = e.Clicks });
+						pointInCell_X, pointInCell_Y, resizeStartHit, resizeEndHit) { Clicks = e.Clicks });
 				}
 				else if (cellHitTest ||
 					timetableCellHitTest ||
@@ -3247,8 +3246,8 @@ namespace MindFusion.Scheduling.WinForms
 			if (info.Item != null)
 			{
 				Rectangle bounds = info.ItemBoundsNoBands;
-				Point cellLocation = GetPaintBounds().Location;
-				bounds.Offset(cellLocation.X, cellLocation.Y);
+				Point paintLocation = GetPaintBounds().Location;
+				bounds.Offset(paintLocation.X, paintLocation.Y);
 				StartInplaceEdit(info.Item, bounds, false);
 			}
 		}
