@@ -2617,8 +2617,7 @@ namespace MindFusion.Scheduling.WinForms
 		/// <returns>The bounds of the specified item.</returns>
 		public Rectangle GetItemBounds(Item item)
 		{
-			Rectangle rect = _root.GetItemRectangle(item);
-			return rect;
+			return _root.GetItemRectangle(item);
 		}
 
 		/// <summary>
@@ -3858,10 +3857,9 @@ namespace MindFusion.Scheduling.WinForms
 					}
 					break;
 				case GroupType.GroupByResources:
-					Resource res = resource;
 					if (resource != null)
 					{
-						headerText = res.Name;
+						headerText = resource.Name;
 					}
 					break;
 				case GroupType.GroupByLocations:
