@@ -2808,15 +2808,15 @@ namespace MindFusion.Scheduling.WinForms
 			// The new items get priorities above the current maximum, in the given order. All
 			// priorities are then renumbered 0..n-1 by sort order. For example, priorities 0, 1, 2
 			// plus one new item give it 3, and the renumber keeps the set compact.
-			int minPriority = 0;
+			int maxPriority = 0;
 
 			foreach (Item item in _schedule.Items)
 			{
-				minPriority = Math.Max(minPriority, GetItemData(item).ForcePriority);
+				maxPriority = Math.Max(maxPriority, GetItemData(item).ForcePriority);
 			}
 
 			foreach (Item item in items)
-				GetItemData(item).ForcePriority = ++minPriority;
+				GetItemData(item).ForcePriority = ++maxPriority;
 
 			ArrayList list = new ArrayList(_schedule.Items);
 			list.Sort(new ItemForcePriorityComparer(this));
@@ -2850,11 +2850,11 @@ namespace MindFusion.Scheduling.WinForms
 				rc.Y += paddingTop;
 				rc.Height -= paddingTop + paddingBottom;
 
-				int iSize = _itemSettings.Size + _itemSettings.Spacing;
+				int lanePitch = _itemSettings.Size + _itemSettings.Spacing;
 				// A zero lane pitch would divide by zero, so lane 0 is returned.
-				if (iSize == 0)
+				if (lanePitch == 0)
 					return 0;
-				return (point.Y - rc.Y) / iSize + ItemScroll;
+				return (point.Y - rc.Y) / lanePitch + ItemScroll;
 			}
 			else
 			{
@@ -2870,14 +2870,14 @@ namespace MindFusion.Scheduling.WinForms
 				}
 				// Vertical orientation stacks lanes horizontally, with the padding taken off both
 				// sides.
-				int paddingx = _itemSettings.Padding;
-				rc.X += paddingx;
-				rc.Width -= 2 * paddingx;
+				int padding = _itemSettings.Padding;
+				rc.X += padding;
+				rc.Width -= 2 * padding;
 
-				int iSize = _itemSettings.Size + _itemSettings.Spacing;
-				if (iSize == 0)
+				int lanePitch = _itemSettings.Size + _itemSettings.Spacing;
+				if (lanePitch == 0)
 					return 0;
-				return (point.X - rc.X) / iSize + ItemScroll;
+				return (point.X - rc.X) / lanePitch + ItemScroll;
 			}
 		}
 
@@ -3053,8 +3053,8 @@ namespace MindFusion.Scheduling.WinForms
 				XmlElement schedule = Utilities.SelectSingleNode(document, "schedule");
 				if (!schedule.HasAttribute("version"))
 				{
-					XmlElement parent = Utilities.SelectSingleNode(schedule, "version");
-					version = Converter.ToInt32(parent.InnerText);
+					XmlElement versionElement = Utilities.SelectSingleNode(schedule, "version");
+					version = Converter.ToInt32(versionElement.InnerText);
 				}
 				else
 				{
@@ -3566,28 +3566,28 @@ namespace MindFusion.Scheduling.WinForms
 			// "Week %w: %s[dd MMM]" with week 12 gives "Week 12: 18 Mar". Characters between %s or
 			// %e and the [ are skipped.
 			bool special = false;
-			bool valueS = false;
-			bool valueE = false;
+			bool insertStart = false;
+			bool insertEnd = false;
 			bool dateFormat = false;
 			string dateMask = "";
 
 			foreach (char c in format)
 			{
-				if (valueS || valueE)
+				if (insertStart || insertEnd)
 				{
 					if (dateFormat)
 					{
 						if (c == ']')
 						{
-							if (valueS)
+							if (insertStart)
 								builder.Append(start.ToString(
 									dateMask, _formatInfo).Trim());
 							else
 								builder.Append(end.ToString(
 									dateMask, _formatInfo).Trim());
 
-							valueS = false;
-							valueE = false;
+							insertStart = false;
+							insertEnd = false;
 							dateFormat = false;
 							dateMask = "";
 						}
@@ -3622,10 +3622,10 @@ namespace MindFusion.Scheduling.WinForms
 							switch (c)
 							{
 								case 's':
-									valueS = true;
+									insertStart = true;
 									break;
 								case 'e':
-									valueE = true;
+									insertEnd = true;
 									break;
 								case 'w':
 									builder.Append(Convert.FromInt32(week));
@@ -3793,26 +3793,26 @@ namespace MindFusion.Scheduling.WinForms
 		internal bool IsResourceSelected(Resource resource)
 		{
 			// Without grouping every resource counts as selected.
-			bool hitTest = true;
+			bool selected = true;
 			switch (RealGroupType)
 			{
 				case GroupType.GroupByContacts:
-					hitTest = resource == _selection.Contact;
+					selected = resource == _selection.Contact;
 					break;
 				case GroupType.GroupByResources:
-					hitTest = resource == _selection.Resource;
+					selected = resource == _selection.Resource;
 
 					break;
 				case GroupType.GroupByLocations:
-					hitTest = resource == _selection.Location;
+					selected = resource == _selection.Location;
 					break;
 				case GroupType.GroupByTasks:
-					hitTest = resource == _selection.Task;
+					selected = resource == _selection.Task;
 					break;
 				default:
 					break;
 			}
-			return hitTest;
+			return selected;
 		}
 
 		internal Resource GetResourceFromHitTestInfo(HitTestInfo info)
