@@ -33,7 +33,7 @@ namespace MindFusion.Scheduling.WinForms
 		public CalendarControls(Calendar calendar)
 		{
 			_calendar = calendar;
-			Rectangle buttonRect = _calendar.Bounds;
+			Rectangle calendarBounds = _calendar.Bounds;
 
 			_vscroller = new VScrollBar();
 			_vscroller.Visible = _vscrollerVisible = false;
@@ -89,7 +89,7 @@ namespace MindFusion.Scheduling.WinForms
 			// These positions are only initial values. UpdateButtons moves and resizes the
 			// buttons.
 			_btnRight.Location = new Point(
-				buttonRect.Size.Width - 42, 0);
+				calendarBounds.Size.Width - 42, 0);
 			_btnRight.Click += new EventHandler(OnBtnRight);
 
 			_calendar.Controls.Add(_btnRight);
@@ -99,7 +99,7 @@ namespace MindFusion.Scheduling.WinForms
 			_btnFastRight.Visible = _fastRightButtonVisible = false;
 			_btnFastRight.Size = new Size(20, 20);
 			_btnFastRight.Location = new Point(
-				buttonRect.Size.Width - 20, 0);
+				calendarBounds.Size.Width - 20, 0);
 			_btnFastRight.Click += new EventHandler(OnBtnFastRight);
 
 			_calendar.Controls.Add(_btnFastRight);
@@ -172,7 +172,7 @@ namespace MindFusion.Scheduling.WinForms
 				{
 					// At least one item always counts as visible, even when the header leaves no
 					// room.
-					int visibleItemCount = 1, visibleLaneCount;
+					int visibleItemCount = 1, laneCount;
 
 					if (listSettings.CellSettings.HeaderSize > 0)
 					{
@@ -181,7 +181,7 @@ namespace MindFusion.Scheduling.WinForms
 							// The cell at the current horizontal scroll value is measured. The
 							// item count is then derived from its height, minus the header and the
 							// item padding.
-							Rectangle headerRect = _calendar.GetElementBounds(
+							Rectangle cellRect = _calendar.GetElementBounds(
 								CalendarElement.Cell, _hscroller.Value);
 
 							// A header only takes vertical space when it sits at the top or
@@ -191,16 +191,16 @@ namespace MindFusion.Scheduling.WinForms
 								listSettings.CellSettings.HeaderPosition == 
 								Position.Bottom)
 							{
-								headerRect.Y += listSettings.CellSettings.HeaderSize;
-								headerRect.Height -= listSettings.CellSettings.HeaderSize;
+								cellRect.Y += listSettings.CellSettings.HeaderSize;
+								cellRect.Height -= listSettings.CellSettings.HeaderSize;
 							}
 
 							int paddingTop = itemSettings.RealPaddingTop;
 							int paddingBottom = itemSettings.RealPaddingBottom;
-							headerRect.Y += paddingTop;
-							headerRect.Height -= paddingTop + paddingBottom;
+							cellRect.Y += paddingTop;
+							cellRect.Height -= paddingTop + paddingBottom;
 
-							int avail = headerRect.Height;
+							int avail = cellRect.Height;
 
 							avail -= itemSettings.Size;
 							// The first item is counted without spacing, and each further item
@@ -216,7 +216,7 @@ namespace MindFusion.Scheduling.WinForms
 						}
 						else
 						{
-							Rectangle headerRect = _calendar.GetElementBounds(
+							Rectangle cellRect = _calendar.GetElementBounds(
 								CalendarElement.Cell, _vscroller.Value);
 
 							// In the vertical orientation, only a left or right header reduces the
@@ -226,15 +226,15 @@ namespace MindFusion.Scheduling.WinForms
 								listSettings.CellSettings.HeaderPosition == 
 								Position.Right)
 							{
-								headerRect.X += listSettings.CellSettings.HeaderSize;
-								headerRect.Width -= listSettings.CellSettings.HeaderSize;
+								cellRect.X += listSettings.CellSettings.HeaderSize;
+								cellRect.Width -= listSettings.CellSettings.HeaderSize;
 							}
 
 							int pad = itemSettings.Padding;
-							headerRect.X += pad;
-							headerRect.Width -= 2 * pad;
+							cellRect.X += pad;
+							cellRect.Width -= 2 * pad;
 
-							int avail = headerRect.Width;
+							int avail = cellRect.Width;
 
 							avail -= itemSettings.Size;
 							while (avail > 0)
@@ -247,16 +247,16 @@ namespace MindFusion.Scheduling.WinForms
 					}
 
 					// Determine maximum lane
-					visibleLaneCount = listSettings.TotalLaneCount;
+					laneCount = listSettings.TotalLaneCount;
 					// A TotalLaneCount of zero means no fixed lane count. The lane count is then
 					// taken from the highest lane used between the first and last shown dates,
 					// plus one.
-					if (visibleLaneCount == 0)
+					if (laneCount == 0)
 					{
 						DateTime firstDate = _calendar.GetFirstDate();
 						DateTime lastDate = _calendar.GetLastDate();
 
-						visibleLaneCount = _calendar.GetMaxListLane(
+						laneCount = _calendar.GetMaxListLane(
 							firstDate, lastDate) + 1;
 					}
 
@@ -266,12 +266,12 @@ namespace MindFusion.Scheduling.WinForms
 					if (listSettings.Orientation == Orientation.Horizontal)
 					{
 						visibleRowCount = visibleItemCount;
-						totalRowCount = visibleLaneCount;
+						totalRowCount = laneCount;
 					}
 					else
 					{
 						visibleColumnCount = visibleItemCount;
-						totalColumnCount = visibleLaneCount;
+						totalColumnCount = laneCount;
 					}
 				}
 
@@ -408,8 +408,8 @@ namespace MindFusion.Scheduling.WinForms
 			int buttonOffset = _calendar.ButtonOffset;
 
 			Rectangle elemBounds = _calendar.Root.HeaderBounds;
-			Rectangle rootBounds = GetPaintBounds();
-			elemBounds.Offset(rootBounds.X, rootBounds.Y);
+			Rectangle paintBounds = GetPaintBounds();
+			elemBounds.Offset(paintBounds.X, paintBounds.Y);
 
 			// 
 			// Fast controls
@@ -618,8 +618,8 @@ namespace MindFusion.Scheduling.WinForms
 		public bool DoAutoscroll(Point cursor)
 		{
 			Rectangle clientRect = _calendar.Root.ContentsBounds;
-			Rectangle rootBounds = GetPaintBounds();
-			clientRect.Offset(rootBounds.X, rootBounds.Y);
+			Rectangle paintBounds = GetPaintBounds();
+			clientRect.Offset(paintBounds.X, paintBounds.Y);
 
 			Rectangle innerRect = clientRect;
 			// Autoscroll and day changes trigger only inside a 20-pixel band along the inner edge
@@ -675,8 +675,8 @@ namespace MindFusion.Scheduling.WinForms
 		public bool DoAutoChangeDay(Point cursor)
 		{
 			Rectangle clientRect = _calendar.Root.ContentsBounds;
-			Rectangle rootBounds = GetPaintBounds();
-			clientRect.Offset(rootBounds.X, rootBounds.Y);
+			Rectangle paintBounds = GetPaintBounds();
+			clientRect.Offset(paintBounds.X, paintBounds.Y);
 
 			Rectangle innerRect = clientRect;
 			innerRect.Inflate(-20, -20);
@@ -727,13 +727,13 @@ namespace MindFusion.Scheduling.WinForms
 					}
 					else
 					{
-						bool posLeftIt = false;
-						bool posRightIt = false;
+						bool previousDay = false;
+						bool nextDay = false;
 
-						if (posLeft) posRightIt = true;
-						else if (posRight) posLeftIt = true;
+						if (posLeft) nextDay = true;
+						else if (posRight) previousDay = true;
 
-						if (posLeftIt)
+						if (previousDay)
 						{
 							settings.Dates.Adjust(TimeSpans.MinusDay);
 							_calendar.Update(
@@ -745,7 +745,7 @@ namespace MindFusion.Scheduling.WinForms
 								_hscroller.LargeChange + 1);
 							return true;
 						}
-						else if (posRightIt)
+						else if (nextDay)
 						{
 							settings.Dates.Adjust(TimeSpans.Day);
 							_calendar.Update(
@@ -800,13 +800,13 @@ namespace MindFusion.Scheduling.WinForms
 				case CalendarElement.HorizontalScrollBar:
 					if (IsHScrollerVisible)
 					{
-						Rectangle guessBounds = _hscroller.Bounds;
+						Rectangle scrollBarBounds = _hscroller.Bounds;
 						// The horizontal bar lives inside the bottom panel, so its bounds are
 						// converted through screen coordinates into calendar client coordinates.
-						guessBounds = _bottomPanel.RectangleToScreen(guessBounds);
-						guessBounds = _calendar.RectangleToClient(guessBounds);
+						scrollBarBounds = _bottomPanel.RectangleToScreen(scrollBarBounds);
+						scrollBarBounds = _calendar.RectangleToClient(scrollBarBounds);
 
-						return guessBounds;
+						return scrollBarBounds;
 					}
 					break;
 				case CalendarElement.VerticalScrollBar:
@@ -1128,10 +1128,10 @@ namespace MindFusion.Scheduling.WinForms
 				e.Graphics.FillPolygon(glyph, vertical ?
 					new Point[] { new Point(c, c - h), new Point(c - h, c + h / 2), new Point(c + h, c + h / 2) } :
 					new Point[] { new Point(c - h, c), new Point(c + h / 2, c - h), new Point(c + h / 2, c + h) });
-				int e2 = length - arrow;
+				int lastArrowStart = length - arrow;
 				e.Graphics.FillPolygon(glyph, vertical ?
-					new Point[] { new Point(c, e2 + c + h), new Point(c - h, e2 + c - h / 2), new Point(c + h, e2 + c - h / 2) } :
-					new Point[] { new Point(e2 + c + h, c), new Point(e2 + c - h / 2, c - h), new Point(e2 + c - h / 2, c + h) });
+					new Point[] { new Point(c, lastArrowStart + c + h), new Point(c - h, lastArrowStart + c - h / 2), new Point(c + h, lastArrowStart + c - h / 2) } :
+					new Point[] { new Point(lastArrowStart + c + h, c), new Point(lastArrowStart + c - h / 2, c - h), new Point(lastArrowStart + c - h / 2, c + h) });
 			}
 		}
 
