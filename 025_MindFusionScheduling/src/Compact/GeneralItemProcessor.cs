@@ -262,10 +262,10 @@ namespace MindFusion.Scheduling.WinForms
 
                 // Size end cell according to the item's custom length
 
-                int padding = GetItemLength(item);
+                int customLength = GetItemLength(item);
                 // A nonzero custom length in pixels can push the item's end past its time-based
                 // end cell. The cell where the time-based end falls is kept as actualCell.
-                if (padding != 0)
+                if (customLength != 0)
                 {
                     int offset = 0;
                     if (!enableSnapping)
@@ -278,7 +278,7 @@ namespace MindFusion.Scheduling.WinForms
                     else
                         length = cells[lastCell].Bounds.Width - offset;
 
-                    while (length < padding)
+                    while (length < customLength)
                     {
                         lastCell++;
                         if (lastCell >= cells.Count)
@@ -295,7 +295,7 @@ namespace MindFusion.Scheduling.WinForms
 
                     if (lastCell < cells.Count)
                     {
-                        int diff = length - padding;
+                        int diff = length - customLength;
                         if (enableSnapping)
                             diff = 0;
 
@@ -572,19 +572,19 @@ namespace MindFusion.Scheduling.WinForms
                     for (int i = itemInfo.StartCell; i <= itemInfo.EndCell; i++)
                         maxCellRows = Math.Min(maxCellRows, cells[i].VisibleItemCount);
 
-                    int itemScroll = itemInfo.Position;
+                    int visibleLane = itemInfo.Position;
 
                     // layout item
                     if (!fixedItemSize)
                     {
                         // The span is clipped so the item does not run past the rows that the
                         // tightest cell it covers can show.
-                        if (lanesCount + itemScroll > maxCellRows)
-                            lanesCount = maxCellRows - itemScroll;
+                        if (lanesCount + visibleLane > maxCellRows)
+                            lanesCount = maxCellRows - visibleLane;
                         itemInfo.LaneCount = lanesCount;
                     }
 
-                    if (itemScroll < 0)
+                    if (visibleLane < 0)
                     {
                         // item does not start here
                         for (int i = itemInfo.StartCell; i <= itemInfo.EndCell; i++)
@@ -594,44 +594,44 @@ namespace MindFusion.Scheduling.WinForms
                     {
                         // check for visibility
 
-                        int ic = itemInfo.StartCell;
-                        int id = itemInfo.EndCell;
+                        int firstShown = itemInfo.StartCell;
+                        int lastShown = itemInfo.EndCell;
                         // Cells at both ends where this lane is past the visible rows are marked
                         // as hiding items below and cut off from the item's span.
-                        for (; ic <= id; ic++)
+                        for (; firstShown <= lastShown; firstShown++)
                         {
-                            if (itemScroll >= cells[ic].VisibleItemCount)
-                                cells[ic].ContainsHiddenItemsBelow = true;
+                            if (visibleLane >= cells[firstShown].VisibleItemCount)
+                                cells[firstShown].ContainsHiddenItemsBelow = true;
                             else
                                 break;
                         }
 
-                        while (id >= ic)
+                        while (lastShown >= firstShown)
                         {
-                            if (itemScroll >= cells[id].VisibleItemCount)
+                            if (visibleLane >= cells[lastShown].VisibleItemCount)
                             {
-                                cells[id].ContainsHiddenItemsBelow = true;
-                                id--;
+                                cells[lastShown].ContainsHiddenItemsBelow = true;
+                                lastShown--;
                             }
                             else
                                 break;
                         }
 
-                        if (ic > itemInfo.StartCell)
+                        if (firstShown > itemInfo.StartCell)
                         {
-                            itemInfo.StartCell = ic;
+                            itemInfo.StartCell = firstShown;
                             itemInfo.StartsHere = false;
                         }
 
-                        if (id < itemInfo.EndCell)
+                        if (lastShown < itemInfo.EndCell)
                         {
-                            itemInfo.EndCell = id;
+                            itemInfo.EndCell = lastShown;
                             itemInfo.EndsHere = false;
                         }
 
                         // No cell can show the item. It is either kept, shrunk to its end cell, or
                         // skipped without bounds.
-                        if (id < ic)
+                        if (lastShown < firstShown)
                         {
                             if (processInvisibleItems)
                                 itemInfo.StartCell = itemInfo.EndCell;
@@ -678,8 +678,8 @@ namespace MindFusion.Scheduling.WinForms
 
                             if (rightToLeft)
                             {
-                                bounds.X = first.Bounds.Right - (int)((itemScroll + lanesCount) * w);
-                                bounds.Width = first.Bounds.Right - (int)(itemScroll * w) - bounds.X;
+                                bounds.X = first.Bounds.Right - (int)((visibleLane + lanesCount) * w);
+                                bounds.Width = first.Bounds.Right - (int)(visibleLane * w) - bounds.X;
 
                                 // Add margin space
                                 if (fixedItemSize)
@@ -687,8 +687,8 @@ namespace MindFusion.Scheduling.WinForms
                             }
                             else
                             {
-                                bounds.X = first.Bounds.Left + (int)(itemScroll * w);
-                                bounds.Width = first.Bounds.Left + (int)((itemScroll + lanesCount) * w) - bounds.X;
+                                bounds.X = first.Bounds.Left + (int)(visibleLane * w);
+                                bounds.Width = first.Bounds.Left + (int)((visibleLane + lanesCount) * w) - bounds.X;
                             }
 
                             if (MaxItemSize != 0 && bounds.Width > MaxItemSize)
@@ -711,8 +711,8 @@ namespace MindFusion.Scheduling.WinForms
                                 bounds.X = last.Bounds.Left + endOffset;
                                 bounds.Width = length - (startOffset + endOffset);
 
-                                bounds.Y = first.Bounds.Top + (int)(itemScroll * w);
-                                bounds.Height = first.Bounds.Top + (int)((itemScroll + lanesCount) * w) - bounds.Y;
+                                bounds.Y = first.Bounds.Top + (int)(visibleLane * w);
+                                bounds.Height = first.Bounds.Top + (int)((visibleLane + lanesCount) * w) - bounds.Y;
                             }
                             else
                             {
@@ -721,8 +721,8 @@ namespace MindFusion.Scheduling.WinForms
                                 bounds.X = first.Bounds.Left + startOffset;
                                 bounds.Width = length - (startOffset + endOffset);
 
-                                bounds.Y = first.Bounds.Top + (int)(itemScroll * w);
-                                bounds.Height = first.Bounds.Top + (int)((itemScroll + lanesCount) * w) - bounds.Y;
+                                bounds.Y = first.Bounds.Top + (int)(visibleLane * w);
+                                bounds.Height = first.Bounds.Top + (int)((visibleLane + lanesCount) * w) - bounds.Y;
                             }
 
                             if (MaxItemSize != 0 && bounds.Height > MaxItemSize)
@@ -773,23 +773,23 @@ namespace MindFusion.Scheduling.WinForms
             // This is the item's fraction of the way through the cell's time. For example, 15
             // minutes into a one-hour cell 80 px wide gives 20 px, or 60 px when measured from the
             // end.
-            double m = (double)(date.Ticks - cell.StartTime.Ticks) / (double)(cell.EndTime.Ticks - cell.StartTime.Ticks);
+            double fraction = (double)(date.Ticks - cell.StartTime.Ticks) / (double)(cell.EndTime.Ticks - cell.StartTime.Ticks);
 
             if (orientation == Orientation.Vertical)
             {
-                int k = (int)Math.Round(m * cell.Bounds.Height);
+                int offset = (int)Math.Round(fraction * cell.Bounds.Height);
                 if (!fromStart)
-                    k = cell.Bounds.Height - k;
+                    offset = cell.Bounds.Height - offset;
 
-                return k;
+                return offset;
             }
             else
             {
-                int k = (int)Math.Round(m * cell.Bounds.Width);
+                int offset = (int)Math.Round(fraction * cell.Bounds.Width);
                 if (!fromStart)
-                    k = cell.Bounds.Width - k;
+                    offset = cell.Bounds.Width - offset;
 
-                return k;
+                return offset;
             }
         }
 
