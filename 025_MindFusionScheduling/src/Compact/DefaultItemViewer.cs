@@ -179,32 +179,32 @@ namespace MindFusion.Scheduling.WinForms
 					// left-to-right calendars.
 					if(calendar.IsRightToLeft==false)
 					{
-						Rectangle areaI =
+						Rectangle imageArea =
 							new Rectangle(bounds.Left + 2, 
 							bounds.Top + bounds.Height / 2 - image.Height /2,
 							image.Width, image.Height);
 
-						if(areaI.Width > image.Width) areaI.Width = image.Width;
-						if(areaI.Width > bounds.Width) areaI.Width = bounds.Width;
+						if(imageArea.Width > image.Width) imageArea.Width = image.Width;
+						if(imageArea.Width > bounds.Width) imageArea.Width = bounds.Width;
                             
-						if(enableRendering) MindFusion.Drawing.ImagePainter.Draw( graphics, image, areaI, alignment, calendar.ColorKey);
-						bounds.X += areaI.Width + 2;
-						bounds.Width -= areaI.Width + 2;
+						if(enableRendering) MindFusion.Drawing.ImagePainter.Draw( graphics, image, imageArea, alignment, calendar.ColorKey);
+						bounds.X += imageArea.Width + 2;
+						bounds.Width -= imageArea.Width + 2;
 					}
 				}
 				else
 				{
-					Rectangle areaI =
+					Rectangle imageArea =
 						new Rectangle(bounds.Left + bounds.Width / 2 - image.Width / 2,
 						bounds.Top + 2,
 						image.Width, image.Height);
 
-					if(areaI.Height > image.Height) areaI.Height = image.Height;
-					if(areaI.Height > bounds.Height) areaI.Height = bounds.Height;
+					if(imageArea.Height > image.Height) imageArea.Height = image.Height;
+					if(imageArea.Height > bounds.Height) imageArea.Height = bounds.Height;
                             
-					if(enableRendering) MindFusion.Drawing.ImagePainter.Draw(graphics, image, areaI, alignment, calendar.ColorKey);
-					bounds.Y += areaI.Height + 2;
-					bounds.Height -= areaI.Height + 2;
+					if(enableRendering) MindFusion.Drawing.ImagePainter.Draw(graphics, image, imageArea, alignment, calendar.ColorKey);
+					bounds.Y += imageArea.Height + 2;
+					bounds.Height -= imageArea.Height + 2;
 				}
             }
 
@@ -236,8 +236,8 @@ namespace MindFusion.Scheduling.WinForms
             // borders on a small item cannot invert it.
             area = Utilities.InflateRectangleMaxHalf(area, -style.BorderLeftWidth, -style.BorderTopWidth, -style.BorderRightWidth, -style.BorderBottomWidth);
 
-            // x tracks the widest icon drawn. The text column starts to its right.
-            int x = 0; // image offset...
+            // iconColumnWidth tracks the widest icon drawn. The text column starts to its right.
+            int iconColumnWidth = 0; // image offset...
 
             Rectangle iconArea = area;
             iconArea.X += 2;
@@ -249,42 +249,42 @@ namespace MindFusion.Scheduling.WinForms
             // the matching setting is enabled.
             if (item.RecurrenceState != RecurrenceState.NotRecurring)
             {
-                Bitmap bitmapR = null;
-                bool drawnR = false;
+                Bitmap recurrenceIcon = null;
+                bool showRecurrenceIcon = false;
                 if (item.RecurrenceState == RecurrenceState.Occurrence)
                 {
-                    bitmapR = calendar.Images["Recurrence"] as Bitmap;
+                    recurrenceIcon = calendar.Images["Recurrence"] as Bitmap;
                     if (settings.ShowRecurrenceIcons == State.Enabled)
-                        drawnR = true;
+                        showRecurrenceIcon = true;
                 }
                 else
                 {
-                    bitmapR = calendar.Images["RecurrenceException"] as Bitmap;
+                    recurrenceIcon = calendar.Images["RecurrenceException"] as Bitmap;
                     if (settings.ShowRecurrenceExceptionIcons == State.Enabled)
-                        drawnR = true;
+                        showRecurrenceIcon = true;
                 }
 
-                if (drawnR)
+                if (showRecurrenceIcon)
                 {
                     if(enableRendering)MindFusion.Drawing.ImagePainter.Draw(
-                        graphics, bitmapR, iconArea, MindFusion.Drawing.ImageAlignment.Left | MindFusion.Drawing.ImageAlignment.Top, Calendar.InternalColorKey);
+                        graphics, recurrenceIcon, iconArea, MindFusion.Drawing.ImageAlignment.Left | MindFusion.Drawing.ImageAlignment.Top, Calendar.InternalColorKey);
                     
-                    x = Math.Max(x, bitmapR.Width);
+                    iconColumnWidth = Math.Max(iconColumnWidth, recurrenceIcon.Width);
                     // Icons stack downward in the same left column, each starting below the
                     // previous one.
-                    iconArea.Y += bitmapR.Height + 2; iconArea.Height -= bitmapR.Height + 2;
+                    iconArea.Y += recurrenceIcon.Height + 2; iconArea.Height -= recurrenceIcon.Height + 2;
                 }
             }
             if(item.Reminder!=null)
             {
-                Bitmap bitmapB = calendar.Images["Bell"] as Bitmap;
+                Bitmap reminderIcon = calendar.Images["Bell"] as Bitmap;
                 if (settings.ShowReminderIcons == State.Enabled)
                 {
 					if(enableRendering)MindFusion.Drawing.ImagePainter.Draw(
-                        graphics, bitmapB, iconArea, MindFusion.Drawing.ImageAlignment.Left | MindFusion.Drawing.ImageAlignment.Top, Calendar.InternalColorKey);
+                        graphics, reminderIcon, iconArea, MindFusion.Drawing.ImageAlignment.Left | MindFusion.Drawing.ImageAlignment.Top, Calendar.InternalColorKey);
                         
-                    x = Math.Max(x, bitmapB.Width);
-                    iconArea.Y += bitmapB.Height; iconArea.Height -= bitmapB.Height;
+                    iconColumnWidth = Math.Max(iconColumnWidth, reminderIcon.Width);
+                    iconArea.Y += reminderIcon.Height; iconArea.Height -= reminderIcon.Height;
                 }
             }
 
@@ -300,15 +300,15 @@ namespace MindFusion.Scheduling.WinForms
 				if(enableRendering) MindFusion.Drawing.ImagePainter.Draw(
                     graphics, image, iconArea, MindFusion.Drawing.ImageAlignment.Left | MindFusion.Drawing.ImageAlignment.Top, calendar.ColorKey);
 
-                x = Math.Max(x, image.Width);
+                iconColumnWidth = Math.Max(iconColumnWidth, image.Width);
                 iconArea.Y += image.Height; iconArea.Height -= image.Height;
             }
 
             // A 4px gap separates the icon column from the text. With no icons, the text is still
             // indented 4px.
-            x += 4;
-            area.X += x; 
-            area.Width -= x;
+            iconColumnWidth += 4;
+            area.X += iconColumnWidth; 
+            area.Width -= iconColumnWidth;
 
             Rectangle label = area; label.Height = settings.HeaderSize;
             // The header height is capped at the item height so the label never extends outside
