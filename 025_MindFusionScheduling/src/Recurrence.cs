@@ -184,14 +184,14 @@ namespace MindFusion.Scheduling
 				case RecurrencePattern.ByTimeInterval:
 
 					sb.Append("Occurs every ");
-					int days1 = _interval.Days;
+					int intervalDays = _interval.Days;
 					int hours = _interval.Hours;
 					int minutes = _interval.Minutes;
 					int seconds = _interval.Seconds;
 
-					if (days1 != 0)
+					if (intervalDays != 0)
 					{
-						sb.Append(Convert.FromInt32(days1));
+						sb.Append(Convert.FromInt32(intervalDays));
 						sb.Append(" days");
 					}
 					if (hours != 0)
@@ -374,8 +374,8 @@ namespace MindFusion.Scheduling
 			// stops on the last one without stepping past it.
 			while (numOccurs < _numOccurrences)
 			{
-				bool skip = GetNextOccurrence(ref date);
-				if (skip)
+				bool isOccurrence = GetNextOccurrence(ref date);
+				if (isOccurrence)
 				{
 					numOccurs++;
 					if (numOccurs >= _numOccurrences)
@@ -405,7 +405,7 @@ namespace MindFusion.Scheduling
 
 						if (date.DayOfWeek == DayOfWeek.Saturday)
 							date += TimeSpans.FromDays(7 * (weeks - 1) + 1);
-						else if (!skip)
+						else if (!isOccurrence)
 							date += TimeSpans.FromDays(7 * (weeks - 1));
 						else
 							date += TimeSpans.Day;
@@ -413,14 +413,14 @@ namespace MindFusion.Scheduling
 
 					case RecurrencePattern.Monthly:
 
-						int days1 = DateTime.DaysInMonth(date.Year, date.Month) - date.Day + 1;
-						date += TimeSpans.FromDays(days1);
+						int days = DateTime.DaysInMonth(date.Year, date.Month) - date.Day + 1;
+						date += TimeSpans.FromDays(days);
 
-						if (skip)
+						if (isOccurrence)
 							for (int i = 0; i < _months - 1; i++)
 							{
-								days1 = DateTime.DaysInMonth(date.Year, date.Month);
-								date += TimeSpans.FromDays(days1);
+								days = DateTime.DaysInMonth(date.Year, date.Month);
+								date += TimeSpans.FromDays(days);
 							}
 						break;
 
@@ -673,12 +673,12 @@ namespace MindFusion.Scheduling
 				// DayOfWeekType values after AnyDay, Workday and Weekend follow DayOfWeek order,
 				// so subtracting 3 gives the DayOfWeek. The same order backs the dayTypes array in
 				// ToString.
-				DayOfWeek dow1 = (DayOfWeek)((int)day - 3);
+				DayOfWeek targetDayOfWeek = (DayOfWeek)((int)day - 3);
 				if (occurrence == Occurrence.Last)
 				{
 					int d = numDays;
 					DayOfWeek dow = new DateTime(y, m, d).DayOfWeek;
-					while (dow != dow1)
+					while (dow != targetDayOfWeek)
 					{
 						d--;
 						dow = (DayOfWeek)(((int)dow + 6) % 7);
@@ -691,7 +691,7 @@ namespace MindFusion.Scheduling
 				DayOfWeek firstDay = new DateTime(y, m, 1).DayOfWeek;
 				while (true)
 				{
-					if (firstDay == dow1)
+					if (firstDay == targetDayOfWeek)
 						toGo--;
 					if (toGo == 0)
 						break;
@@ -924,20 +924,20 @@ namespace MindFusion.Scheduling
 						return _master.StartTime;
 
 					long diff = date.Ticks - _master.StartTime.Ticks;
-					long interv = _interval.Ticks;
+					long intervalTicks = _interval.Ticks;
 					// consecutive is the number of whole intervals elapsed since the master's
 					// start.
-					long consecutive = diff / interv;
+					long consecutive = diff / intervalTicks;
 
 					index = (int)consecutive;
 					if (consecutive == 0)
-						return _master.StartTime + new TimeSpan(index * interv);
+						return _master.StartTime + new TimeSpan(index * intervalTicks);
 
 					long toMove = diff % consecutive;
 					if (toMove > 0)
 						index = index + 1;
 
-					return _master.StartTime + new TimeSpan(index * interv);
+					return _master.StartTime + new TimeSpan(index * intervalTicks);
 			}
 
 			return _startDate;
@@ -972,12 +972,12 @@ namespace MindFusion.Scheduling
 							break;
 
 						case DailyRecurrence.EveryWeekend:
-							DayOfWeek dow1 = date.DayOfWeek;
-							if (dow1 != DayOfWeek.Saturday && dow1 != DayOfWeek.Sunday)
+							DayOfWeek dayOfWeek = date.DayOfWeek;
+							if (dayOfWeek != DayOfWeek.Saturday && dayOfWeek != DayOfWeek.Sunday)
 							{
-								// 6 - dow moves a weekday forward to the Saturday of the same
+								// 6 - dayOfWeek moves a weekday forward to the Saturday of the same
 								// week.
-								int rest = 6 - (int)dow1;
+								int rest = 6 - (int)dayOfWeek;
 								date += TimeSpans.FromDays(rest);
 							}
 							break;
@@ -994,20 +994,20 @@ namespace MindFusion.Scheduling
 						(_daysOfWeek & DaysOfWeek.Friday) > 0,
 						(_daysOfWeek & DaysOfWeek.Saturday) > 0};
 
-					int dow2 = (int)date.DayOfWeek;
+					int dayIndex = (int)date.DayOfWeek;
 					// This scans forward through the current week to the first selected day. If
 					// none is found by Saturday, the method returns false and leaves the date on
 					// Saturday, which the caller uses to jump to the next active week.
-					while (dow2 < 7)
+					while (dayIndex < 7)
 					{
-						if (days[dow2])
+						if (days[dayIndex])
 							break;
 
-						dow2++;
-						if (dow2 != 7)
+						dayIndex++;
+						if (dayIndex != 7)
 							date += TimeSpans.Day;
 					}
-					if (dow2 == 7)
+					if (dayIndex == 7)
 					{
 						startDate = date;
 						return false;
@@ -1063,11 +1063,11 @@ namespace MindFusion.Scheduling
 							// This advances month by month to the first day of the target month.
 							while (date.Month != _monthOfYear)
 							{
-								int d1 = DateTime.DaysInMonth(date.Year, date.Month);
-								date += TimeSpans.FromDays(d1 - date.Day + 1);
+								int daysInMonth = DateTime.DaysInMonth(date.Year, date.Month);
+								date += TimeSpans.FromDays(daysInMonth - date.Day + 1);
 							}
-							int d2 = DateTime.DaysInMonth(date.Year, date.Month);
-							int numDays = Math.Min(_dayOfMonth, d2);
+							int targetMonthDays = DateTime.DaysInMonth(date.Year, date.Month);
+							int numDays = Math.Min(_dayOfMonth, targetMonthDays);
 							if (numDays > 1)
 								date += TimeSpans.FromDays(numDays - date.Day);
 							break;
@@ -1086,8 +1086,8 @@ namespace MindFusion.Scheduling
 								}
 								else
 								{
-									int toGo1 = (DateTime.DaysInMonth(date.Year, date.Month) - date.Day + 1);
-									date += TimeSpans.FromDays(toGo1);
+									int toGo = (DateTime.DaysInMonth(date.Year, date.Month) - date.Day + 1);
+									date += TimeSpans.FromDays(toGo);
 								}
 							}
 							while (date.Month != _monthOfYear)
@@ -1332,10 +1332,10 @@ namespace MindFusion.Scheduling
 				date = _startDate;
 
 			// and recurrence end time
-			DateTime endd = endDate;
+			DateTime rangeEnd = endDate;
 			// An EndDate end limits the range to the earlier of the two dates.
-			if (_end == RecurrenceEnd.EndDate && _endDate < endd)
-				endd = _endDate;
+			if (_end == RecurrenceEnd.EndDate && _endDate < rangeEnd)
+				rangeEnd = _endDate;
 
 			// back up if necessary to starting occurrence
 			int index = 0;
@@ -1343,11 +1343,11 @@ namespace MindFusion.Scheduling
 			// boundary has in the full series.
 			date = GotoFirstOccurrence(date, ref index);
 
-			while (date <= endd &&
+			while (date <= rangeEnd &&
 				(_end != RecurrenceEnd.NumOccurrences || index < _numOccurrences))
 			{
 				Item newOccurrence = GetNextOccurrence(_master, ref date);
-				if (date > endd)
+				if (date > rangeEnd)
 					break;
 
 				// Occurrences that start before the requested start are counted but not
