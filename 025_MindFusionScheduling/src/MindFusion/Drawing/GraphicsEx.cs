@@ -168,8 +168,8 @@ namespace MindFusion.Drawing
 		/// </summary>
 		public void DrawRectangle(System.Drawing.Pen pen, Rectangle rc)
 		{
-			Rectangle rc1 = DocToDevice(rc);
-			_graphics.DrawRectangle(pen, rc1);
+			Rectangle rcDevice = DocToDevice(rc);
+			_graphics.DrawRectangle(pen, rcDevice);
 		}
 
 		/// <summary>
@@ -185,8 +185,8 @@ namespace MindFusion.Drawing
 		/// </summary>
 		public void DrawString(string s, System.Drawing.Font f, System.Drawing.Brush brush, Point pt)
 		{
-			Point pt1 = DocToDevice(pt);
-			_graphics.DrawString(s, f, brush, pt1.X, pt1.Y);
+			Point devicePoint = DocToDevice(pt);
+			_graphics.DrawString(s, f, brush, devicePoint.X, devicePoint.Y);
 		}
 
 		/// <summary>
@@ -203,8 +203,8 @@ namespace MindFusion.Drawing
 		/// </summary>
 		public void DrawString(string s, System.Drawing.Font f, System.Drawing.Brush brush, Rectangle rc)
 		{
-			Rectangle rc1 = DocToDevice(rc);
-			RectangleF rcf = new RectangleF(rc1.X, rc1.Y, rc1.Width, rc1.Height);
+			Rectangle rcDevice = DocToDevice(rc);
+			RectangleF rcf = new RectangleF(rcDevice.X, rcDevice.Y, rcDevice.Width, rcDevice.Height);
 			_graphics.DrawString(s, f, brush, rcf);
 		}
 
@@ -237,9 +237,9 @@ namespace MindFusion.Drawing
 			foreach (string paragraph in paragraphs)
 			{
 				substr = paragraph;
-				System.Drawing.SizeF sz1 = _graphics.MeasureString(substr, f);
+				System.Drawing.SizeF lineSize = _graphics.MeasureString(substr, f);
 
-				if (sz1.Width <= maxWidth)
+				if (lineSize.Width <= maxWidth)
 				{
 					strings.Add(substr);
 					continue;
@@ -255,7 +255,7 @@ namespace MindFusion.Drawing
 					// remainder keeps its original spacing.
 					lastSeparator = '\0';
 					// chop
-					while (sz1.Width > maxWidth)
+					while (lineSize.Width > maxWidth)
 					{
 						int pos = substr.LastIndexOfAny(separatorChars);
 						// A line that is still too wide but has no space or tab cannot be broken.
@@ -271,7 +271,7 @@ namespace MindFusion.Drawing
 							remainder = substr.Substring(pos + 1) + remainder;
 
 						substr = substr.Substring(0, pos + 1).Trim();
-						sz1 = _graphics.MeasureString(substr, f);
+						lineSize = _graphics.MeasureString(substr, f);
 
 						lastSeparator = nextSeparator;
 					}
@@ -283,7 +283,7 @@ namespace MindFusion.Drawing
 					// nothing is left.
 					substr = remainder;
 					remainder = "";
-					sz1 = _graphics.MeasureString(substr, f);
+					lineSize = _graphics.MeasureString(substr, f);
 				}
 				while (substr.Length > 0);
 			}
@@ -298,24 +298,24 @@ namespace MindFusion.Drawing
 		/// </summary>
 		public void DrawString(string s, System.Drawing.Font f, TextAlignment alignment, System.Drawing.Brush brush, Rectangle rect)
 		{
-			Rectangle trc = DocToDevice(rect);
+			Rectangle rcDevice = DocToDevice(rect);
 
 			// TopLeft text is wrapped by GDI+ itself. All other alignments use Split and centre
 			// each line horizontally.
 			if (alignment == TextAlignment.TopLeft)
 			{
-				RectangleF rcf = new RectangleF(trc.X, trc.Y, trc.Width, trc.Height);
+				RectangleF rcf = new RectangleF(rcDevice.X, rcDevice.Y, rcDevice.Width, rcDevice.Height);
 				_graphics.DrawString(s, f, brush, rcf);
 				return;
 			}
 
-			ArrayList strings = Split(s, f, trc.Width);
+			ArrayList strings = Split(s, f, rcDevice.Width);
 
 			float fontHeight = _graphics.MeasureString("W", f).Height;
 			// The number of lines is capped by how many rows fit and by how many lines exist.
 			// Ceiling lets a partly visible last row still be drawn: a height of 40 with a line
 			// height of 15 gives 3 lines.
-			int lineCount = (int)Math.Ceiling(trc.Height / fontHeight);
+			int lineCount = (int)Math.Ceiling(rcDevice.Height / fontHeight);
 			if (lineCount <= 0)
 				lineCount = 1;
 
@@ -326,16 +326,16 @@ namespace MindFusion.Drawing
 			// Only MiddleCenter centres the block vertically. Every other non-TopLeft alignment
 			// starts at the top but is still centred horizontally.
 			if (alignment == TextAlignment.MiddleCenter)
-				startTop = (trc.Height / 2) - ((lineCount * fontHeight) / 2);
+				startTop = (rcDevice.Height / 2) - ((lineCount * fontHeight) / 2);
 
 			for (int i = 0; i < lineCount; i++)
 			{
 				string substr = strings[i] as string;
 				System.Drawing.SizeF sz = _graphics.MeasureString(substr, f);
-				float left = (trc.Width / 2) - (sz.Width / 2) - 1; // otherwise does not fit into the rect
+				float left = (rcDevice.Width / 2) - (sz.Width / 2) - 1; // otherwise does not fit into the rect
 
 				System.Drawing.RectangleF rcf = new RectangleF(
-					trc.X  + left, trc.Y  + startTop, trc.Width - left, trc.Height - startTop);
+					rcDevice.X  + left, rcDevice.Y  + startTop, rcDevice.Width - left, rcDevice.Height - startTop);
 
 				_graphics.DrawString(substr, f, brush, rcf);
 				startTop += fontHeight;
@@ -347,8 +347,8 @@ namespace MindFusion.Drawing
 		/// </summary>
 		public void FillRectangle(System.Drawing.Brush brush, Rectangle rc)
 		{
-			Rectangle rc1 = DocToDevice(rc);
-			_graphics.FillRectangle(brush, rc1);
+			Rectangle rcDevice = DocToDevice(rc);
+			_graphics.FillRectangle(brush, rcDevice);
 		}
 
 		/// <summary>
@@ -365,10 +365,10 @@ namespace MindFusion.Drawing
 		/// </summary>
 		public void DrawPolygon(System.Drawing.Pen pen, Point[] points)
 		{
-			Point[] points1 = new Point[points.Length];
+			Point[] devicePoints = new Point[points.Length];
 			for (int i = 0; i < points.Length; i ++)
-				points1[i] = DocToDevice(points[i]);
-			_graphics.DrawPolygon(pen, points1);
+				devicePoints[i] = DocToDevice(points[i]);
+			_graphics.DrawPolygon(pen, devicePoints);
 		}
 
 		/// <summary>
@@ -376,10 +376,10 @@ namespace MindFusion.Drawing
 		/// </summary>
 		public void FillPolygon(System.Drawing.Brush brush, Point[] points)
 		{
-			Point[] points1 = new Point[points.Length];
+			Point[] devicePoints = new Point[points.Length];
 			for (int i = 0; i < points.Length; i ++)
-				points1[i] = DocToDevice(points[i]);
-			_graphics.FillPolygon(brush, points1);
+				devicePoints[i] = DocToDevice(points[i]);
+			_graphics.FillPolygon(brush, devicePoints);
 		}
 
 		#endregion
@@ -391,8 +391,8 @@ namespace MindFusion.Drawing
 		public Size MeasureString(string text, System.Drawing.Font font)
 		{
 			// The measured size is truncated, not rounded, to whole pixels.
-			SizeF size1 = _graphics.MeasureString(text, font);
-			return new Size((int)size1.Width, (int)size1.Height);
+			SizeF size = _graphics.MeasureString(text, font);
+			return new Size((int)size.Width, (int)size.Height);
 		}
 
 		/// <summary>
