@@ -20,9 +20,7 @@ namespace MindFusion.Drawing
 		/// </summary>
 		internal static Brush Deserialize(string image)
 		{
-			Brush obj = GraphicObject.Deserialize(image) as Brush;
-
-			return obj;
+			return GraphicObject.Deserialize(image) as Brush;
 		}
 
 		/// <summary>

@@ -53,9 +53,7 @@ namespace MindFusion.Drawing
 		/// </summary>
 		internal static GraphicObject Deserialize(string image)
 		{
-			Pen obj = GraphicObject.Deserialize(image) as Pen;
-
-			return obj;
+			return GraphicObject.Deserialize(image) as Pen;
 		}
 
 		#region Helpers
@@ -163,9 +161,7 @@ namespace MindFusion.Drawing
 		public GpPen CreateGdiPen(Rectangle rc)
 		{
 			// A new GDI+ pen is made on every call, and the caller must dispose it.
-			GpPen gdiPen = new System.Drawing.Pen(_color);
-
-			return gdiPen;
+			return new System.Drawing.Pen(_color);
 		}
 
 		/// <summary>
