@@ -391,15 +391,15 @@ namespace MindFusion
 			FieldInfo[] fields = type.GetFields();
 			// Names are OR-ed together, e.g. "Bold, Italic" gives Bold | Italic; unknown names add
 			// nothing, so all-unknown input gives 0.
-			string[] res = value.Split(',');
+			string[] names = value.Split(',');
 
 			int result = 0;
 
-			foreach(string s in res)
+			foreach(string part in names)
 			{
 				// The name is lower-cased already, so the case-sensitive branch matches only field
 				// names written all in lower case.
-				string ss = s.Trim().ToLower();
+				string name = part.Trim().ToLower();
 
 				foreach(FieldInfo fi in fields)
 				{
@@ -411,17 +411,17 @@ namespace MindFusion
 
 					if(caseSensitive)
 					{
-						if(fi.Name == ss)
+						if(fi.Name == name)
 							result |= fieldValue;
 					}
 					else
 					{
-						if(fi.Name.ToLower() == ss.ToLower())
+						if(fi.Name.ToLower() == name.ToLower())
 							result |= fieldValue;
 					}
 
 					// Numeric text also matches, e.g. "1" sets the field whose value is 1.
-					if(ss == fieldValue.ToString())
+					if(name == fieldValue.ToString())
 					{
 						result |= fieldValue;
 					}
