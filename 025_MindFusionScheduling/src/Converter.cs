@@ -345,14 +345,12 @@ namespace MindFusion.Scheduling
 				return "Empty";
 			}
 
-			string result = 
+			return
 				"#" + 
 				val.A.ToString("X2") + 
 				val.R.ToString("X2") +
 				val.G.ToString("X2") +
 				val.B.ToString("X2");
-
-			return result;
 		}
 
 		public static Stream ToStreamV4(string s)
@@ -388,8 +386,7 @@ namespace MindFusion.Scheduling
 		public static Stream ToStream(string s)
 		{
 			byte[] bytes = System.Convert.FromBase64String(s);
-			MemoryStream stream = new MemoryStream(bytes, false);
-			return stream;
+			return new MemoryStream(bytes, false);
 		}
 
 		public static string FromStream(Stream val)
@@ -433,12 +430,12 @@ namespace MindFusion.Scheduling
 					// The numeric fallback casts each field value to int, so it fits only
 					// int-based enums.
 					int number = ToInt32(s);
-					FieldInfo[] fi = type.GetFields(BindingFlags.Public | BindingFlags.Static);
-					foreach (FieldInfo item in fi)
+					FieldInfo[] fields = type.GetFields(BindingFlags.Public | BindingFlags.Static);
+					foreach (FieldInfo field in fields)
 					{
-						var val = item.GetValue(null);
-						if ((int)val == number)
-							return val;
+						var value = field.GetValue(null);
+						if ((int)value == number)
+							return value;
 					}
 				}
 				catch (ArgumentException)
