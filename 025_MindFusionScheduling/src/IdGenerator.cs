@@ -45,8 +45,8 @@ namespace MindFusion.Scheduling
 
 			// Splits the second random value into its low and high 16-bit halves; for example,
 			// 131075 gives 3 and 2.
-			int second1 = second % 65536;
-			int second2 = second / 65536;
+			int secondLow = second % 65536;
+			int secondHigh = second / 65536;
 
 			DateTime date = DateTime.Now;
 			// The millisecond is always 0 to 999, so this group stays within four hex digits.
@@ -61,8 +61,8 @@ namespace MindFusion.Scheduling
 			// twelve digits.
 			return prefix + 
 					first.ToString("X8") + "-" +
-					second1.ToString("X4") + "-" +
-					second2.ToString("X4") + "-" +
+					secondLow.ToString("X4") + "-" +
+					secondHigh.ToString("X4") + "-" +
 					third.ToString("X4") + "-" +
 					fourth.ToString("X4") +
 					fifth.ToString("X8");
