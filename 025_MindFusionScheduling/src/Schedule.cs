@@ -206,8 +206,8 @@ namespace MindFusion.Scheduling
 				context.SaveResource(resource, resources, "resource");
 
 			XmlElement locations = context.AddChildElement("locations", root);
-			foreach (Location resource in this._locations)
-				context.SaveResource(resource, locations, "location");
+			foreach (Location location in this._locations)
+				context.SaveResource(location, locations, "location");
 
 			// Resources are written before items, matching the order LoadFromXml reads them back.
 			XmlElement tasks = context.AddChildElement("tasks", root);
@@ -331,8 +331,7 @@ namespace MindFusion.Scheduling
 
 			StreamReader reader = new StreamReader(
 				ms, Encoding.UTF8);
-			string result = reader.ReadToEnd();
-			return result;
+			return reader.ReadToEnd();
 		}
 
 		/// <summary>
@@ -921,12 +920,12 @@ namespace MindFusion.Scheduling
 					// Reminder.MaxInterval after it. This catches occurrences that start after the
 					// window but whose leading reminder falls inside it. For example, with a
 					// 15-minute lead, an occurrence at 10:15 is reminded at 10:00.
-					ItemCollection alts = item.Recurrence.GenerateItems(
+					ItemCollection occurrences = item.Recurrence.GenerateItems(
 						start - (item.EndTime - item.StartTime), end + Reminder.MaxInterval);
 
-					foreach (Item alt in alts)
+					foreach (Item occurrence in occurrences)
 					{
-						Reminder reminder = alt.Reminder;
+						Reminder reminder = occurrence.Reminder;
 						if (reminder != null)
 						{
 							// For occurrences of a recurring item, only leading reminders are
@@ -934,11 +933,11 @@ namespace MindFusion.Scheduling
 							// non-recurring items.
 							if (reminder.Type == ReminderType.Leading)
 							{
-								DateTime t = alt.StartTime - reminder.TimeInterval;
+								DateTime t = occurrence.StartTime - reminder.TimeInterval;
 								// The window is half-open: a reminder exactly at end is left for
 								// the next window, whose start equals this end.
 								if (t >= start && t < end)
-									items.Add(alt);
+									items.Add(occurrence);
 							}
 						}
 					}
@@ -994,19 +993,19 @@ namespace MindFusion.Scheduling
 				{
 					// Same occurrence range as the start-time check; here the leading interval is
 					// measured back from the end time.
-					ItemCollection alts = item.Recurrence.GenerateItems(
+					ItemCollection occurrences = item.Recurrence.GenerateItems(
 						start - (item.EndTime - item.StartTime), end + Reminder.MaxInterval);
 
-					foreach (Item alt in alts)
+					foreach (Item occurrence in occurrences)
 					{
-						Reminder reminder = alt.Reminder;
+						Reminder reminder = occurrence.Reminder;
 						if (reminder != null)
 						{
 							if (reminder.Type == ReminderType.Leading)
 							{
-								DateTime t = alt.EndTime - reminder.TimeInterval;
+								DateTime t = occurrence.EndTime - reminder.TimeInterval;
 								if (t >= start && t < end)
-									items.Add(alt);
+									items.Add(occurrence);
 							}
 						}
 					}
@@ -1137,10 +1136,10 @@ namespace MindFusion.Scheduling
 				{
 					for (int i = 0; i < ranges.Ranges.Count; i += 2)
 					{
-						DateTime t1 = (DateTime)ranges.Ranges[i];
-						DateTime t2 = (DateTime)ranges.Ranges[i + 1];
-						if ((t2 - t1) >= duration)
-							return t1;
+						DateTime gapStart = ranges.Ranges[i];
+						DateTime gapEnd = ranges.Ranges[i + 1];
+						if ((gapEnd - gapStart) >= duration)
+							return gapStart;
 					}
 					return DateTime.MinValue;
 				}
