@@ -26,7 +26,7 @@ namespace MindFusion.Scheduling
         /// </summary>
         /// <param name="schedule">Schedule whose data is to be serialized.</param>
         public SerializationContext(Schedule schedule)
-            : this(schedule, 7)
+            : this(schedule, Schedule.CurrentVersion)
         {
         }
 
