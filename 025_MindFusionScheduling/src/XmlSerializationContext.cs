@@ -43,39 +43,39 @@ namespace MindFusion.Scheduling
 		/// <param name="schedule">The schedule.</param>
 		/// <param name="document">The XML document.</param>
 		public XmlSerializationContext(Schedule schedule, XmlDocument document) :
-			this(schedule, 7, document)
+			this(schedule, Schedule.CurrentVersion, document)
 		{ }
 
 		internal void SaveItem(Item item, XmlElement collectionElement, string elementName)
 		{
 			bool add = false;
-			XmlElement obj;
+			XmlElement itemElement;
 			if (elementName != null && elementName.Length != 0)
 			{
 				add = true;
-				obj = document.CreateElement(elementName);
-				collectionElement.AppendChild(obj);
+				itemElement = document.CreateElement(elementName);
+				collectionElement.AppendChild(itemElement);
 			}
 			else
-				obj = collectionElement;
+				itemElement = collectionElement;
 
 			if (Schedule.TypeTable.ContainsKey(item.GetType()))
 			{
-				ClassDescriptor descriptor = Schedule.TypeTable[item.GetType()] as ClassDescriptor;
+				ClassDescriptor descriptor = Schedule.TypeTable[item.GetType()];
 				if (descriptor != null)
 				{
 					if (add)
 					{
-						obj.SetAttribute("class", descriptor.ClassId);
-						obj.SetAttribute("version", Converter.FromInt32(descriptor.ClassVersion));
+						itemElement.SetAttribute("class", descriptor.ClassId);
+						itemElement.SetAttribute("version", Converter.FromInt32(descriptor.ClassVersion));
 					}
 					else
 					{
-						WriteString(descriptor.ClassId, "class", obj);
-						WriteInt(descriptor.ClassVersion, "version", obj);
+						WriteString(descriptor.ClassId, "class", itemElement);
+						WriteInt(descriptor.ClassVersion, "version", itemElement);
 					}
 
-					item.SaveTo(obj, this);
+					item.SaveTo(itemElement, this);
 					return;
 				}
 			}
@@ -95,7 +95,7 @@ namespace MindFusion.Scheduling
 
 			if (Schedule.TypeTable.ContainsKey(resource.GetType()))
 			{
-				ClassDescriptor descriptor = Schedule.TypeTable[resource.GetType()] as ClassDescriptor;
+				ClassDescriptor descriptor = Schedule.TypeTable[resource.GetType()];
 				if (descriptor != null)
 				{
 					element.SetAttribute("class", descriptor.ClassId);
@@ -386,8 +386,7 @@ namespace MindFusion.Scheduling
 			XmlElement arrayElement = AddChildElement(elementName, parentElement);
 			foreach (float value in array)
 			{
-				float val = (float)value;
-				WriteFloat(val, subElementName, arrayElement);
+				WriteFloat(value, subElementName, arrayElement);
 			}
 
 			return arrayElement;
