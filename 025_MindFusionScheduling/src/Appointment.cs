@@ -170,15 +170,15 @@ namespace MindFusion.Scheduling
 
             Reminder = context.ReadReminder("reminder", element);
 
-            Style s = null;
+            Style loadedStyle = null;
 
-            s = context.ReadStyle("style", element);
-            if (s != null)
-                Style = s;
+            loadedStyle = context.ReadStyle("style", element);
+            if (loadedStyle != null)
+                Style = loadedStyle;
 
-            s = context.ReadStyle("selectedStyle", element);
-            if (s != null)
-                SelectedStyle = s;
+            loadedStyle = context.ReadStyle("selectedStyle", element);
+            if (loadedStyle != null)
+                SelectedStyle = loadedStyle;
 
             visible = context.ReadBool("visible", element);
             tag = context.ReadTag(this, "tag", element);
