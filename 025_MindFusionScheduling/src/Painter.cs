@@ -191,19 +191,19 @@ namespace MindFusion.Scheduling
 
 			if ((topWidth > 0) && (color.A > 0))
 			{
-				Point[] array = new Point[5];
+				Point[] points = new Point[5];
 
 				// The trapezoid's inner corners are pulled in by the neighbouring widths, so
 				// adjacent sides meet on a diagonal. The fifth point repeats the first to close
 				// the shape.
-				array[0] = new Point(rc.Left, rc.Top);
-				array[1] = new Point(rc.Right, rc.Top);
-				array[2] = new Point(rc.Right - rightWidth, rc.Top + topWidth);
-				array[3] = new Point(rc.Left + leftWidth, rc.Top + topWidth);
-				array[4] = new Point(rc.Left, rc.Top);
+				points[0] = new Point(rc.Left, rc.Top);
+				points[1] = new Point(rc.Right, rc.Top);
+				points[2] = new Point(rc.Right - rightWidth, rc.Top + topWidth);
+				points[3] = new Point(rc.Left + leftWidth, rc.Top + topWidth);
+				points[4] = new Point(rc.Left, rc.Top);
 
 				System.Drawing.Brush brush = new SolidBrush(color);
-				_target.FillPolygon(brush, array);
+				_target.FillPolygon(brush, points);
 
 				brush.Dispose();
 			}
@@ -241,16 +241,16 @@ namespace MindFusion.Scheduling
 
 			if ((leftWidth > 0) && (color.A > 0))
 			{
-				Point[] array = new Point[5];
+				Point[] points = new Point[5];
 
-				array[0] = new Point(rc.Left, rc.Top);
-				array[1] = new Point(rc.Left, rc.Bottom);
-				array[2] = new Point(rc.Left + leftWidth, rc.Bottom - bottomWidth);
-				array[3] = new Point(rc.Left + leftWidth, rc.Top + topWidth);
-				array[4] = new Point(rc.Left, rc.Top);
+				points[0] = new Point(rc.Left, rc.Top);
+				points[1] = new Point(rc.Left, rc.Bottom);
+				points[2] = new Point(rc.Left + leftWidth, rc.Bottom - bottomWidth);
+				points[3] = new Point(rc.Left + leftWidth, rc.Top + topWidth);
+				points[4] = new Point(rc.Left, rc.Top);
 
 				System.Drawing.Brush brush = new SolidBrush(color);
-				_target.FillPolygon(brush, array);
+				_target.FillPolygon(brush, points);
 
 				brush.Dispose();
 			}
@@ -287,16 +287,16 @@ namespace MindFusion.Scheduling
 
 			if ((bottomWidth > 0) && (color.A > 0))
 			{
-				Point[] array = new Point[5];
+				Point[] points = new Point[5];
 
-				array[0] = new Point(rc.Left, rc.Bottom);
-				array[1] = new Point(rc.Right, rc.Bottom);
-				array[2] = new Point(rc.Right - rightWidth, rc.Bottom - bottomWidth);
-				array[3] = new Point(rc.Left + leftWidth, rc.Bottom - bottomWidth);
-				array[4] = new Point(rc.Left, rc.Bottom);
+				points[0] = new Point(rc.Left, rc.Bottom);
+				points[1] = new Point(rc.Right, rc.Bottom);
+				points[2] = new Point(rc.Right - rightWidth, rc.Bottom - bottomWidth);
+				points[3] = new Point(rc.Left + leftWidth, rc.Bottom - bottomWidth);
+				points[4] = new Point(rc.Left, rc.Bottom);
 
 				System.Drawing.Brush brush = new SolidBrush(color);
-				_target.FillPolygon(brush, array);
+				_target.FillPolygon(brush, points);
 
 				brush.Dispose();
 			}
@@ -333,16 +333,16 @@ namespace MindFusion.Scheduling
 
 			if ((rightWidth > 0) && (color.A > 0))
 			{
-				Point[] array = new Point[5];
+				Point[] points = new Point[5];
 
-				array[0] = new Point(rc.Right, rc.Top);
-				array[1] = new Point(rc.Right, rc.Bottom);
-				array[2] = new Point(rc.Right - rightWidth, rc.Bottom - bottomWidth);
-				array[3] = new Point(rc.Right - rightWidth, rc.Top + topWidth);
-				array[4] = new Point(rc.Right, rc.Top);
+				points[0] = new Point(rc.Right, rc.Top);
+				points[1] = new Point(rc.Right, rc.Bottom);
+				points[2] = new Point(rc.Right - rightWidth, rc.Bottom - bottomWidth);
+				points[3] = new Point(rc.Right - rightWidth, rc.Top + topWidth);
+				points[4] = new Point(rc.Right, rc.Top);
 
 				System.Drawing.Brush brush = new SolidBrush(color);
-				_target.FillPolygon(brush, array);
+				_target.FillPolygon(brush, points);
 
 				brush.Dispose();
 			}
