@@ -32,8 +32,8 @@ namespace MindFusion.Scheduling.Wpf
 
 			if (brush != null)
 			{
-				Color c = brush.Color;
-				style.Brush = new MindFusion.Drawing.SolidBrush(System.Drawing.Color.FromArgb(c.A, c.R, c.G, c.B));
+				Color color = brush.Color;
+				style.Brush = new MindFusion.Drawing.SolidBrush(System.Drawing.Color.FromArgb(color.A, color.R, color.G, color.B));
 				style.HeaderBrush = style.Brush;
 			}
 			if (bold && cellStyle.HeaderFont != null)

@@ -190,15 +190,15 @@ namespace MindFusion.Scheduling.Reporting
 		/// </summary>
 		private TableCell CreateContentCell(ReportColumn column, Item item, bool alternative)
 		{
-			ReportQueryTextEventArgs text = new ReportQueryTextEventArgs(column, item, GetValue(item, column.Property));
+			ReportQueryTextEventArgs textArgs = new ReportQueryTextEventArgs(column, item, GetValue(item, column.Property));
 			if (QueryText != null)
-				QueryText(this, text);
-			ReportQueryStyleEventArgs style = new ReportQueryStyleEventArgs(column, item);
+				QueryText(this, textArgs);
+			ReportQueryStyleEventArgs styleArgs = new ReportQueryStyleEventArgs(column, item);
 			if (QueryStyle != null)
-				QueryStyle(this, style);
+				QueryStyle(this, styleArgs);
 
-			return CreateCell(text.Representation, false, Options.ContentStyle, column.ContentStyle,
-				alternative ? column.AlternativeContentStyle : null, style.Style);
+			return CreateCell(textArgs.Representation, false, Options.ContentStyle, column.ContentStyle,
+				alternative ? column.AlternativeContentStyle : null, styleArgs.Style);
 		}
 
 		/// <summary>
