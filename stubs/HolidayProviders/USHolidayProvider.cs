@@ -34,26 +34,26 @@ namespace MindFusion.HolidayProviders
 		public Holiday[] GetHolidays(DateTime from, DateTime to)
 		{
 			List<Holiday> holidays = new List<Holiday>();
-			for (int y = from.Year; y <= to.Year; y++)
+			for (int year = from.Year; year <= to.Year; year++)
 			{
-				List<Holiday> year = new List<Holiday>();
-				year.Add(new Holiday(new DateTime(y, 1, 1), "New Year's Day"));
-				if (y >= 1986)
-					year.Add(new Holiday(NthWeekday(y, 1, DayOfWeek.Monday, 3), "Birthday of Martin Luther King, Jr."));
-				year.Add(new Holiday(NthWeekday(y, 2, DayOfWeek.Monday, 3), "Washington's Birthday"));
-				year.Add(new Holiday(NthWeekday(y, 5, DayOfWeek.Monday, -1), "Memorial Day"));
-				if (y >= 2021)
-					year.Add(new Holiday(new DateTime(y, 6, 19), "Juneteenth National Independence Day"));
-				year.Add(new Holiday(new DateTime(y, 7, 4), "Independence Day"));
-				year.Add(new Holiday(NthWeekday(y, 9, DayOfWeek.Monday, 1), "Labor Day"));
-				year.Add(new Holiday(NthWeekday(y, 10, DayOfWeek.Monday, 2), "Columbus Day"));
-				year.Add(new Holiday(new DateTime(y, 11, 11), "Veterans Day"));
-				year.Add(new Holiday(NthWeekday(y, 11, DayOfWeek.Thursday, 4), "Thanksgiving Day"));
-				year.Add(new Holiday(new DateTime(y, 12, 25), "Christmas Day"));
-				foreach (Holiday h in year)
+				List<Holiday> yearHolidays = new List<Holiday>();
+				yearHolidays.Add(new Holiday(new DateTime(year, 1, 1), "New Year's Day"));
+				if (year >= 1986)
+					yearHolidays.Add(new Holiday(NthWeekday(year, 1, DayOfWeek.Monday, 3), "Birthday of Martin Luther King, Jr."));
+				yearHolidays.Add(new Holiday(NthWeekday(year, 2, DayOfWeek.Monday, 3), "Washington's Birthday"));
+				yearHolidays.Add(new Holiday(NthWeekday(year, 5, DayOfWeek.Monday, -1), "Memorial Day"));
+				if (year >= 2021)
+					yearHolidays.Add(new Holiday(new DateTime(year, 6, 19), "Juneteenth National Independence Day"));
+				yearHolidays.Add(new Holiday(new DateTime(year, 7, 4), "Independence Day"));
+				yearHolidays.Add(new Holiday(NthWeekday(year, 9, DayOfWeek.Monday, 1), "Labor Day"));
+				yearHolidays.Add(new Holiday(NthWeekday(year, 10, DayOfWeek.Monday, 2), "Columbus Day"));
+				yearHolidays.Add(new Holiday(new DateTime(year, 11, 11), "Veterans Day"));
+				yearHolidays.Add(new Holiday(NthWeekday(year, 11, DayOfWeek.Thursday, 4), "Thanksgiving Day"));
+				yearHolidays.Add(new Holiday(new DateTime(year, 12, 25), "Christmas Day"));
+				foreach (Holiday holiday in yearHolidays)
 				{
-					if (h.Date <= to.Date && h.EndDate >= from.Date)
-						holidays.Add(h);
+					if (holiday.Date <= to.Date && holiday.EndDate >= from.Date)
+						holidays.Add(holiday);
 				}
 			}
 			return holidays.ToArray();
