@@ -26,9 +26,9 @@ namespace DDay.iCal.Serialization
 			// Unfolding: a line break followed by a space or tab continues the line.
 			foreach (string line in Regex.Replace(text, @"\r?\n[ \t]", "").Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries))
 			{
-				Dictionary<string, string> p = new Dictionary<string, string>();
+				Dictionary<string, string> parameters = new Dictionary<string, string>();
 				string value;
-				string name = Split(line, p, out value);
+				string name = Split(line, parameters, out value);
 				if (name == "BEGIN" || name == "END")
 				{
 					bool begin = name == "BEGIN";
@@ -59,11 +59,11 @@ namespace DDay.iCal.Serialization
 					else if (name == "TRIGGER")
 					{
 						alarm.Trigger = new Trigger();
-						if (Param(p, "VALUE") == "DATE-TIME")
+						if (Param(parameters, "VALUE") == "DATE-TIME")
 							alarm.Trigger.DateTime = new Date_Time(value);
 						else
 							alarm.Trigger.Duration = new Duration(value);
-						if (Param(p, "RELATED") == "END")
+						if (Param(parameters, "RELATED") == "END")
 							alarm.Trigger.Related = Trigger.TriggerRelation.End;
 					}
 				}
@@ -93,7 +93,7 @@ namespace DDay.iCal.Serialization
 							Cal_Address address = new Cal_Address();
 							if (value.StartsWith("mailto:", StringComparison.OrdinalIgnoreCase))
 								address.EmailAddress = value.Substring(7);
-							address.Value = Param(p, "CN") ?? address.EmailAddress ?? value;
+							address.Value = Param(parameters, "CN") ?? address.EmailAddress ?? value;
 							ev.Attendee = (ev.Attendee ?? new Cal_Address[0]).Concat(new[] { address }).ToArray();
 							break;
 						case "RRULE":
