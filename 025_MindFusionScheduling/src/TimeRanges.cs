@@ -17,20 +17,20 @@ namespace MindFusion.Scheduling
         /// Range bounds are stored flat: even indices hold inclusive starts, odd indices hold
         /// exclusive ends, kept sorted and non-overlapping by Add.
         /// </summary>
-        private List<DateTime> _internal;
+        private List<DateTime> _bounds;
         /// <summary>
         /// Snapshot handed out by Ranges; OnChanged rebuilds it from a copy, so callers never see a
         /// half-finished edit.
         /// </summary>
-        private IList<DateTime> _readOnlyInternal;
+        private IList<DateTime> _readOnlyBounds;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="TimeRanges"/> class.
         /// </summary>
         internal TimeRanges()
         {
-            _internal = new System.Collections.Generic.List<DateTime>();
-            _readOnlyInternal = new ReadOnlyCollection<DateTime>(_internal);
+            _bounds = new System.Collections.Generic.List<DateTime>();
+            _readOnlyBounds = new ReadOnlyCollection<DateTime>(_bounds);
         }
 
         /// <summary>
@@ -46,10 +46,10 @@ namespace MindFusion.Scheduling
             int firstIndex = -1;
             int lastIndex = -1;
 
-            for (int i = 0; i < this._internal.Count; i += 2)
+            for (int i = 0; i < this._bounds.Count; i += 2)
             {
-                DateTime range_start = this._internal[i];
-                DateTime range_end = this._internal[i + 1];
+                DateTime range_start = this._bounds[i];
+                DateTime range_end = this._bounds[i + 1];
 
                 // Ranges that only touch also count as overlapping, so adjacent ranges are joined
                 // rather than stored side by side.
@@ -76,24 +76,24 @@ namespace MindFusion.Scheduling
                 {
                     // Removing at firstIndex over and over shifts each later element down, so the
                     // whole run goes without the index being adjusted.
-                    _internal.RemoveAt(firstIndex);
+                    _bounds.RemoveAt(firstIndex);
                 }
             }
             
-            int insertPos = _internal.Count;
+            int insertPos = _bounds.Count;
             // The merged range goes before the first bound that lies after its end, which keeps
             // the list sorted.
-            for (int i = 0; i < _internal.Count; i++)
+            for (int i = 0; i < _bounds.Count; i++)
             {
-                if (_internal[i] > newEnd)
+                if (_bounds[i] > newEnd)
                 {
                     insertPos = i;
                     break;
                 }
             }
             
-            _internal.Insert(insertPos, newStart);
-            _internal.Insert(insertPos + 1, newEnd);
+            _bounds.Insert(insertPos, newStart);
+            _bounds.Insert(insertPos + 1, newEnd);
             OnChanged(EventArgs.Empty);
         }
 
@@ -108,10 +108,10 @@ namespace MindFusion.Scheduling
             // The index only advances past pairs that stay in the list. A pair that is deleted
             // leaves i in place, because the next pair moves down to it.
             int i = 0;
-            while (i < this._internal.Count)
+            while (i < this._bounds.Count)
             {
-                DateTime range_start = this._internal[i];
-                DateTime range_end = this._internal[i + 1];
+                DateTime range_start = this._bounds[i];
+                DateTime range_end = this._bounds[i + 1];
 
                 if (range_start <= end && range_end >= start)
                 {
@@ -119,16 +119,16 @@ namespace MindFusion.Scheduling
                     // dropped.
                     if (start <= range_start && range_end <= end)
                     {
-                        this._internal.RemoveAt(i);
-                        this._internal.RemoveAt(i);
+                        this._bounds.RemoveAt(i);
+                        this._bounds.RemoveAt(i);
                     }
                     else if (range_start < start && end < range_end)
                     {
                         // The removed interval is strictly inside the range, so the range splits
                         // in two. For example, 8-12 minus 9-10 gives 8-9 and 10-12.
-                        this._internal[i + 1] = start;
-                        this._internal.Insert(i + 2, end);
-                        this._internal.Insert(i + 3, range_end);
+                        this._bounds[i + 1] = start;
+                        this._bounds.Insert(i + 2, end);
+                        this._bounds.Insert(i + 3, range_end);
                         // This skips both halves, since neither can overlap the removed interval
                         // again.
                         i += 4;
@@ -138,9 +138,9 @@ namespace MindFusion.Scheduling
                         // This is a partial overlap. Only the side that sticks out beyond the
                         // removed interval is kept.
                         if (range_start < start)
-                            this._internal[i + 1] = start;
+                            this._bounds[i + 1] = start;
                         else if (range_end > end)
-                            this._internal[i] = end;
+                            this._bounds[i] = end;
 
                         i += 2;
                     }
@@ -159,7 +159,7 @@ namespace MindFusion.Scheduling
         /// </summary>
         public void Clear()
         {
-            _internal.Clear();
+            _bounds.Clear();
             OnChanged(EventArgs.Empty);
         }
 
@@ -175,7 +175,7 @@ namespace MindFusion.Scheduling
             TimeRanges newRanges = new TimeRanges();
             
             // This works on a copy so the ranges of this instance stay unchanged.
-            List<DateTime> tempRanges = new List<DateTime>(_internal);
+            List<DateTime> tempRanges = new List<DateTime>(_bounds);
             if (tempRanges.Count == 0)
             {
                 newRanges.Add(start, end);
@@ -223,7 +223,7 @@ namespace MindFusion.Scheduling
                 }
                 // The result is assigned directly, which bypasses Add. The gaps are already sorted
                 // and disjoint.
-                newRanges._internal = result;
+                newRanges._bounds = result;
             }
             newRanges.OnChanged(EventArgs.Empty);
             return newRanges;
@@ -231,7 +231,7 @@ namespace MindFusion.Scheduling
 
         private void OnChanged(EventArgs e)
         {
-            _readOnlyInternal = new ReadOnlyCollection<DateTime>(_internal.ToArray());
+            _readOnlyBounds = new ReadOnlyCollection<DateTime>(_bounds.ToArray());
             if (this.Changed != null)
             {
                 Changed(this, e);
@@ -254,10 +254,10 @@ namespace MindFusion.Scheduling
         /// <param name="includeEnd">Indicates whether the end of the time ranges is included.</param>
         public bool Contains(DateTime date, bool includeEnd)
         {
-            for (int i = 0; i < this._internal.Count; i += 2)
+            for (int i = 0; i < this._bounds.Count; i += 2)
             {
-                DateTime start = this._internal[i];
-                DateTime end = this._internal[i + 1];
+                DateTime start = this._bounds[i];
+                DateTime end = this._bounds[i + 1];
                 // With includeEnd false, the range start counts as inside (inclusive start) and
                 // the end does not.
                 if (!includeEnd)
@@ -285,10 +285,10 @@ namespace MindFusion.Scheduling
         /// <param name="end">End of the tested interval.</param>
         public bool Contains(DateTime start, DateTime end)
         {
-            for (int i = 0; i < this._internal.Count; i += 2)
+            for (int i = 0; i < this._bounds.Count; i += 2)
             {
-                DateTime r_start = this._internal[i];
-                DateTime r_end = this._internal[i + 1];
+                DateTime r_start = this._bounds[i];
+                DateTime r_end = this._bounds[i + 1];
                 if (r_start <= start && end <= r_end)
                 {
                     return true;
@@ -304,10 +304,10 @@ namespace MindFusion.Scheduling
         /// <param name="end">End of the tested interval.</param>
         public bool Intersects(DateTime start, DateTime end)
         {
-            for (int i = 0; i < this._internal.Count; i += 2)
+            for (int i = 0; i < this._bounds.Count; i += 2)
             {
-                DateTime r_start = this._internal[i];
-                DateTime r_end = this._internal[i + 1];
+                DateTime r_start = this._bounds[i];
+                DateTime r_end = this._bounds[i + 1];
                 // The start != end check stops an empty interval at a range end from counting as
                 // an intersection.
                 if ((r_start <= start && start < r_end) ||
@@ -330,7 +330,7 @@ namespace MindFusion.Scheduling
         /// </remarks>
         public IList<DateTime> Ranges
         {
-            get { return _readOnlyInternal; }
+            get { return _readOnlyBounds; }
         }
 
         /// <summary>
@@ -338,7 +338,7 @@ namespace MindFusion.Scheduling
         /// </summary>
         public bool IsEmpty
         {
-            get { return _internal.Count == 0; }
+            get { return _bounds.Count == 0; }
         }
     }
 }
