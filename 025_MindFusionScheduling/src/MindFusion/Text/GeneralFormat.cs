@@ -56,11 +56,11 @@ namespace MindFusion.Text
                     field = field.Substring(1, field.Length - 2);
 
                     string specifier = string.Empty;
-                    int j = field.IndexOf(':');
-                    if (j != -1)
+                    int colon = field.IndexOf(':');
+                    if (colon != -1)
                     {
-                        specifier = field.Substring(j + 1);
-                        field = field.Substring(0, j);
+                        specifier = field.Substring(colon + 1);
+                        field = field.Substring(0, colon);
                     }
 
                     if (type == null)
@@ -94,9 +94,9 @@ namespace MindFusion.Text
 
             // The specifier and provider apply only to IFormattable values; others use plain
             // ToString and ignore them.
-            IFormattable f = value as IFormattable;
-            if (f != null)
-                return f.ToString(format, provider);
+            IFormattable formattable = value as IFormattable;
+            if (formattable != null)
+                return formattable.ToString(format, provider);
             else
                 return value.ToString();
         }
