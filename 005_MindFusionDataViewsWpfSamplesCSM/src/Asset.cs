@@ -11,7 +11,7 @@ namespace MindFusion.DataViews.Wpf.Samples.CS.Model
         /// <summary>
         /// Backing field for Description.
         /// </summary>
-        private string desctiption;
+        private string description;
 
         private ObservableCollection<Allocation> allocations;
 
@@ -42,14 +42,14 @@ namespace MindFusion.DataViews.Wpf.Samples.CS.Model
         {
             set
             {
-                if (this.desctiption == value)
+                if (this.description == value)
                     return;
-                this.desctiption = value;
+                this.description = value;
                 this.RaisePropertyChanged("Description");
             }
             get
             {
-                return this.desctiption;
+                return this.description;
             }
         }
 
