@@ -72,15 +72,15 @@ namespace MindFusion.DataViews.Wpf.Samples.CS.CustomAppearance
 			GenerateTasks(20);
 
 			// Setup the default view
-			IActivityViewModel headTask = project.CreateActivity(project.Activities.ElementAt(0));
-			headTask.ActivityName = "Task 1.1";
+			IActivityViewModel childTask = project.CreateActivity(project.Activities.ElementAt(0));
+			childTask.ActivityName = "Task 1.1";
 			// The child starts with its parent. The parent's schedule mode is set after the
 			// child's.
-			headTask.StartTime = headTask.Parent.StartTime;
-			headTask.Duration = TimeSpan.FromDays(2);
-			headTask.Progress = 0.6;
-			headTask.ScheduleMode = ScheduleMode.ChildDrivenParent;
-			headTask.Parent.ScheduleMode = ScheduleMode.ParentDrivenChildren;
+			childTask.StartTime = childTask.Parent.StartTime;
+			childTask.Duration = TimeSpan.FromDays(2);
+			childTask.Progress = 0.6;
+			childTask.ScheduleMode = ScheduleMode.ChildDrivenParent;
+			childTask.Parent.ScheduleMode = ScheduleMode.ParentDrivenChildren;
 			
 			// Needs at least four activities, which GenerateTasks(20) provides.
 			project.Activities.ElementAt(3).IsMilestone = true;
