@@ -19,7 +19,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceSchedule
 
 		private Calendar calendar;
 		private System.Drawing.StringFormat centered;
-		private System.Drawing.StringFormat cleft;
+		private System.Drawing.StringFormat leftAligned;
 
 		/// <summary>
 		/// Clean up any resources being used.
@@ -120,9 +120,9 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceSchedule
 			centered.Alignment = StringAlignment.Center;
 			centered.LineAlignment = StringAlignment.Center;
 
-			cleft = new StringFormat();
-			cleft.Alignment = StringAlignment.Near;
-			cleft.LineAlignment = StringAlignment.Center;
+			leftAligned = new StringFormat();
+			leftAligned.Alignment = StringAlignment.Near;
+			leftAligned.LineAlignment = StringAlignment.Center;
 
 			ColorData cdata = null;
 
@@ -270,15 +270,15 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceSchedule
 				// The header is split into a top quarter, a second quarter and the remaining half.
 				// For example, a height of 100 gives bands of 25, 25 and 50. Rounding leftovers go
 				// to the last band.
-				Rectangle[] rrs = new Rectangle[3];
-				rrs[0] = bounds;
-				rrs[0].Height = bounds.Height / 4; ;
-				rrs[1] = bounds;
-				rrs[1].Y = rrs[0].Y + rrs[0].Height;
-				rrs[1].Height = bounds.Height / 4;
-				rrs[2] = bounds;
-				rrs[2].Y = rrs[1].Y + rrs[1].Height;
-				rrs[2].Height = bounds.Bottom - rrs[2].Y;
+				Rectangle[] bands = new Rectangle[3];
+				bands[0] = bounds;
+				bands[0].Height = bounds.Height / 4; ;
+				bands[1] = bounds;
+				bands[1].Y = bands[0].Y + bands[0].Height;
+				bands[1].Height = bounds.Height / 4;
+				bands[2] = bounds;
+				bands[2].Y = bands[1].Y + bands[1].Height;
+				bands[2].Height = bounds.Bottom - bands[2].Y;
 
 				Color[] backcolors = new Color[] {cdata.HeaderBack1, cdata.HeaderBack2, cdata.HeaderBack3};
 				Color[] forecolors = new Color[] {cdata.HeaderFore1, cdata.HeaderFore2, cdata.HeaderFore3};
@@ -286,22 +286,22 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceSchedule
 				for(int i=0; i<3; i++)
 				{
 					// Small headers can give zero-height bands: a height of 3 gives 0, 0 and 3.
-					if(rrs[i].Height == 0)
+					if(bands[i].Height == 0)
 						continue;
 
 					System.Drawing.SolidBrush backBrush = new System.Drawing.SolidBrush(backcolors[i]);
 					System.Drawing.SolidBrush foreBrush = new System.Drawing.SolidBrush(forecolors[i]);
 
-					graphics.FillRectangle(backBrush, rrs[i]);
+					graphics.FillRectangle(backBrush, bands[i]);
 					graphics.DrawString(lines[i],
 										e.Style.HeaderFont,
 										foreBrush,
-										rrs[i],
+										bands[i],
 										centered);
 
 					// The borders are drawn at Right-1 and Bottom-1 so they fall inside each band.
-					graphics.DrawLine(Pens.Black, rrs[i].Right-1, rrs[i].Top, rrs[i].Right-1, rrs[i].Bottom - 1);
-					graphics.DrawLine(Pens.Black, rrs[i].Left, rrs[i].Bottom-1, rrs[i].Right-1, rrs[i].Bottom - 1);
+					graphics.DrawLine(Pens.Black, bands[i].Right-1, bands[i].Top, bands[i].Right-1, bands[i].Bottom - 1);
+					graphics.DrawLine(Pens.Black, bands[i].Left, bands[i].Bottom-1, bands[i].Right-1, bands[i].Bottom - 1);
 
 					
 					// The brushes are created per band, so they are disposed per band.
@@ -338,37 +338,37 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceSchedule
 				e.Graphics.DrawLine(Pens.Silver, bounds.Left, bounds.Top, bounds.Left, bounds.Bottom);
 
 				System.Drawing.Brush foreBrush = new System.Drawing.SolidBrush(e.Style.HeaderTextColor);
-				Rectangle textR = bounds;
+				Rectangle textBounds = bounds;
 				GraphicsState oldState = null;
 				if(!week)
 				{
 					// Width and height are swapped because the text is laid out before the
 					// 270-degree rotation turns it upright.
-					textR = new Rectangle(bounds.X, bounds.Y, bounds.Height, bounds.Width);
+					textBounds = new Rectangle(bounds.X, bounds.Y, bounds.Height, bounds.Width);
 
 					// The state is saved so the rotation does not leak into later drawing. It is
 					// restored only on the path that saved it.
 					oldState = e.Graphics.Save();
 					
-					// Both branches give half of textR.Width, which is bounds.Height. Rotating 270
+					// Both branches give half of textBounds.Width, which is bounds.Height. Rotating 270
 					// degrees about (Left + h/2, Top + h/2) maps the swapped rectangle exactly
 					// onto bounds. For example, a 24x75 cell gives a 75x24 text rectangle, an
 					// offset of 37.5, and the text lands back inside the 24x75 cell.
 					float rotateOffset = 0f;
-					if(textR.Width > textR.Height)
-						rotateOffset = Math.Max(textR.Width, textR.Height) / 2f;
+					if(textBounds.Width > textBounds.Height)
+						rotateOffset = Math.Max(textBounds.Width, textBounds.Height) / 2f;
 					else
-						rotateOffset = Math.Min(textR.Width, textR.Height) / 2f;
+						rotateOffset = Math.Min(textBounds.Width, textBounds.Height) / 2f;
 
-					e.Graphics.TranslateTransform(textR.Left + rotateOffset, textR.Top + rotateOffset);
+					e.Graphics.TranslateTransform(textBounds.Left + rotateOffset, textBounds.Top + rotateOffset);
 					e.Graphics.RotateTransform(270);
-					e.Graphics.TranslateTransform(-textR.Left - rotateOffset, -textR.Top - rotateOffset);
+					e.Graphics.TranslateTransform(-textBounds.Left - rotateOffset, -textBounds.Top - rotateOffset);
 				}
 				e.Graphics.DrawString(text, 
 									  e.Style.HeaderFont,
 									  foreBrush,
-					new RectangleF(textR.X,	textR.Y, textR.Width, textR.Height),
-									  week ? cleft : centered);
+					new RectangleF(textBounds.X,	textBounds.Y, textBounds.Width, textBounds.Height),
+									  week ? leftAligned : centered);
 
 				if(!week)
 					e.Graphics.Restore(oldState);
