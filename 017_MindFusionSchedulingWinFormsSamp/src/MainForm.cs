@@ -14,10 +14,10 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceTable
 		private System.ComponentModel.Container components = null;
 
         /// <summary>
-        /// Fill for "Office" cells; _brush2 below fills "Research" cells.
+        /// Fill for "Office" cells; _researchBrush below fills "Research" cells.
         /// </summary>
-        private Brush _brush1 = new SolidBrush(Color.FromArgb(254, 249, 207));
-        private Brush _brush2 = new SolidBrush(Color.FromArgb(254, 192, 203));
+        private Brush _officeBrush = new SolidBrush(Color.FromArgb(254, 249, 207));
+        private Brush _researchBrush = new SolidBrush(Color.FromArgb(254, 192, 203));
         private Font _font = new Font("Verdana", 7.5f, FontStyle.Underline);
         private Brush _textBrush = new SolidBrush(Color.FromArgb(22, 88, 92));
 
@@ -380,7 +380,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceTable
                     {
                         // Kevin's only items on 27 March are the untitled ones, so his cell is
                         // labelled as office time.
-                        e.Graphics.FillRectangle(_brush1, rc);
+                        e.Graphics.FillRectangle(_officeBrush, rc);
                         e.Graphics.DrawString("Office", _font, _textBrush, rcf, sf);
                     }
 
@@ -397,12 +397,12 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceTable
                             e.Resource.Id == "IdJason" ||
                             e.Resource.Id == "IdKevin")
                         {
-                            e.Graphics.FillRectangle(_brush1, rc);
+                            e.Graphics.FillRectangle(_officeBrush, rc);
                             e.Graphics.DrawString("Office", _font, _textBrush, rcf, sf);
                         }
                         if(e.Resource.Id == "IdFrank")
                         {
-                            e.Graphics.FillRectangle(_brush2, rc);
+                            e.Graphics.FillRectangle(_researchBrush, rc);
                             e.Graphics.DrawString("Research", _font, _textBrush, rcf, sf);
                         }
                     }
@@ -416,7 +416,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceTable
                             e.Resource.Id == "IdIvan" ||
                             e.Resource.Id == "IdKevin")
                         {
-                            e.Graphics.FillRectangle(_brush1, rc);
+                            e.Graphics.FillRectangle(_officeBrush, rc);
                             e.Graphics.DrawString("Office", _font, _textBrush, rcf, sf);
                         }
                     }
@@ -433,7 +433,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceTable
                             e.Resource.Id == "IdJason" ||
                             e.Resource.Id == "IdKevin")
                         {
-                            e.Graphics.FillRectangle(_brush1, rc);
+                            e.Graphics.FillRectangle(_officeBrush, rc);
                             e.Graphics.DrawString("Office", _font, _textBrush, rcf, sf);
                         }
                     }
@@ -442,7 +442,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ResourceTable
                     // Id.
                     if (e.Date.Date == new DateTime(2006, 3, 31))
                     {
-                        e.Graphics.FillRectangle(_brush1, rc);
+                        e.Graphics.FillRectangle(_officeBrush, rc);
                         e.Graphics.DrawString("Office", _font, _textBrush, rcf, sf);
                     }
                 }
