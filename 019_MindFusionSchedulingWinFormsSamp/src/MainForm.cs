@@ -381,17 +381,17 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.GoogleCalendar
 			}
 			else if (e.Element == CustomDrawElements.TimetableWholeDayHeader)
 			{
-				bool selected = e.Date == DateTime.Today;
+				bool today = e.Date == DateTime.Today;
 				// The day after today draws its left edge in the dark colour, closing today's
 				// column on the right.
-				bool selectedTomorrow = (e.Date.AddDays(-1) == DateTime.Today);
+				bool tomorrow = (e.Date.AddDays(-1) == DateTime.Today);
 
 				using (Pen edgesPen = new Pen(lineColor))
 					e.Graphics.DrawLine(edgesPen, e.Bounds.Right - 1, e.Bounds.Top, e.Bounds.Right - 1, e.Bounds.Bottom);
 
-				if (selected || selectedTomorrow)
+				if (today || tomorrow)
 				{
-					if (selected)
+					if (today)
 					{
 						using (Brush b = new SolidBrush(todayLightColor))
 							e.Graphics.FillRectangle(b, e.Bounds);
