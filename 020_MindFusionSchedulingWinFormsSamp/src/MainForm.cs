@@ -208,9 +208,9 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Holidays
 			DateTime from = new DateTime(visibleDate.Year, visibleDate.Month, 1);
 			DateTime to = new DateTime(visibleDate.Year, visibleDate.Month,
 				DateTime.DaysInMonth(visibleDate.Year, visibleDate.Month));
-			MindFusion.HolidayProviders.USHolidayProvider holidays =
+			MindFusion.HolidayProviders.USHolidayProvider provider =
 				new MindFusion.HolidayProviders.USHolidayProvider();
-			this.holidays = holidays.GetHolidays(from, to);
+			this.holidays = provider.GetHolidays(from, to);
 		}
 	}
 }
