@@ -645,15 +645,15 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 							{
 								rec.Pattern = RecurrencePattern.Weekly;
 								rec.Weeks = rrule.Interval;
-								DaysOfWeek dd = DaysOfWeek.None;
+								DaysOfWeek daysOfWeek = DaysOfWeek.None;
 								foreach (DDay.iCal.DataTypes.Recur.DaySpecifier d in rrule.ByDay)
 								{
 									// Weekly BYDAY days are OR-ed into one flags value, so
 									// BYDAY=MO,WE,FR gives a single item with Monday, Wednesday
 									// and Friday set.
-									dd = ToDaysOfWeek(d.DayOfWeek) | dd;
+									daysOfWeek = ToDaysOfWeek(d.DayOfWeek) | daysOfWeek;
 								}
-								rec.DaysOfWeek = dd;
+								rec.DaysOfWeek = daysOfWeek;
 							}
 							else if (rrule.Frequency == DDay.iCal.DataTypes.Recur.FrequencyType.Monthly)
 							{
@@ -827,39 +827,39 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 			iCalendar iCal = new iCalendar();
 			iCal.ProductID = "MindFusion.Scheduling Control";
 
-			foreach (Item i in calendar.Schedule.Items)
+			foreach (Item item in calendar.Schedule.Items)
 			{
-				Event e = iCal.Create<Event>();
-				CopyPropertiesNoRec(e, i);
+				Event ievent = iCal.Create<Event>();
+				CopyPropertiesNoRec(ievent, item);
 
-				if (i.Recurrence != null)
+				if (item.Recurrence != null)
 				{
 					Recur r = new Recur();
-					switch (i.Recurrence.RecurrenceEnd)
+					switch (item.Recurrence.RecurrenceEnd)
 					{
 						case RecurrenceEnd.EndDate:
 							// Count 0 means no COUNT is written, which matches the loader treating
 							// only Count > 0 as an occurrence limit.
 							r.Count = 0;
-							r.Until = new Date_Time(i.Recurrence.EndDate);
+							r.Until = new Date_Time(item.Recurrence.EndDate);
 							break;
 						case RecurrenceEnd.Never:
 							r.Count = 0;
 							r.Until = null;
 							break;
 						case RecurrenceEnd.NumOccurrences:
-							r.Count = i.Recurrence.NumOccurrences;
+							r.Count = item.Recurrence.NumOccurrences;
 							r.Until = null;
 							break;
 					}
-					switch (i.Recurrence.Pattern)
+					switch (item.Recurrence.Pattern)
 					{
 						case RecurrencePattern.Daily:
 							r.Frequency = Recur.FrequencyType.Daily;
-							switch (i.Recurrence.DailyRecurrence)
+							switch (item.Recurrence.DailyRecurrence)
 							{
 								case DailyRecurrence.ByDayInterval:
-									r.Interval = i.Recurrence.Days;
+									r.Interval = item.Recurrence.Days;
 									break;
 								// Weekend and weekday patterns are written as daily rules with
 								// BYDAY, which the loader turns into one weekly item per listed
@@ -881,45 +881,45 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 							break;
 						case RecurrencePattern.Weekly:
 							r.Frequency = Recur.FrequencyType.Weekly;
-							r.Interval = i.Recurrence.Weeks;
-							if ((i.Recurrence.DaysOfWeek & DaysOfWeek.Monday) > 0)
+							r.Interval = item.Recurrence.Weeks;
+							if ((item.Recurrence.DaysOfWeek & DaysOfWeek.Monday) > 0)
 							{
 								r.ByDay.Add(new Recur.DaySpecifier(System.DayOfWeek.Monday));
 							}
-							if ((i.Recurrence.DaysOfWeek & DaysOfWeek.Tuesday) > 0)
+							if ((item.Recurrence.DaysOfWeek & DaysOfWeek.Tuesday) > 0)
 							{
 								r.ByDay.Add(new Recur.DaySpecifier(System.DayOfWeek.Tuesday));
 							}
-							if ((i.Recurrence.DaysOfWeek & DaysOfWeek.Wednesday) > 0)
+							if ((item.Recurrence.DaysOfWeek & DaysOfWeek.Wednesday) > 0)
 							{
 								r.ByDay.Add(new Recur.DaySpecifier(System.DayOfWeek.Wednesday));
 							}
-							if ((i.Recurrence.DaysOfWeek & DaysOfWeek.Thursday) > 0)
+							if ((item.Recurrence.DaysOfWeek & DaysOfWeek.Thursday) > 0)
 							{
 								r.ByDay.Add(new Recur.DaySpecifier(System.DayOfWeek.Thursday));
 							}
-							if ((i.Recurrence.DaysOfWeek & DaysOfWeek.Friday) > 0)
+							if ((item.Recurrence.DaysOfWeek & DaysOfWeek.Friday) > 0)
 							{
 								r.ByDay.Add(new Recur.DaySpecifier(System.DayOfWeek.Friday));
 							}
-							if ((i.Recurrence.DaysOfWeek & DaysOfWeek.Saturday) > 0)
+							if ((item.Recurrence.DaysOfWeek & DaysOfWeek.Saturday) > 0)
 							{
 								r.ByDay.Add(new Recur.DaySpecifier(System.DayOfWeek.Saturday));
 							}
-							if ((i.Recurrence.DaysOfWeek & DaysOfWeek.Sunday) > 0)
+							if ((item.Recurrence.DaysOfWeek & DaysOfWeek.Sunday) > 0)
 							{
 								r.ByDay.Add(new Recur.DaySpecifier(System.DayOfWeek.Sunday));
 							}
 							break;
 						case RecurrencePattern.Monthly:
 							r.Frequency = Recur.FrequencyType.Monthly;
-							r.Interval = i.Recurrence.Months;
-							switch (i.Recurrence.MonthlyRecurrence)
+							r.Interval = item.Recurrence.Months;
+							switch (item.Recurrence.MonthlyRecurrence)
 							{
 								case MonthlyRecurrence.ByDayType:
 									Recur.DaySpecifier spec = new Recur.DaySpecifier();
-									spec.DayOfWeek = FromDayOfWeekType(i.Recurrence.Day);
-									switch (i.Recurrence.Occurrence)
+									spec.DayOfWeek = FromDayOfWeekType(item.Recurrence.Day);
+									switch (item.Recurrence.Occurrence)
 									{
 										case Occurrence.Last:
 											spec.Num = -1;
@@ -940,7 +940,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 									r.ByDay.Add(spec);
 									break;
 								case MonthlyRecurrence.ByDayNumber:
-									r.ByMonthDay.Add(i.Recurrence.DayOfMonth);
+									r.ByMonthDay.Add(item.Recurrence.DayOfMonth);
 									break;
 							}
 							break;
@@ -952,7 +952,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 					// Deleted occurrences are written as EXDATE at the occurrence start time, the
 					// key the loader uses to mark them again.
 					List<RecurrenceException> deleted = new List<RecurrenceException>();
-					foreach (RecurrenceException ex in i.Recurrence.Exceptions)
+					foreach (RecurrenceException ex in item.Recurrence.Exceptions)
 					{
 						if (ex.IsDeleted)
 						{
@@ -965,12 +965,12 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 					{
 						for (int j = 0; j < deleted.Count; j++)
 						{
-							e.AddSingleException(new Date_Time(deleted[j].Item.StartTime));
+							ievent.AddSingleException(new Date_Time(deleted[j].Item.StartTime));
 						}
 					}
 
 					// Save modified occurences.
-					foreach (RecurrenceException ex in i.Recurrence.Exceptions)
+					foreach (RecurrenceException ex in item.Recurrence.Exceptions)
 					{
 						if (ex.IsDeleted)
 						{
@@ -983,17 +983,17 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.ICalendarFormat
 						// The RECURRENCE-ID must be the start of the occurrence as generated, not
 						// of the edited item, which may have been moved; the occurrence index
 						// finds the unmoved one.
-						Item occ = i.Recurrence.GetOccurrence(ex.Item.OccurrenceIndex, ref canceled, true);
+						Item occ = item.Recurrence.GetOccurrence(ex.Item.OccurrenceIndex, ref canceled, true);
 						Date_TimeSerializer ser = new Date_TimeSerializer(new Date_Time(occ.StartTime));
 						string utcTime = ser.SerializeToString();
 						Property pRecId = new Property(modified, "RECURRENCE-ID", utcTime);
 
 						// The override shares the master's UID; on load this is how it is matched
 						// to the master through recurrentItems.
-						modified.UID = new DDay.iCal.DataTypes.Text(e.UID.Value);
+						modified.UID = new DDay.iCal.DataTypes.Text(ievent.UID.Value);
 					}
 					
-					e.AddRecurrence(r);
+					ievent.AddRecurrence(r);
 				}
 			}
 			
