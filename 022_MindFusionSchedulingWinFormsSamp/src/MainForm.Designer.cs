@@ -46,7 +46,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.InfoHeader
             this._btnToggle.TabIndex = 3;
             this._btnToggle.Text = "Toggle info";
             this._btnToggle.UseVisualStyleBackColor = true;
-            this._btnToggle.Click += new System.EventHandler(this.Button1_Click);
+            this._btnToggle.Click += new System.EventHandler(this._btnToggle_Click);
             // 
             // _pnlMain
             // 

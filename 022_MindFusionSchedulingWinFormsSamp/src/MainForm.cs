@@ -11,12 +11,12 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.InfoHeader {
         /// One parsed note per contact per day; the draw and tooltip handlers choose among these
         /// four.
         /// </summary>
-        private MindFusion.Text.StyledText aText1 = new MindFusion.Text.StyledText();
-        private MindFusion.Text.StyledText aText2 = new MindFusion.Text.StyledText();
-        private MindFusion.Text.StyledText aText3 = new MindFusion.Text.StyledText();
-        private MindFusion.Text.StyledText aText4 = new MindFusion.Text.StyledText();
-        private MindFusion.Text.Layout aLayout = new MindFusion.Text.Layout();
-        private System.Drawing.Font aFont = new System.Drawing.Font("Tahoma", 8.0f);
+        private MindFusion.Text.StyledText contact1NoteMay8 = new MindFusion.Text.StyledText();
+        private MindFusion.Text.StyledText contact2NoteMay8 = new MindFusion.Text.StyledText();
+        private MindFusion.Text.StyledText contact1NoteMay9 = new MindFusion.Text.StyledText();
+        private MindFusion.Text.StyledText contact2NoteMay9 = new MindFusion.Text.StyledText();
+        private MindFusion.Text.Layout noteLayout = new MindFusion.Text.Layout();
+        private System.Drawing.Font noteFont = new System.Drawing.Font("Tahoma", 8.0f);
 
         public MainForm() {
             InitializeComponent();
@@ -25,14 +25,14 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.InfoHeader {
         private void MainForm_Load(object sender, EventArgs e) {
             // Setup needs a graphics object to measure text; it is used only here and disposed
             // after.
-            MindFusion.Drawing.GraphicsEx gg = new MindFusion.Drawing.GraphicsEx(CreateGraphics());
+            MindFusion.Drawing.GraphicsEx graphics = new MindFusion.Drawing.GraphicsEx(CreateGraphics());
 
-            aText1.Setup("This is a <b>formatted</b> string.", gg, aFont);
-            aText2.Setup("This is <color=#009900>another</color> formatted string.", gg, aFont);
-            aText3.Setup("<i>Info message</i>.", gg, aFont);
-            aText4.Setup("This is <color=#ff0000><u>important</u></color>.", gg, aFont);
+            contact1NoteMay8.Setup("This is a <b>formatted</b> string.", graphics, noteFont);
+            contact2NoteMay8.Setup("This is <color=#009900>another</color> formatted string.", graphics, noteFont);
+            contact1NoteMay9.Setup("<i>Info message</i>.", graphics, noteFont);
+            contact2NoteMay9.Setup("This is <color=#ff0000><u>important</u></color>.", graphics, noteFont);
 
-            gg.Dispose();
+            graphics.Dispose();
         }
 
         // Draws formatted info text in calendar rectangle
@@ -58,18 +58,18 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.InfoHeader {
                     // Matched by Name, which the designer sets; renaming a contact leaves its cell
                     // empty.
                     if (e.Resource.Name == "contact1") {
-                        text = aText1;
+                        text = contact1NoteMay8;
                     }
                     if (e.Resource.Name == "contact2") {
-                        text = aText2;
+                        text = contact2NoteMay8;
                     }
                 }
                 else if (e.Date.Date == new System.DateTime(2007, 5, 9)) {
                     if (e.Resource.Name == "contact1") {
-                        text = aText3;
+                        text = contact1NoteMay9;
                     }
                     if (e.Resource.Name == "contact2") {
-                        text = aText4;
+                        text = contact2NoteMay9;
                     }
                 }
                 // Other cells keep the yellow border but get no text.
@@ -77,11 +77,11 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.InfoHeader {
                     return;
                 }
 
-                // aLayout is shared by all cells, so each layout must be drawn before the next
+                // noteLayout is shared by all cells, so each layout must be drawn before the next
                 // cell's layout.
-                aLayout.LayoutInRectangle(text, dest, options, e.Graphics, aFont);
+                noteLayout.LayoutInRectangle(text, dest, options, e.Graphics, noteFont);
                 // Offset is zero because the layout already holds dest's position.
-                aLayout.Draw(0.0f, 0.0f, new RenderTextCallback(RenderText), new DrawTextHint(e.Graphics, aFont, Brushes.Black, StringFormat.GenericDefault, true));
+                noteLayout.Draw(0.0f, 0.0f, new RenderTextCallback(RenderText), new DrawTextHint(e.Graphics, noteFont, Brushes.Black, StringFormat.GenericDefault, true));
             }
         }
 
@@ -96,18 +96,18 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.InfoHeader {
                 MindFusion.Text.Text text = null;
                 if (e.Time.Date == new System.DateTime(2007, 5, 8)) {
                     if (e.Resource.Name == "contact1") {
-                        text = aText1;
+                        text = contact1NoteMay8;
                     }
                     if (e.Resource.Name == "contact2") {
-                        text = aText2;
+                        text = contact2NoteMay8;
                     }
                 }
                 else if (e.Time.Date == new System.DateTime(2007, 5, 9)) {
                     if (e.Resource.Name == "contact1") {
-                        text = aText3;
+                        text = contact1NoteMay9;
                     }
                     if (e.Resource.Name == "contact2") {
-                        text = aText4;
+                        text = contact2NoteMay9;
                     }
                 }
 
@@ -120,7 +120,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.InfoHeader {
         }
 
         // Toggles visibility of the info header
-        private void Button1_Click(object sender, EventArgs e) {
+        private void _btnToggle_Click(object sender, EventArgs e) {
             // Any state other than Checked turns the header on.
             if (calendar.TimetableSettings.ShowInfoHeader == State.Enabled) {
                 calendar.TimetableSettings.ShowInfoHeader = State.Disabled;
