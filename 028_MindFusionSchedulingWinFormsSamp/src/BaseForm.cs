@@ -150,13 +150,13 @@ namespace MindFusion.Scheduling.WinForms.Samples
 				if( link != null && link.href.StartsWith("help:") )
 				{
 					// The text after "help:" is used as the help topic name.
-					string link_href = link.href.Substring( "help:".Length );
+					string helpTopic = link.href.Substring( "help:".Length );
 					string helpPath = ResolveHelpPath( _appPath );
 					// An empty path from ResolveHelpPath fails this test, so the click is left
 					// alone when no help file is found.
 					if( File.Exists( helpPath ) )
 					{
-						Help.ShowHelp(this, helpPath, HelpNavigator.Topic, link_href);
+						Help.ShowHelp(this, helpPath, HelpNavigator.Topic, helpTopic);
 						e.ReturnValue = false;
 					}
 				}
