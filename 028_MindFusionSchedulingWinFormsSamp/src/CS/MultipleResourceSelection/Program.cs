@@ -130,7 +130,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.MultipleResourceSelection
 				DateTime start = e.Date + e.StartTime;
 				DateTime end = e.Date + e.EndTime;
 
-				Brush sample_brush = new SolidBrush(Color.FromArgb(100, Color.Blue ));
+				Brush shadeBrush = new SolidBrush(Color.FromArgb(100, Color.Blue ));
 				DateTime selStart = calendar.Selection.Ranges[ 0 ];
 				DateTime selEnd = calendar.Selection.Ranges[ 1 ];
 
@@ -139,34 +139,34 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.MultipleResourceSelection
 				// that doesn't overlap matches none and stays unshaded.
 				if( selStart <= start && end <= selEnd )
 				{
-					graph.FillRectangle( sample_brush, bounds );
+					graph.FillRectangle( shadeBrush, bounds );
 				}
 				else if( start <= selStart && selEnd <= end )
 				{
 					int totalWidth = bounds.Width;
 					// Pixel offsets scale with time. For a 60 px cell from 14:00 to 15:00 and a
 					// selection starting at 14:15, the offset is 15/60*60 = 15 px left unshaded.
-					double devWidth1 = (int)((double)(selStart - start).Ticks/(double)(end - start).Ticks * totalWidth);
-					double devWidth2 = (int)((double)(end - selEnd).Ticks/(double)(end - start).Ticks * totalWidth);
+					double unshadedLeft = (int)((double)(selStart - start).Ticks/(double)(end - start).Ticks * totalWidth);
+					double unshadedRight = (int)((double)(end - selEnd).Ticks/(double)(end - start).Ticks * totalWidth);
 
-					Rectangle sampleBounds = new Rectangle( bounds.X + (int)devWidth1, bounds.Y, bounds.Width - (int)(devWidth1 + devWidth2), bounds.Height );
-					graph.FillRectangle( sample_brush, sampleBounds );
+					Rectangle shadedBounds = new Rectangle( bounds.X + (int)unshadedLeft, bounds.Y, bounds.Width - (int)(unshadedLeft + unshadedRight), bounds.Height );
+					graph.FillRectangle( shadeBrush, shadedBounds );
 				}
 				else if( selStart < start && start < selEnd )
 				{
 					int totalWidth = bounds.Width;
-					double devWidth2 = (int)((double)(end - selEnd).Ticks/(double)(end - start).Ticks * totalWidth);
+					double unshadedRight = (int)((double)(end - selEnd).Ticks/(double)(end - start).Ticks * totalWidth);
 
-					Rectangle sampleBounds = new Rectangle( bounds.X, bounds.Y, bounds.Width - (int)devWidth2, bounds.Height );
-					graph.FillRectangle( sample_brush, sampleBounds );
+					Rectangle shadedBounds = new Rectangle( bounds.X, bounds.Y, bounds.Width - (int)unshadedRight, bounds.Height );
+					graph.FillRectangle( shadeBrush, shadedBounds );
 				}
 				else if( selStart < end && end < selEnd )
 				{
 					int totalWidth = bounds.Width;
-					double devWidth1 = (int)((double)(selStart - start).Ticks/(double)(end - start).Ticks * totalWidth);
+					double unshadedLeft = (int)((double)(selStart - start).Ticks/(double)(end - start).Ticks * totalWidth);
 
-					Rectangle sampleBounds = new Rectangle( bounds.X + (int)devWidth1, bounds.Y, bounds.Width - (int)devWidth1, bounds.Height );
-					graph.FillRectangle( sample_brush, sampleBounds );
+					Rectangle shadedBounds = new Rectangle( bounds.X + (int)unshadedLeft, bounds.Y, bounds.Width - (int)unshadedLeft, bounds.Height );
+					graph.FillRectangle( shadeBrush, shadedBounds );
 				}
 			}
 			else if (e.Element == CustomDrawElements.ResourceViewRowHeader)
