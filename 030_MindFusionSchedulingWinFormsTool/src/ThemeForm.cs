@@ -346,10 +346,10 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 		/// </summary>
 		public void UpdateSourceCode()
 		{
-			// Requires this form to be an MDI child of a MainForm; otherwise mf is null and this
+			// Requires this form to be an MDI child of a MainForm; otherwise mainForm is null and this
 			// throws.
-			MainForm mf = MdiParent as MainForm;
-			SourceCodeOptions options = mf.ThemePack.Options;
+			MainForm mainForm = MdiParent as MainForm;
+			SourceCodeOptions options = mainForm.ThemePack.Options;
 			_sourceCodeText.Text = _theme.GenerateSourceCode(options);
 		}
 

@@ -22,16 +22,16 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 			{
 				// Only ASCII letters, digits and underscore count; any other character rejects the
 				// whole string.
-				bool isReg = ((ch >= 'a' && ch <= 'z')
+				bool isLetterOrUnderscore = ((ch >= 'a' && ch <= 'z')
 					|| (ch >= 'A' && ch <= 'Z')) || ch == '_';
-				bool isDig = (ch >= '0' && ch <= '9');
+				bool isDigit = (ch >= '0' && ch <= '9');
 
-				if(!isReg && !isDig)
+				if(!isLetterOrUnderscore && !isDigit)
 					return false;
 
 				// Only the first character is tested here, so "1abc" fails while "_1" and "a1"
 				// pass.
-				if(nMeaningfulChars == 0 && isDig)
+				if(nMeaningfulChars == 0 && isDigit)
 					return false;
 
 				nMeaningfulChars++;
