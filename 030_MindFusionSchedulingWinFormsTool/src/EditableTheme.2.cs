@@ -32,20 +32,20 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
             // The current field values are saved here so they can be put back after generation.
             // Every field overwritten below must appear in this list and in the restore block at
             // the end, or the editor's own theme would silently keep the calendar's objects.
-            ControlAppearance _controlAppearance = this._controlAppearance;
-            ControlStyle _controlStyle = this._controlStyle;
-            ListViewSettings _listViewSettings = this._listViewSettings;
-            ItemSettings _itemSettings = this._itemSettings;
-            MonthRangeSettings _monthRangeSettings = this._monthRangeSettings;
-            MonthSettings _monthSettings = this._monthSettings;
-            ResourceViewSettings _resourceViewSettings = this._resourceViewSettings;
-            State _selectionAllowMultiple = this._selectionAllowMultiple;
-            State _selectionEnabled = this._selectionEnabled;
-            State _selectionContinuous = this._selectionContinuous;
-            MindFusion.Scheduling.Style _selectionSelectedElementsStyle = this._selectionSelectedElementsStyle;
-            SelectionStyle _selectionStyle = this._selectionStyle;
-            TimetableSettings _timetableSettings = this._timetableSettings;
-            WeekRangeSettings _weekRangeSettings = this._weekRangeSettings;
+            ControlAppearance savedControlAppearance = this._controlAppearance;
+            ControlStyle savedControlStyle = this._controlStyle;
+            ListViewSettings savedListViewSettings = this._listViewSettings;
+            ItemSettings savedItemSettings = this._itemSettings;
+            MonthRangeSettings savedMonthRangeSettings = this._monthRangeSettings;
+            MonthSettings savedMonthSettings = this._monthSettings;
+            ResourceViewSettings savedResourceViewSettings = this._resourceViewSettings;
+            State savedSelectionAllowMultiple = this._selectionAllowMultiple;
+            State savedSelectionEnabled = this._selectionEnabled;
+            State savedSelectionContinuous = this._selectionContinuous;
+            MindFusion.Scheduling.Style savedSelectionSelectedElementsStyle = this._selectionSelectedElementsStyle;
+            SelectionStyle savedSelectionStyle = this._selectionStyle;
+            TimetableSettings savedTimetableSettings = this._timetableSettings;
+            WeekRangeSettings savedWeekRangeSettings = this._weekRangeSettings;
 
             // From here until the restore block the theme's fields refer to the calendar's setting
             // objects, so every GenerateValueExpression and AddInitializationCode call below reads
@@ -626,20 +626,20 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
             writer.Close();
 
             // WORKAROUND:
-            this._controlAppearance = _controlAppearance;
-            this._controlStyle = _controlStyle;
-            this._listViewSettings = _listViewSettings;
-            this._itemSettings = _itemSettings;
-            this._monthRangeSettings = _monthRangeSettings;
-            this._monthSettings = _monthSettings;
-            this._resourceViewSettings = _resourceViewSettings;
-            this._selectionAllowMultiple = _selectionAllowMultiple;
-            this._selectionEnabled = _selectionEnabled;
-            this._selectionContinuous = _selectionContinuous;
-            this._selectionSelectedElementsStyle = _selectionSelectedElementsStyle;
-            this._selectionStyle = _selectionStyle;
-            this._timetableSettings = _timetableSettings;
-            this._weekRangeSettings = _weekRangeSettings;
+            this._controlAppearance = savedControlAppearance;
+            this._controlStyle = savedControlStyle;
+            this._listViewSettings = savedListViewSettings;
+            this._itemSettings = savedItemSettings;
+            this._monthRangeSettings = savedMonthRangeSettings;
+            this._monthSettings = savedMonthSettings;
+            this._resourceViewSettings = savedResourceViewSettings;
+            this._selectionAllowMultiple = savedSelectionAllowMultiple;
+            this._selectionEnabled = savedSelectionEnabled;
+            this._selectionContinuous = savedSelectionContinuous;
+            this._selectionSelectedElementsStyle = savedSelectionSelectedElementsStyle;
+            this._selectionStyle = savedSelectionStyle;
+            this._timetableSettings = savedTimetableSettings;
+            this._weekRangeSettings = savedWeekRangeSettings;
 
             // return the generated source
             return builder.ToString();
