@@ -315,17 +315,17 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Zones
 			DateTime start = _calendar.Selection.Ranges[0];
 			DateTime end = _calendar.Selection.Ranges[1];
 
-			bool find = false;
+			bool found = false;
 			foreach (Zone z in _zones)
 			{
 				if (Intersect(z.Start, z.End, start, end))
 				{
-					find = true;
+					found = true;
 					break;
 				}
 			}
 
-			if (find)
+			if (found)
 			{
 				MessageBox.Show("Cannot create intersecting zones.");
 				return;
