@@ -111,7 +111,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Sync
 		/// Day style added to the overview in the constructor; its From and To are rewritten after
 		/// each scroll to mark the large calendar's visible dates.
 		/// </summary>
-		DateStyle _yearFormat;
+		DateStyle _visibleRangeStyle;
 
 		#endregion
   }

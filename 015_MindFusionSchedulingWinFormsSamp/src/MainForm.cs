@@ -30,11 +30,11 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Sync
 
 			_calendar.Selection.Changed += new EventHandler(Selection_Changed);
 
-			_yearFormat =	new DateStyle();
-			_yearFormat.Style = new Scheduling.Style();
-			_yearFormat.Style.Brush = new MindFusion.Drawing.SolidBrush(Color.LightSlateGray);
-			_yearFormat.Style.HeaderTextColor = Color.Yellow;
-			_year.DayStyles.Add(_yearFormat);
+			_visibleRangeStyle =	new DateStyle();
+			_visibleRangeStyle.Style = new Scheduling.Style();
+			_visibleRangeStyle.Style.Brush = new MindFusion.Drawing.SolidBrush(Color.LightSlateGray);
+			_visibleRangeStyle.Style.HeaderTextColor = Color.Yellow;
+			_year.DayStyles.Add(_visibleRangeStyle);
 			
 			UpdateYearView();
     }
@@ -67,8 +67,8 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Sync
 			DateTime lastDate = _calendar.GetLastVisibleDate();
 			// Moves the shared day style to highlight exactly the visible dates, then shows the
 			// month holding the first one.
-			_yearFormat.From = firstDate;
-			_yearFormat.To = lastDate;
+			_visibleRangeStyle.From = firstDate;
+			_visibleRangeStyle.To = lastDate;
 			_year.Date = firstDate;
 		}
 
