@@ -76,13 +76,13 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.CustomDrawElements
 			calendar.Draw += new EventHandler<DrawEventArgs>(calendar_Draw);
 
 			// add two resources to demonstrate grouping
-			Resource r = new Resource();
-			r.Name = "Resource #1";
-			calendar.Resources.Add(r);
+			Resource resource1 = new Resource();
+			resource1.Name = "Resource #1";
+			calendar.Resources.Add(resource1);
             
-			Resource r2 = new Resource();
-			r2.Name = "Resource #2";
-			calendar.Resources.Add(r2);
+			Resource resource2 = new Resource();
+			resource2.Name = "Resource #2";
+			calendar.Resources.Add(resource2);
 
 			// grouping is performed by the ResourceView
 			calendar.GroupType = GroupType.GroupByResources;
@@ -108,7 +108,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.CustomDrawElements
 			app.StartTime = new DateTime(2005, 9, 1, 4, 0, 0);
 			app.EndTime = new DateTime(2005, 9, 1, 6, 30, 0);
 			app.HeaderText = "Item #3";
-			app.Resources.Add(r);
+			app.Resources.Add(resource1);
 			calendar.Schedule.Items.Add(app);
 
 			app = new Appointment();
@@ -116,14 +116,14 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.CustomDrawElements
 			app.StartTime = new DateTime(2005, 9, 1, 6, 0, 0);
 			app.EndTime = new DateTime(2005, 9, 1, 10, 0, 0);
 			app.HeaderText = "Item 43";
-			app.Resources.Add(r);
+			app.Resources.Add(resource1);
 			calendar.Schedule.Items.Add(app);
 
 			app = new Appointment();
 			app.StartTime = new DateTime(2005, 9, 1);
 			app.EndTime = new DateTime(2005, 9, 2);
 			app.HeaderText = "Item #5";
-			app.Resources.Add(r2);
+			app.Resources.Add(resource2);
 			calendar.Schedule.Items.Add(app);
 		}
 
