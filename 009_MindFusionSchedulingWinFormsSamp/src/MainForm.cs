@@ -327,11 +327,11 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Highlighting
                 {
                     // The cell's own date plus its offset gives its absolute start. For example,
                     // 2006-08-08 plus 09:30 gives 09:30 on that day.
-                    DateTime dtDay = e.Date + e.StartTime;
-                    DateTime dtDayEnd = e.Date + e.EndTime;
+                    DateTime cellStart = e.Date + e.StartTime;
+                    DateTime cellEnd = e.Date + e.EndTime;
 
-                    if (dtDay <= _clickedDate &&
-                        dtDayEnd >= _clickedDate)
+                    if (cellStart <= _clickedDate &&
+                        cellEnd >= _clickedDate)
                     {
                         Rectangle r = e.Bounds;
                         // Shrinks the cell by 1 pixel on each side so the fill leaves the grid
@@ -342,14 +342,14 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.Highlighting
                 }
                 else if (e.Element == CustomDrawElements.TimetableCell || e.Element == CustomDrawElements.ResourceViewItems)
                 {
-                    DateTime dtDay = e.Date + e.StartTime;
-                    DateTime dtDayEnd = e.Date + e.EndTime;
+                    DateTime cellStart = e.Date + e.StartTime;
+                    DateTime cellEnd = e.Date + e.EndTime;
 
                     // The end bound is exclusive here but inclusive for headers. A click exactly
                     // at a cell's end time then highlights only the following cell, e.g. a
                     // 9:00–9:30 cell is skipped for a 9:30 click.
-                    if (dtDay <= _clickedDate &&
-                        dtDayEnd > _clickedDate)
+                    if (cellStart <= _clickedDate &&
+                        cellEnd > _clickedDate)
                     {
                         Rectangle r = e.Bounds;
                         r.Inflate(-1, -1);
