@@ -46,24 +46,24 @@ namespace MindFusion.Scheduling.Wpf.Samples.CS.Report
 			// duration red.
 			report = new Report(calendar.Schedule);
 
-			ReportColumn rc = report.CreateColumn();
-			rc.Property = "HeaderText";
-			rc.Header = "Appointment";
-			rc.Width = 100;
+			ReportColumn column = report.CreateColumn();
+			column.Property = "HeaderText";
+			column.Header = "Appointment";
+			column.Width = 100;
 
-			rc = report.CreateColumn();
-			rc.Property = "StartTime";
-			rc.Header = "From";
-			rc.Width = 40;
-			rc.Sort = Sort.Ascending;
-			rc.SortPriority = 2;
-			rc.ContentStyle.Background = new SolidColorBrush(Color.FromArgb(255, 245, 245, 255));
-			rc.AlternativeContentStyle.Background = new SolidColorBrush(Color.FromArgb(255, 230, 230, 255));
+			column = report.CreateColumn();
+			column.Property = "StartTime";
+			column.Header = "From";
+			column.Width = 40;
+			column.Sort = Sort.Ascending;
+			column.SortPriority = 2;
+			column.ContentStyle.Background = new SolidColorBrush(Color.FromArgb(255, 245, 245, 255));
+			column.AlternativeContentStyle.Background = new SolidColorBrush(Color.FromArgb(255, 230, 230, 255));
 
-			rc = report.CreateColumn();
-			rc.Property = "Duration";
-			rc.Header = "Duration";
-			rc.Width = 20;
+			column = report.CreateColumn();
+			column.Property = "Duration";
+			column.Header = "Duration";
+			column.Width = 20;
 
 			report.QueryText += new EventHandler<ReportQueryTextEventArgs>(report_QueryText);
 			report.QueryStyle += new EventHandler<ReportQueryStyleEventArgs>(report_QueryStyle);
