@@ -116,7 +116,7 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.DualView
 
         private void OnItemCreated(object sender, ItemEventArgs e)
         {
-            DateStyle ds;
+            DateStyle boldStyle;
             foreach(DateStyle dateStyle in _calendar.DayStyles)
             {
                 // At most one bold style per day; a day that already has one is left as is.
@@ -124,11 +124,11 @@ namespace MindFusion.Scheduling.WinForms.Samples.CS.DualView
                     return;
             }
 
-            ds = new DateStyle();
-            ds.From = ds.To = e.Item.StartTime.Date;
-            ds.Style.HeaderFont =
+            boldStyle = new DateStyle();
+            boldStyle.From = boldStyle.To = e.Item.StartTime.Date;
+            boldStyle.Style.HeaderFont =
                 new Font("Tahoma", 8, FontStyle.Bold);
-            _calendar.DayStyles.Add(ds);
+            _calendar.DayStyles.Add(boldStyle);
             _calendar.Invalidate();
         }
 
