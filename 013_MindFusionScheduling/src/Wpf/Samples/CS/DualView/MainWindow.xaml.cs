@@ -24,28 +24,28 @@ namespace MindFusion.Scheduling.Wpf.Samples.CS.DualView
 
         private void _calendar_CellPresenterCreated(object sender, CellPresenterEventArgs e)
         {
-            Style oStyle = this.FindResource("myStyle") as Style;
-            DateTime oStart = e.CellPresenter.StartTime;
-            DateTime oEnd = e.CellPresenter.StartTime;
+            Style busyDayStyle = this.FindResource("myStyle") as Style;
+            DateTime dayStart = e.CellPresenter.StartTime;
+            DateTime dayEnd = e.CellPresenter.StartTime;
             // Query to 23:59:59 of the cell's day, so items anywhere in that day count; a cell
             // starting at 5 March 00:00 queries up to 5 March 23:59:59.
-            oEnd = new DateTime(oEnd.Year, oEnd.Month, oEnd.Day, 23, 59, 59);
+            dayEnd = new DateTime(dayEnd.Year, dayEnd.Month, dayEnd.Day, 23, 59, 59);
                     
-            int iCount = _schedule.Schedule.GetAllItems(oStart, oEnd).Count;
+            int itemCount = _schedule.Schedule.GetAllItems(dayStart, dayEnd).Count;
                     
-            if (iCount > 0)
-                e.CellPresenter.Style = oStyle;
+            if (itemCount > 0)
+                e.CellPresenter.Style = busyDayStyle;
         }
         
         private void _schedule_ItemDeleted(object sender, ItemEventArgs e)
         {
-            DateTime oStart = e.Item.StartTime.Date;
-            DateTime oEnd = e.Item.EndTime;
-            oEnd = new DateTime(oEnd.Year, oEnd.Month, oEnd.Day, 23, 59, 59);
+            DateTime start = e.Item.StartTime.Date;
+            DateTime end = e.Item.EndTime;
+            end = new DateTime(end.Year, end.Month, end.Day, 23, 59, 59);
 
             // Refresh only when the deleted item's days hold no other items, since otherwise their
             // highlighting stays the same.
-            if (_schedule.Schedule.GetAllItems(oStart, oEnd).Count == 0)
+            if (_schedule.Schedule.GetAllItems(start, end).Count == 0)
             {
                 _calendar.BeginInit();
                 _calendar.EndInit();
