@@ -15,9 +15,9 @@ namespace Scheduling.Tests
 		/// WPF opens App.xaml's StartupUri as that path's .baml in the exe's &lt;Name&gt;.g.resources.
 		/// </summary>
 		[Theory]
-		[InlineData("008_MindFusionSchedulingWpfSamplesCS", "Tutorial6")]
-		[InlineData("011_MindFusionDataViewsWpfSamplesCSC", "CustomAppearance")]
-		[InlineData("029_MindFusionSchedulingWpfSamplesCS", "Report")]
+		[InlineData("Samples/Wpf/Tutorial6", "Tutorial6")]
+		[InlineData("Samples/DataViews/CustomAppearance", "CustomAppearance")]
+		[InlineData("Samples/Wpf/Report", "Report")]
 		public void TheStartupWindowIsWhereAppXamlPoints(string folder, string name)
 		{
 			string root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../..", folder);
