@@ -1,4 +1,4 @@
-// Stand-in for the outside DDay.iCal assembly (old 0.x API) that sample 021 uses, which is not
+// Stand-in for the outside DDay.iCal assembly (old 0.x API) that the ICalendarFormat sample uses, which is not
 // available here: the calendar and the components that sample calls.
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
-// Stand-in for the charts assembly that 005 and 011 reference, which is not available here:
-// the activity (Gantt) chart and the resource chart, written from 011's calls. Both show the
+// Stand-in for the charts assembly that the DataViews samples reference, which is not available here:
+// the activity (Gantt) chart and the resource chart, written from CustomAppearance's calls. Both show the
 // IProjectViewModel in their DataContext as plain bars on a day scale, and raise the
 // presenter-created events as they make a presenter for an element.
 using System;

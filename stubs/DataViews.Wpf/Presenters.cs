@@ -1,5 +1,5 @@
-// Stand-in for the charts assembly that 005 and 011 reference, which is not available here:
-// the presenters that draw the charts' elements, written from 011's calls. Each draws itself
+// Stand-in for the charts assembly that the DataViews samples reference, which is not available here:
+// the presenters that draw the charts' elements, written from CustomAppearance's calls. Each draws itself
 // plainly in OnRender and redraws whenever one of its properties changes.
 using System;
 using System.Globalization;

@@ -1,5 +1,5 @@
-// Stand-in for the charts assembly that 005 and 011 reference, which is not available here:
-// the interfaces, enums and event arguments that 005 and 011 use, written from their calls.
+// Stand-in for the charts assembly that the DataViews samples reference, which is not available here:
+// the interfaces, enums and event arguments that Model and CustomAppearance use, written from their calls.
 using System;
 using System.Collections.Generic;
 

@@ -1,7 +1,7 @@
-// Stand-in for the charts assembly that 005 and 011 reference, which is not available here:
+// Stand-in for the charts assembly that the DataViews samples reference, which is not available here:
 // the project view model that ActivityChart.CreateViewModel builds over the caller's collections.
 // Model objects are read and written by property name (Title, Start, Finish, Progress, SubTasks;
-// Title, Description, Allocations; Start, End, Progress, Task, Asset), as 005's types use them.
+// Title, Description, Allocations; Start, End, Progress, Task, Asset), as Model's types use them.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the outside HolidayProviders assembly that sample 020 uses (not available here):
+// Stand-in for the outside HolidayProviders assembly that the Holidays sample uses (not available here):
 // it computes the US federal holidays (5 U.S.C. 6103) for the range asked.
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 // Stand-in for the COM interop assembly of the HTML document object model (mshtml). There is no
 // COM and no browser engine here: WebBrowser.Document stays null under Mono, so the samples'
-// null checks skip these types. Only the interfaces and members BaseForm and sample 021 call.
+// null checks skip these types. Only the interfaces and members BaseForm and the ICalendarFormat sample call.
 namespace mshtml
 {
 	public interface IHTMLStyle
