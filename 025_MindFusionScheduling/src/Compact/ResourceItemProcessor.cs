@@ -39,10 +39,10 @@ namespace MindFusion.Scheduling.WinForms
 			if (cells.Count == 0)
 				return null;
 
-			ResourceViewSettings settings2 = Calendar.ResourceViewSettings;
-			ItemSettings settings3 = Calendar.ItemSettings;
+			ResourceViewSettings resourceSettings = Calendar.ResourceViewSettings;
+			ItemSettings itemSettings = Calendar.ItemSettings;
 
-			if (settings3.ItemsVisible != State.Enabled)
+			if (itemSettings.ItemsVisible != State.Enabled)
 			{
 				return null;
 			}
@@ -50,39 +50,39 @@ namespace MindFusion.Scheduling.WinForms
 			{
 				if (Processor is GeneralItemProcessor)
 				{
-					GeneralItemProcessor processor2 = Processor as GeneralItemProcessor;
+					GeneralItemProcessor generalProcessor = Processor as GeneralItemProcessor;
 
 					// Collisions are turned off when grouped, so grouped items are not pushed into
 					// separate lanes.
-					processor2.EnableCollisions = !grouped;
-					processor2.FixedItemSize = settings2.ViewStyle == ResourceViewStyle.Lanes;
-					processor2.ProcessAllDayItems = true;
-					processor2.ProcessNonAllDayItems = true;
-					processor2.RightToLeft = Calendar.IsRightToLeft;
-					processor2.SelectedLast = selectedLast;
-					processor2.EnableSnapping = false;
-					processor2.ItemScroll = firstLane;
+					generalProcessor.EnableCollisions = !grouped;
+					generalProcessor.FixedItemSize = resourceSettings.ViewStyle == ResourceViewStyle.Lanes;
+					generalProcessor.ProcessAllDayItems = true;
+					generalProcessor.ProcessNonAllDayItems = true;
+					generalProcessor.RightToLeft = Calendar.IsRightToLeft;
+					generalProcessor.SelectedLast = selectedLast;
+					generalProcessor.EnableSnapping = false;
+					generalProcessor.ItemScroll = firstLane;
 
-					if (settings2.ViewStyle == ResourceViewStyle.Lanes)
+					if (resourceSettings.ViewStyle == ResourceViewStyle.Lanes)
 					{
 						// With both real paddings at 2, the offset is 0 + 0 + 1 = 1. A lane size
 						// of 20 then gives items 19 pixels with 1 pixel of spacing.
-						int offset = settings3.RealPaddingTop - 2 + (settings3.RealPaddingBottom - 2) + 1;
-						processor2.ItemSize = settings2.LaneSize - offset;
-						processor2.ItemSpacing = offset;
-						processor2.MinItemSize = 0;
+						int offset = itemSettings.RealPaddingTop - 2 + (itemSettings.RealPaddingBottom - 2) + 1;
+						generalProcessor.ItemSize = resourceSettings.LaneSize - offset;
+						generalProcessor.ItemSpacing = offset;
+						generalProcessor.MinItemSize = 0;
 					}
 					else
 					{
-						processor2.ItemSize = 0;
-						processor2.ItemSpacing = settings3.Spacing - 2;
-						processor2.MinItemSize = settings2.MinItemSize;
+						generalProcessor.ItemSize = 0;
+						generalProcessor.ItemSpacing = itemSettings.Spacing - 2;
+						generalProcessor.MinItemSize = resourceSettings.MinItemSize;
 					}
 
-					processor2.ConsiderOutsiders = true;
+					generalProcessor.ConsiderOutsiders = true;
 					// The handler is added every time Process runs and is never removed. With a
 					// reused processor it would fire once per earlier call.
-					processor2.QueryItemLength += OnQueryItemLength;
+					generalProcessor.QueryItemLength += OnQueryItemLength;
 				}
 
 				IList<ItemInfo<CalendarItem>> infos = Processor.Process(items, cells);
@@ -122,25 +122,25 @@ namespace MindFusion.Scheduling.WinForms
 
 		void OnQueryItemLength(object sender, ItemLengthEventArgs e)
 		{
-			ResourceViewSettings settings2 = Calendar.ResourceViewSettings;
-			switch (settings2.ResourceLengthMethod)
+			ResourceViewSettings resourceSettings = Calendar.ResourceViewSettings;
+			switch (resourceSettings.ResourceLengthMethod)
 			{
 			case ResourceLengthMethod.MinimumFixed:
 				// A fixed minimum length is used for every item.
-				e.Length = settings2.MinResourceLength;
+				e.Length = resourceSettings.MinResourceLength;
 				return;
 			case ResourceLengthMethod.MinimumAuto:
-				Graphics graphics1 = Calendar.CreateGraphics();
-				Item item1 = (e.Item as CalendarItem).Item;
+				Graphics graphics = Calendar.CreateGraphics();
+				Item item = (e.Item as CalendarItem).Item;
 				// The item's own style is combined with the calendar's item style. If the combined
 				// style has no header font, the resource view style's header font is used instead.
-				Style style1 = new Style(item1.Style, Calendar.ItemSettings.Style);
-				Font font1 = style1.HeaderFont;
-				if (font1 == null)
-					font1 = settings2.Style.HeaderFont;
+				Style style = new Style(item.Style, Calendar.ItemSettings.Style);
+				Font font = style.HeaderFont;
+				if (font == null)
+					font = resourceSettings.Style.HeaderFont;
 				// The length is the measured header text width plus 5 pixels of slack.
-				e.Length = (int)(graphics1.MeasureString(item1.HeaderText, font1).Width) + 5;
-				graphics1.Dispose();
+				e.Length = (int)(graphics.MeasureString(item.HeaderText, font).Width) + 5;
+				graphics.Dispose();
 				return;
 			}
 		}
@@ -201,8 +201,8 @@ namespace MindFusion.Scheduling.WinForms
 			base.DrawItem(painter, info, itemRect);
 
 			// draw adornments
-			System.Drawing.Pen pen1 = new System.Drawing.Pen(style.LineColor);
-			System.Drawing.Brush brush1 = new System.Drawing.SolidBrush(style.FillColor);
+			System.Drawing.Pen pen = new System.Drawing.Pen(style.LineColor);
+			System.Drawing.Brush brush = new System.Drawing.SolidBrush(style.FillColor);
 
 			if (!item.HideAdornments)
 			{
@@ -226,28 +226,28 @@ namespace MindFusion.Scheduling.WinForms
 						adjusted.Width -= info.EndPadding - 1;
 					}
 
-					target.FillRectangle(brush1, adjusted);
-					target.DrawRectangle(pen1, durationRect);
+					target.FillRectangle(brush, adjusted);
+					target.DrawRectangle(pen, durationRect);
 				}
 
 				if (selected)
 				{
 					if (info.StartsHere)
 					{
-						target.FillRectangle(brush1, resizeStartRect);
-						target.DrawRectangle(pen1, resizeStartRect);
+						target.FillRectangle(brush, resizeStartRect);
+						target.DrawRectangle(pen, resizeStartRect);
 					}
 
 					if (info.EndsHere)
 					{
-						target.FillRectangle(brush1, resizeEndRect);
-						target.DrawRectangle(pen1, resizeEndRect);
+						target.FillRectangle(brush, resizeEndRect);
+						target.DrawRectangle(pen, resizeEndRect);
 					}
 				}
 			}
 
-			brush1.Dispose();
-			pen1.Dispose();
+			brush.Dispose();
+			pen.Dispose();
 		}
 
 		protected override IItemViewer CreateDefaultItemViewer(Painter painter)
@@ -426,13 +426,13 @@ namespace MindFusion.Scheduling.WinForms
 			if (infos == null)
 				return minLaneCount;
 
-			int partialResult = 0;
+			int maxLane = 0;
 			foreach (ItemInfo<CalendarItem> info in infos)
-				partialResult = Math.Max(info.Position + firstLane, partialResult);
+				maxLane = Math.Max(info.Position + firstLane, maxLane);
 
 			// Positions are zero based, so the highest lane + 1 is the count. It is never less
 			// than minLaneCount.
-			return Math.Max(minLaneCount, partialResult + 1);
+			return Math.Max(minLaneCount, maxLane + 1);
 		}
 
 		protected override bool UpdateItemListLane(ItemInfo<CalendarItem> info)
