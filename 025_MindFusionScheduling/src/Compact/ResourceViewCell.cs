@@ -28,8 +28,8 @@ namespace MindFusion.Scheduling.WinForms
 			Rectangle bounds)
 			: base(calendar, parent)
 		{
-			_overridenVisibleRows = -1;
-			_overridenVisibleColumns = -1;
+			_overriddenVisibleRows = -1;
+			_overriddenVisibleColumns = -1;
 			Rebuild();
 
 			this.Bounds = bounds;
@@ -189,8 +189,8 @@ namespace MindFusion.Scheduling.WinForms
 			if (bounds.Width <= 0 || bounds.Height <= 0)
 				return;
 
-			ResourceViewSettings settings2 = Calendar.ResourceViewSettings;
-			TimelineSettings bottomSettings = settings2.BottomTimelineSettings;
+			ResourceViewSettings resourceSettings = Calendar.ResourceViewSettings;
+			TimelineSettings bottomSettings = resourceSettings.BottomTimelineSettings;
 
 			Style style = settings.Style;
 
@@ -198,19 +198,19 @@ namespace MindFusion.Scheduling.WinForms
 			DateTime last = GetLastVisibleDate();
 
 			int groupLabelSize = 0;
-			if (settings2.RealGroupRowHeader)
-				groupLabelSize = settings2.RowHeaderSize;
+			if (resourceSettings.RealGroupRowHeader)
+				groupLabelSize = resourceSettings.RowHeaderSize;
 
 			int spaceSize = bounds.Width - groupLabelSize;
 			// A zero span would divide by zero, so every x mapping below is guarded by tspan != 0
 			// and collapses to the left edge of the scale area.
-			long tspan = ResourceViewHelper.CalculateTimeSpan(first, last, settings2);
+			long tspan = ResourceViewHelper.CalculateTimeSpan(first, last, resourceSettings);
 
 			// The first cell starts at the first unit boundary after the first visible date, moved
 			// past hidden time at bottom timeline granularity; the part cut off before it is drawn
 			// after the loop.
 			DateTime nonHidingFirst = ResourceViewHelper.GetFirstDateAfter(first, settings.Unit, settings.UnitCount);
-			nonHidingFirst = ResourceViewHelper.GetNextDateNH(nonHidingFirst, settings2, bottomSettings.Unit, bottomSettings.UnitCount);
+			nonHidingFirst = ResourceViewHelper.GetNextDateNH(nonHidingFirst, resourceSettings, bottomSettings.Unit, bottomSettings.UnitCount);
 
 			DateTime startDate = nonHidingFirst;
 
@@ -224,14 +224,14 @@ namespace MindFusion.Scheduling.WinForms
 			{
 				// Unless padding dates are enabled, no cell starts at or past the view's last date
 				// even when more time is scrolled into view.
-				if (startDate >= GetLastDate() && settings2.ShowPaddingDates != State.Enabled)
+				if (startDate >= GetLastDate() && resourceSettings.ShowPaddingDates != State.Enabled)
 					break;
 
 				DateTime endDate = ResourceViewHelper.GetNextDate(startDate, settings.Unit, settings.UnitCount);
 				// The unadjusted end is kept for the current-time test, because the adjusted end
 				// may jump past a hidden range that takes no width.
 				DateTime rawDate = endDate;
-				endDate = ResourceViewHelper.GetNextDateNH(endDate, settings2, settings.Unit, settings.UnitCount);
+				endDate = ResourceViewHelper.GetNextDateNH(endDate, resourceSettings, settings.Unit, settings.UnitCount);
 
 				int left = bounds.Left + groupLabelSize;
 
@@ -239,14 +239,14 @@ namespace MindFusion.Scheduling.WinForms
 				// measured by CalculateTimeSpan, so hidden time takes no width. Example: tspan 10
 				// hours, startDate 3 hours in, spaceSize 500 gives left = 150.
 				if (tspan != 0L)
-					left += (int)(((float)ResourceViewHelper.CalculateTimeSpan(first, startDate, settings2) / (float)tspan) * spaceSize);
+					left += (int)(((float)ResourceViewHelper.CalculateTimeSpan(first, startDate, resourceSettings) / (float)tspan) * spaceSize);
 
 				int top = bounds.Top;
 
 				int right = bounds.Left + groupLabelSize;
 
 				if (tspan != 0L)
-					right += (int)(((float)ResourceViewHelper.CalculateTimeSpan(first, endDate, settings2) / (float)tspan) * spaceSize);
+					right += (int)(((float)ResourceViewHelper.CalculateTimeSpan(first, endDate, resourceSettings) / (float)tspan) * spaceSize);
 
 				int bottom = bounds.Bottom;
 
@@ -281,10 +281,10 @@ namespace MindFusion.Scheduling.WinForms
 
 				if (subTicks)
 				{
-					int sbticksPerTick = 5;
+					int pixelsPerSubtick = 5;
 					// About one sub-tick every 5 pixels: a 23 pixel cell gives 23/5 - 1 = 3
 					// sub-ticks spaced 23/4 = 5.75 apart. Cells under 10 pixels get none.
-					int subticks = ((right - left) / sbticksPerTick) - 1;
+					int subticks = ((right - left) / pixelsPerSubtick) - 1;
 					float subtickSize = (right - left) / (float)(subticks + 1);
 
 					int stSize = subTickSize;
@@ -383,8 +383,8 @@ namespace MindFusion.Scheduling.WinForms
 			{
 				if (settings.SpanCellCount == 0)
 				{
-					if (settings2.TimelineScale < 100)
-						step = (int)Math.Ceiling(100d / settings2.TimelineScale);
+					if (resourceSettings.TimelineScale < 100)
+						step = (int)Math.Ceiling(100d / resourceSettings.TimelineScale);
 				}
 				else
 					step = settings.SpanCellCount;
@@ -427,7 +427,7 @@ namespace MindFusion.Scheduling.WinForms
 			{
 				// draw date span that contains the portion of view period not cut off by padding days
 				DateTime previousTime = ResourceViewHelper.GetPreviousDate(nonHidingFirst, settings.Unit, settings.UnitCount);
-				previousTime = ResourceViewHelper.GetPreviousDateNH(previousTime, settings2, settings.Unit, settings.UnitCount);
+				previousTime = ResourceViewHelper.GetPreviousDateNH(previousTime, resourceSettings, settings.Unit, settings.UnitCount);
 				string s = previousTime.ToString(settings.Format, Calendar.GetFormatInfo()).Trim();
 
 				Rectangle cell;
@@ -442,7 +442,7 @@ namespace MindFusion.Scheduling.WinForms
 
 					int right = bounds.Left + groupLabelSize;
 					if (tspan != 0L)
-						right += (int)(((float)ResourceViewHelper.CalculateTimeSpan(first, nonHidingFirst, settings2) / (float)tspan) * spaceSize);
+						right += (int)(((float)ResourceViewHelper.CalculateTimeSpan(first, nonHidingFirst, resourceSettings) / (float)tspan) * spaceSize);
 
 					int bottom = bounds.Bottom;
 
@@ -464,14 +464,14 @@ namespace MindFusion.Scheduling.WinForms
 					int left = bounds.Left + groupLabelSize;
 
 					if (tspan != 0L)
-						left += (int)(((float)ResourceViewHelper.CalculateTimeSpan(first, previousTime, settings2) / (float)tspan) * spaceSize);
+						left += (int)(((float)ResourceViewHelper.CalculateTimeSpan(first, previousTime, resourceSettings) / (float)tspan) * spaceSize);
 
 					int top = bounds.Top;
 
 					int right = bounds.Left + groupLabelSize;
 
 					if (tspan != 0L)
-						right += (int)(((float)ResourceViewHelper.CalculateTimeSpan(first, nonHidingFirst, settings2) / (float)tspan) * spaceSize);
+						right += (int)(((float)ResourceViewHelper.CalculateTimeSpan(first, nonHidingFirst, resourceSettings) / (float)tspan) * spaceSize);
 
 					int bottom = bounds.Bottom;
 
@@ -497,21 +497,21 @@ namespace MindFusion.Scheduling.WinForms
 				{
 					DateTime now = Calendar.CurrentTime;
 
-					DateTime s2 = first;
+					DateTime start = first;
 					DateTime e = last;
 					// The current-time test ends at nonHidingFirst because the loop cells already
 					// cover later times. Hidden time is not counted in the position.
 					if (e > nonHidingFirst) e = nonHidingFirst;
 
-					if ((s2 <= now) && (now < e))
+					if ((start <= now) && (now < e))
 					{
 						Rectangle cross = Rectangle.Intersect(cell, timelineBounds);
 						if (cross.Width != 0)
 						{
 							// Here the position uses CalculateTimeSpan, which skips hidden time,
 							// while the loop cells use raw ticks.
-							int relativeNowPos = (int)(((float)ResourceViewHelper.CalculateTimeSpan(s2, now, settings2) /
-								(float)ResourceViewHelper.CalculateTimeSpan(s2, e, settings2)) * cross.Width);
+							int relativeNowPos = (int)(((float)ResourceViewHelper.CalculateTimeSpan(start, now, resourceSettings) /
+								(float)ResourceViewHelper.CalculateTimeSpan(start, e, resourceSettings)) * cross.Width);
 
 							Rectangle nowPos = Rectangle.Empty;
 							nowPos.X = cross.X + relativeNowPos - 15;
@@ -561,8 +561,8 @@ namespace MindFusion.Scheduling.WinForms
 					int right = cell.Right;
 					int bottom = cell.Bottom;
 
-					int sbticksPerTick = 5;
-					int subticks = ((right - left) / sbticksPerTick) - 1;
+					int pixelsPerSubtick = 5;
+					int subticks = ((right - left) / pixelsPerSubtick) - 1;
 					float subtickSize = (right - left) / (float)(subticks + 1);
 
 					int stSize = subTickSize;
@@ -730,9 +730,9 @@ namespace MindFusion.Scheduling.WinForms
 			DateTime firstDate = GetFirstDate();
 			// The length of one bottom unit is measured from the first date, so units of uneven
 			// length, such as months, are scaled by the first one.
-			DateTime f = ResourceViewHelper.GetNextDate(firstDate, bottomSettings.Unit, bottomSettings.UnitCount);
+			DateTime firstUnitEnd = ResourceViewHelper.GetNextDate(firstDate, bottomSettings.Unit, bottomSettings.UnitCount);
 
-			long relativeSpan = f.Ticks - firstDate.Ticks;
+			long relativeSpan = firstUnitEnd.Ticks - firstDate.Ticks;
 
 			int dx = 0;
 			// In right-to-left layout, dx starts at zero, so x does not affect the result.
@@ -948,12 +948,12 @@ namespace MindFusion.Scheduling.WinForms
 			DateTime last = this.GetLastDate();
 			float cellSize = ResourceViewHelper.GetCellSize(Calendar);
 
-			DateTime f = ResourceViewHelper.GetNextDate(first, bottomSettings.Unit, bottomSettings.UnitCount);
+			DateTime firstUnitEnd = ResourceViewHelper.GetNextDate(first, bottomSettings.Unit, bottomSettings.UnitCount);
 
 			// Column counts are in ScrollStep units. Example: 48 hours in ScrollStep 1 hour gives
 			// 48 total columns, and 500 pixels at 40 pixels per hour unit, which is 12.5 hours,
 			// gives 12 visible columns.
-			long relativeSpan = f.Ticks - first.Ticks;
+			long relativeSpan = firstUnitEnd.Ticks - first.Ticks;
 
 			int dx = _contentsBounds.Width;
 			if (settings.RealGroupRowHeader)
@@ -1041,8 +1041,8 @@ namespace MindFusion.Scheduling.WinForms
 			base.UpdateChildren(fromScroll);
 		}
 
-		private int _overridenVisibleRows;
-		private int _overridenVisibleColumns;
+		private int _overriddenVisibleRows;
+		private int _overriddenVisibleColumns;
 
 		private int _visibleColumns;
 		private int _totalColumns;
@@ -1072,7 +1072,7 @@ namespace MindFusion.Scheduling.WinForms
 							grouped ? resource : null,
 							newRows.Count));
 
-						row.OverrideVisibleRange(_overridenVisibleRows, _overridenVisibleColumns);
+						row.OverrideVisibleRange(_overriddenVisibleRows, _overriddenVisibleColumns);
 					}
 				}
 			}
@@ -1149,7 +1149,7 @@ namespace MindFusion.Scheduling.WinForms
 			TimelineSettings bottomSettings = settings.BottomTimelineSettings;
 
 			DateTime first = GetFirstDate();
-			DateTime f = ResourceViewHelper.GetNextDate(first, bottomSettings.Unit, bottomSettings.UnitCount);
+			DateTime firstUnitEnd = ResourceViewHelper.GetNextDate(first, bottomSettings.Unit, bottomSettings.UnitCount);
 
 			int dx = _contentsBounds.Width;
 			if (settings.RealGroupRowHeader)
@@ -1157,7 +1157,7 @@ namespace MindFusion.Scheduling.WinForms
 
 			float cellSize = ResourceViewHelper.GetCellSize(Calendar);
 
-			long relativeSpan = f.Ticks - first.Ticks;
+			long relativeSpan = firstUnitEnd.Ticks - first.Ticks;
 
 			// The visible width is converted to time with the length of the first bottom unit, the
 			// same way GetTimeFromPoint does it.
@@ -1231,8 +1231,8 @@ namespace MindFusion.Scheduling.WinForms
 		public override void OverrideVisibleRange(int rows, int columns)
 		{
 			// The override is stored so Rebuild can pass it to newly built rows.
-			_overridenVisibleRows = rows;
-			_overridenVisibleColumns = columns;
+			_overriddenVisibleRows = rows;
+			_overriddenVisibleColumns = columns;
 
 			base.OverrideVisibleRange(rows, columns);
 		}
