@@ -59,19 +59,19 @@ namespace MindFusion.Scheduling.WinForms
 			switch (unit)
 			{
 				case TimeUnit.Second:
-					borderTicks = unitCount * 10000000L;
+					borderTicks = unitCount * TimeSpan.TicksPerSecond;
 					break;
 				case TimeUnit.Minute:
-					borderTicks = unitCount * 600000000L;
+					borderTicks = unitCount * TimeSpan.TicksPerMinute;
 					break;
 				case TimeUnit.Hour:
-					borderTicks = unitCount * 36000000000L;
+					borderTicks = unitCount * TimeSpan.TicksPerHour;
 					break;
 				case TimeUnit.Day:
-					borderTicks = unitCount * 864000000000L;
+					borderTicks = unitCount * TimeSpan.TicksPerDay;
 					break;
 				case TimeUnit.Week:
-					borderTicks = unitCount * 864000000000L * 7L;
+					borderTicks = unitCount * TimeSpan.TicksPerDay * 7L;
 					break;
 				case TimeUnit.Month:
 					// Months are counted from year zero so that groups of unitCount months line up
@@ -98,12 +98,12 @@ namespace MindFusion.Scheduling.WinForms
 			if (borderTicks == 0)
 				return date;
 
-			long partition1 = ticks / borderTicks;
+			long borderCount = ticks / borderTicks;
 			// A remainder means the date lies inside a unit, so it is rounded up; an exact
 			// multiple stays where it is.
 			if (ticks % borderTicks > 0)
-				partition1++;
-			return new DateTime(partition1 * borderTicks);
+				borderCount++;
+			return new DateTime(borderCount * borderTicks);
 		}
 
 		/// <summary>
@@ -210,8 +210,8 @@ namespace MindFusion.Scheduling.WinForms
 					// The fixed length in cells is turned into ticks through the ticks per pixel
 					// ratio; 2 cells with cellTicks 36000000000 and cellSize 40 give 1800000000
 					// ticks.
-					long ticksPerProtugal = (long)(fixedCells * (cellTicks / cellSize));
-					DateTime evenDateF = item.StartTime + new TimeSpan(ticksPerProtugal);
+					long fixedLengthTicks = (long)(fixedCells * (cellTicks / cellSize));
+					DateTime evenDateF = item.StartTime + new TimeSpan(fixedLengthTicks);
 
 					// The minimum only extends an item; an item that is already longer keeps its
 					// own end.
@@ -229,8 +229,8 @@ namespace MindFusion.Scheduling.WinForms
 					// Five pixels of padding are added, matching GetCellSize, before the header
 					// width is turned into ticks.
 					int width = graphics.MeasureString(item.HeaderText, headerFont).Width + 5;
-					long ticksPerProp = (long)(width * (cellTicks / cellSize));
-					DateTime evenDate = item.StartTime + new TimeSpan(ticksPerProp);
+					long headerWidthTicks = (long)(width * (cellTicks / cellSize));
+					DateTime evenDate = item.StartTime + new TimeSpan(headerWidthTicks);
 
 					if (item.EndTime > evenDate)
 						return item.EndTime;
@@ -587,32 +587,28 @@ namespace MindFusion.Scheduling.WinForms
 		/// </summary>
 		static public TimeSpan GetTimeSpan(TimeUnit unit, float scale)
 		{
-			long temp = 0;
+			long unitTicks = 0;
 			switch (unit)
 			{
 				case TimeUnit.Second:
-					TimeSpan span1 = TimeSpan.FromSeconds(1);
-					temp = span1.Ticks;
+					unitTicks = TimeSpan.FromSeconds(1).Ticks;
 					break;
 				case TimeUnit.Minute:
-					TimeSpan span2 = TimeSpan.FromMinutes(1);
-					temp = span2.Ticks;
+					unitTicks = TimeSpan.FromMinutes(1).Ticks;
 					break;
 				case TimeUnit.Hour:
-					TimeSpan span3 = TimeSpan.FromHours(1);
-					temp = span3.Ticks;
+					unitTicks = TimeSpan.FromHours(1).Ticks;
 					break;
 				case TimeUnit.Day:
-					TimeSpan span4 = TimeSpan.FromDays(1);
-					temp = span4.Ticks;
+					unitTicks = TimeSpan.FromDays(1).Ticks;
 					break;
 				case TimeUnit.Week:
-					temp = TimeSpan.FromDays(7).Ticks;
+					unitTicks = TimeSpan.FromDays(7).Ticks;
 					break;
 			}
 			// The scale may be fractional; Hour with 0.5 gives 18000000000 ticks, half an hour.
 			// Months, years and any unlisted unit give zero.
-			return TimeSpan.FromTicks((long)(temp * scale));
+			return TimeSpan.FromTicks((long)(unitTicks * scale));
 		}
 		#region PrivateStuff
 
