@@ -288,10 +288,10 @@ namespace MindFusion.Scheduling.WinForms
 					break;
 
 				// get the first and last date of the corresponding cell
-				DateTime d1 = _date.Date + dt;
-				// d2 is one second before the next cell starts, so adjacent cells do not share an
+				DateTime cellStart = _date.Date + dt;
+				// cellEnd is one second before the next cell starts, so adjacent cells do not share an
 				// end point in the range tests.
-				DateTime d2 = d1 + settings.CellTime - TimeSpans.FromSeconds(1);
+				DateTime cellEnd = cellStart + settings.CellTime - TimeSpans.FromSeconds(1);
 
 
 				// should the current cell be partially or completely selected?
@@ -308,11 +308,11 @@ namespace MindFusion.Scheduling.WinForms
 						DateTime r2 = selRanges[j + 1];
 
 						// the cell is after the range
-						if (d1 >= r2) { continue; }
-						if (d2 <= r1) break;
+						if (cellStart >= r2) { continue; }
+						if (cellEnd <= r1) break;
 
 						// the cell is inside the range
-						if (r1 <= d1 && d2 <= r2)
+						if (r1 <= cellStart && cellEnd <= r2)
 						{
 							completelySelected = true;
 							break;
@@ -328,7 +328,7 @@ namespace MindFusion.Scheduling.WinForms
 					// Without snapping a cell counts as fully selected when either of its ends is
 					// selected.
 					completelySelected =
-						selection.Contains(d1) || selection.Contains(d2);
+						selection.Contains(cellStart) || selection.Contains(cellEnd);
 				}
 
 				// if the cell is not in a selected resource, don't show it as selected at all
@@ -440,20 +440,20 @@ namespace MindFusion.Scheduling.WinForms
 						DateTime r1 = selRanges[j];
 						DateTime r2 = selRanges[j + 1];
 
-						if (d1 < r1 && r1 <= d2 || d1 <= r2 && r2 < d2)
+						if (cellStart < r1 && r1 <= cellEnd || cellStart <= r2 && r2 < cellEnd)
 						{
-							if (r1 < d1) r1 = d1;
-							if (r2 > d2) r2 = d2;
+							if (r1 < cellStart) r1 = cellStart;
+							if (r2 > cellEnd) r2 = cellEnd;
 
 							// Pixel offsets of the selected slice inside the cell; e.g. a
 							// 30-minute cell of 24 px selected from its 15th minute gives px1 ≈
 							// 12.
 							int px1 = (
-								(int)Math.Round((double)(r1.Ticks - d1.Ticks) /
-								(double)(d2.Ticks - d1.Ticks) * physSegmSize));
+								(int)Math.Round((double)(r1.Ticks - cellStart.Ticks) /
+								(double)(cellEnd.Ticks - cellStart.Ticks) * physSegmSize));
 							int px2 = (
-								(int)Math.Round((double)(r2.Ticks - d1.Ticks) /
-								(double)(d2.Ticks - d1.Ticks) * physSegmSize));
+								(int)Math.Round((double)(r2.Ticks - cellStart.Ticks) /
+								(double)(cellEnd.Ticks - cellStart.Ticks) * physSegmSize));
 							Rectangle psr = Rectangle.Empty;
 							if (settings.IsVertical)
 								psr = new Rectangle(contentsRect.X + borderWidth,
@@ -483,15 +483,15 @@ namespace MindFusion.Scheduling.WinForms
 									// The frame gets its opening edge only where the selection
 									// starts here rather than continuing from the previous cell.
 									bool first;
-									if (r1 <= d1)
+									if (r1 <= cellStart)
 										if (i == 0) first = true;
-										else first = !selection.Contains(d1 - TimeSpans.FromSeconds(1));
+										else first = !selection.Contains(cellStart - TimeSpans.FromSeconds(1));
 									else
 										first = true;
 									bool last;
-									if (r2 >= d2)
+									if (r2 >= cellEnd)
 										if (i == RealVisibleRowCount - 1) last = true;
-										else last = !selection.Contains(d2 + TimeSpans.FromSeconds(1));
+										else last = !selection.Contains(cellEnd + TimeSpans.FromSeconds(1));
 									else
 										last = true;
 
@@ -539,12 +539,12 @@ namespace MindFusion.Scheduling.WinForms
 					{
 						bool first;
 						if (i == 0) first = true;
-						else first = !selection.Contains(d1 - TimeSpans.FromSeconds(1));
+						else first = !selection.Contains(cellStart - TimeSpans.FromSeconds(1));
 						bool last;
 						// The last-row check uses the visible row count, so a selection continuing
 						// off screen still gets a closing edge on the last visible row.
 						if (i == RealVisibleRowCount - 1) last = true;
-						else last = !selection.Contains(d2 + TimeSpans.FromSeconds(1));
+						else last = !selection.Contains(cellEnd + TimeSpans.FromSeconds(1));
 
 						Rectangle frameRect = cellRect;
 						frameRect.Width -= 1;
@@ -775,66 +775,66 @@ namespace MindFusion.Scheduling.WinForms
 			}
 
 			// find rel. loc. of cell
-			int ro = 0, p = 0;
+			int cellIndex = 0, pixelOffset = 0;
 			if (settings.IsVertical)
 			{
-				// ro is the absolute cell index including the scroll offset; p is the pixel offset
+				// cellIndex is the absolute cell index including the scroll offset; pixelOffset is the pixel offset
 				// inside that cell.
-				ro = (point.Y - contentsRect.Y) / physicalSegmentSize + startDate;
-				p = (point.Y - contentsRect.Y) % physicalSegmentSize;
+				cellIndex = (point.Y - contentsRect.Y) / physicalSegmentSize + startDate;
+				pixelOffset = (point.Y - contentsRect.Y) % physicalSegmentSize;
 			}
 			else
 				if (!Calendar.IsRightToLeft)
 				{
-					ro = (point.X - contentsRect.Left) / physicalSegmentSize + startDate;
-					p = (point.X - contentsRect.Left) % physicalSegmentSize;
+					cellIndex = (point.X - contentsRect.Left) / physicalSegmentSize + startDate;
+					pixelOffset = (point.X - contentsRect.Left) % physicalSegmentSize;
 				}
 
 			// make sure the point is within the visible time cells
 			int totalHours = settings.RealEndTime - settings.StartTime;
 			// Points beyond the last cell are clamped onto it.
 			int totalCells = (int)Math.Ceiling(totalHours * 60f / settings.CellTime.TotalSeconds);
-			if (ro >= totalCells)
-				ro = totalCells - 1;
+			if (cellIndex >= totalCells)
+				cellIndex = totalCells - 1;
 
 			// find the bounds of the minute cell under the pointer
 			TimeSpan maxTime = TimeSpans.FromMinutes(settings.RealEndTime);
-			TimeSpan orig = TimeSpans.FromMinutes(settings.StartTime) +
-				new TimeSpan(settings.CellTime.Ticks * ro);
-			TimeSpan pos = orig;
+			TimeSpan cellStartTime = TimeSpans.FromMinutes(settings.StartTime) +
+				new TimeSpan(settings.CellTime.Ticks * cellIndex);
+			TimeSpan exactTime = cellStartTime;
 			// ExactDate interpolates within the cell; e.g. 12 px into a 24 px, 30-minute cell adds
 			// 15 minutes.
-			pos += new TimeSpan((long)((double)p / physicalSegmentSize * settings.CellTime.Ticks));
+			exactTime += new TimeSpan((long)((double)pixelOffset / physicalSegmentSize * settings.CellTime.Ticks));
 
 			// make sure the times won't exceed maximum
-			if (orig > maxTime) orig = maxTime;
-			if (pos > maxTime) pos = maxTime;
+			if (cellStartTime > maxTime) cellStartTime = maxTime;
+			if (exactTime > maxTime) exactTime = maxTime;
 
 			Rectangle cellRect;
 			if (settings.IsVertical)
 				cellRect = new Rectangle(contentsRect.X,
-					contentsRect.Y + (ro - startDate) * physicalSegmentSize, contentsRect.Width,
+					contentsRect.Y + (cellIndex - startDate) * physicalSegmentSize, contentsRect.Width,
 					physicalSegmentSize);
 			else
-				cellRect = new Rectangle(contentsRect.X + (ro - startDate) * physicalSegmentSize,
+				cellRect = new Rectangle(contentsRect.X + (cellIndex - startDate) * physicalSegmentSize,
 					contentsRect.Y, physicalSegmentSize, contentsRect.Height);
 
 			// An item hit may already have set Date; it is kept then.
 			if (info.Date == DateTime.MinValue)
 			{
 				info.Date = _date.Date;
-				info.Date += orig;
+				info.Date += cellStartTime;
 			}
 			info.EndDate = info.Date + settings.CellTime;
 			info.ExactDate = this._date.Date;
-			info.ExactDate += pos;
+			info.ExactDate += exactTime;
 
 			info.Result |= HitTestResults.TimetableCell;
 
 			// calculate the bounds and fill out the info structure
 			info.Bounds = ToGlobal(this, cellRect);
 			info.ShouldStop = true;
-			info.Index = ro;
+			info.Index = cellIndex;
 		}
 
 		public override void GetVisibleItems(ItemCollection result)
@@ -917,8 +917,8 @@ namespace MindFusion.Scheduling.WinForms
 			}
 
 			dayCells = new List<ITimeCell>();
-			DateTime mstart = this._date;
-			DateTime mend = mstart + TimeSpans.Day;
+			DateTime dayStart = this._date;
+			DateTime dayEnd = dayStart + TimeSpans.Day;
 
 			// if the start time is greater or equal to the end time
 			// make the date block occupy the next day
@@ -927,11 +927,11 @@ namespace MindFusion.Scheduling.WinForms
 			// block is shifted to start at the start time.
 			if (extendToNextDay)
 			{
-				mstart += TimeSpans.FromMinutes(settings.StartTime);
-				mend += TimeSpans.FromMinutes(settings.StartTime);
+				dayStart += TimeSpans.FromMinutes(settings.StartTime);
+				dayEnd += TimeSpans.FromMinutes(settings.StartTime);
 			}
 
-			dayCells.Add(new CalendarTimeCell(mstart, mend, _dayHeaderBounds));
+			dayCells.Add(new CalendarTimeCell(dayStart, dayEnd, _dayHeaderBounds));
 		}
 
 		// Updates the bounds of the internal cells
@@ -1077,12 +1077,12 @@ namespace MindFusion.Scheduling.WinForms
 			this._dayHeaderBounds = Rectangle.Empty;
 			if (settings.ShowDayHeader == State.Enabled)
 			{
-				ItemSettings isettings = Calendar.ItemSettings;
+				ItemSettings itemSettings = Calendar.ItemSettings;
 
 				// determine the initial size of the bounding rectangle
-				size = _wholeDaysCount * (isettings.Size + isettings.Spacing) -
-					isettings.Spacing;
-				size += isettings.Padding * 2;
+				size = _wholeDaysCount * (itemSettings.Size + itemSettings.Spacing) -
+					itemSettings.Spacing;
+				size += itemSettings.Padding * 2;
 
 				// if the actual smaller than the minimum, make it bigger
 				if (size < settings.DayHeaderMinSize)
