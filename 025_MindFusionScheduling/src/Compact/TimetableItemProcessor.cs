@@ -31,30 +31,30 @@ namespace MindFusion.Scheduling.WinForms
 			if (Calendar.ItemSettings.ItemsVisible != State.Enabled)
 				return null;
 
-			GeneralItemProcessor gip = Processor as GeneralItemProcessor;
-			if (gip != null)
+			GeneralItemProcessor generalProcessor = Processor as GeneralItemProcessor;
+			if (generalProcessor != null)
 			{
-				gip.EnableCollisions = (Calendar.TimetableSettings.EnableCollisions == State.Enabled);
-				gip.FixedItemSize = false;
+				generalProcessor.EnableCollisions = (Calendar.TimetableSettings.EnableCollisions == State.Enabled);
+				generalProcessor.FixedItemSize = false;
 				// All-day items are laid out here only when the timetable does not show them
 				// separately.
-				gip.ProcessAllDayItems = (Calendar.TimetableSettings.EnableDayItems == State.Disabled);
-				gip.ProcessNonAllDayItems = true;
-				gip.RightToLeft = Calendar.IsRightToLeft;
-				gip.SelectedLast = selectedLast;
-				gip.EnableSnapping = enableSnapping;
-				gip.ItemScroll = Calendar.ItemScroll;
-				gip.ItemSize = Calendar.ItemSettings.Size;
-				gip.ItemSpacing = Calendar.ItemSettings.Spacing;
-				gip.MinItemSize = Calendar.TimetableSettings.MinItemSize;
-				gip.MaxItemSize = Calendar.TimetableSettings.MaxItemSize;
+				generalProcessor.ProcessAllDayItems = (Calendar.TimetableSettings.EnableDayItems == State.Disabled);
+				generalProcessor.ProcessNonAllDayItems = true;
+				generalProcessor.RightToLeft = Calendar.IsRightToLeft;
+				generalProcessor.SelectedLast = selectedLast;
+				generalProcessor.EnableSnapping = enableSnapping;
+				generalProcessor.ItemScroll = Calendar.ItemScroll;
+				generalProcessor.ItemSize = Calendar.ItemSettings.Size;
+				generalProcessor.ItemSpacing = Calendar.ItemSettings.Spacing;
+				generalProcessor.MinItemSize = Calendar.TimetableSettings.MinItemSize;
+				generalProcessor.MaxItemSize = Calendar.TimetableSettings.MaxItemSize;
 			}
 
-			IList<ItemInfo<CalendarItem>> ret = Processor.Process(items, cells);
-			if (ret == null)
+			IList<ItemInfo<CalendarItem>> infos = Processor.Process(items, cells);
+			if (infos == null)
 				return null;
 
-			foreach (ItemInfo<CalendarItem> info in ret)
+			foreach (ItemInfo<CalendarItem> info in infos)
 			{
 				Item item = info.Item.Item;
 				Rectangle r = info.Bounds;
@@ -73,7 +73,7 @@ namespace MindFusion.Scheduling.WinForms
 				info.Bounds = r;
 			}
 
-			return ret;
+			return infos;
 		}
 
 		public override void Paint(Painter painter, IList<CalendarItem> items, IList<ITimeCell> cells, bool enableSnapping, DrawContext context)
@@ -212,8 +212,8 @@ namespace MindFusion.Scheduling.WinForms
 			// mod is the item start's offset into its cell; e.g. with 30-minute cells and a 9:10
 			// start from an 8:00 base, mod is 10 minutes and the date snaps to 9:00.
 			long mod = dtStart.Ticks % settings.CellTime.Ticks;
-			long mod2 = dtEnd.Ticks % settings.CellTime.Ticks;
-			mod2 = settings.CellTime.Ticks - mod2;
+			long endGap = dtEnd.Ticks % settings.CellTime.Ticks;
+			endGap = settings.CellTime.Ticks - endGap;
 
 			// check for item resize start
 			if (Orientation == Orientation.Vertical)
@@ -230,9 +230,9 @@ namespace MindFusion.Scheduling.WinForms
 					bounds.Bottom - (resizeSize - 1) <= point.Y && point.Y <= bounds.Bottom &&
 					item.AllowChangeEnd)
 				{
-					// Subtracting mod2's complement, or one tick when the end is on a cell boundary,
+					// Subtracting endGap's complement, or one tick when the end is on a cell boundary,
 					// yields a time inside the last cell the item occupies.
-					hitTestInfo.Date = item.EndTime - new TimeSpan(mod2 == settings.CellTime.Ticks ? 1 : settings.CellTime.Ticks - mod2);
+					hitTestInfo.Date = item.EndTime - new TimeSpan(endGap == settings.CellTime.Ticks ? 1 : settings.CellTime.Ticks - endGap);
 					hitTestInfo.Result |= HitTestResults.ItemResizeEnd;
 				}
 			}
@@ -251,7 +251,7 @@ namespace MindFusion.Scheduling.WinForms
 					bounds.Right - (resizeSize - 1) <= point.X && point.X <= bounds.Right &&
 					!Calendar.IsRightToLeft && item.AllowChangeEnd)
 				{
-					hitTestInfo.Date = item.EndTime - new TimeSpan(mod2 == settings.CellTime.Ticks ? 1 : settings.CellTime.Ticks - mod2);
+					hitTestInfo.Date = item.EndTime - new TimeSpan(endGap == settings.CellTime.Ticks ? 1 : settings.CellTime.Ticks - endGap);
 					hitTestInfo.Result |= HitTestResults.ItemResizeEnd;
 				}
 			}
