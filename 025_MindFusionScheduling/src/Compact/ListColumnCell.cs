@@ -301,9 +301,9 @@ namespace MindFusion.Scheduling.WinForms
 					while (date > range.First)
 					{
 						date = GetRelativeDate(date, -1);
-						DateTime start1 = UnitCell.GetAlignedStart(date, _type, Calendar);
-						DateTime end1 = UnitCell.GetAlignedEnd(start1, _type, Calendar);
-						CalendarTimeCell timeCell = new CalendarTimeCell(start1, end1);
+						DateTime cellStart = UnitCell.GetAlignedStart(date, _type, Calendar);
+						DateTime cellEnd = UnitCell.GetAlignedEnd(cellStart, _type, Calendar);
+						CalendarTimeCell timeCell = new CalendarTimeCell(cellStart, cellEnd);
 
 						// With item orientation equal to the list orientation there is one row of
 						// cells, so extra cells go into row 0; otherwise each cell is its own row.
@@ -320,16 +320,16 @@ namespace MindFusion.Scheduling.WinForms
 
 						// Moving columnStart makes a later iteration extend only beyond cells that
 						// were already added.
-						columnStart = start1;
+						columnStart = cellStart;
 					}
 
 					// extend forward
 					date = columnEnd;
 					while (date < range.Second)
 					{
-						DateTime start1 = UnitCell.GetAlignedStart(date, _type, Calendar);
-						DateTime end1 = UnitCell.GetAlignedEnd(start1, _type, Calendar);
-						CalendarTimeCell timeCell = new CalendarTimeCell(start1, end1);
+						DateTime cellStart = UnitCell.GetAlignedStart(date, _type, Calendar);
+						DateTime cellEnd = UnitCell.GetAlignedEnd(cellStart, _type, Calendar);
+						CalendarTimeCell timeCell = new CalendarTimeCell(cellStart, cellEnd);
 
 						if (settings.Orientation == settings.ItemOrientation)
 						{
@@ -345,7 +345,7 @@ namespace MindFusion.Scheduling.WinForms
 						// Each step advances by one time unit, so the forward extension covers
 						// range.Second with whole aligned cells.
 						date = GetRelativeDate(date, 1);
-						columnEnd = end1;
+						columnEnd = cellEnd;
 					}
 				}
 

@@ -93,7 +93,7 @@ namespace MindFusion.Scheduling.WinForms
 
 			// Set up item order/position
 			List<List<int>> occupied = new List<List<int>>();
-			foreach (ITimeCell cfg in cells)
+			foreach (ITimeCell cell in cells)
 				occupied.Add(new List<int>());
 
 			{
@@ -168,11 +168,11 @@ namespace MindFusion.Scheduling.WinForms
 				// Set up initial bounds
 				int maxSize = int.MinValue;
 				if (orientation == Orientation.Horizontal)
-					foreach (ITimeCell cfg in cells)
-						maxSize = Math.Max(maxSize, cfg.Bounds.Height);
+					foreach (ITimeCell cell in cells)
+						maxSize = Math.Max(maxSize, cell.Bounds.Height);
 				else
-					foreach (ITimeCell cfg in cells)
-						maxSize = Math.Max(maxSize, cfg.Bounds.Width);
+					foreach (ITimeCell cell in cells)
+						maxSize = Math.Max(maxSize, cell.Bounds.Width);
 
 				// Capacity comes from the largest cell, not from the item's own cell.
 				int maxItems = (maxSize + itemSpacing) / appItemSize;

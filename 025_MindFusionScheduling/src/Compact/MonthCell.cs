@@ -874,31 +874,31 @@ namespace MindFusion.Scheduling.WinForms
 			if (!RealShowLeadingDays)
 				firstCell = ((int)_firstDate.DayOfWeek - (int)info.FirstDayOfWeek + 7) % 7;
 			int first = -1;
-			int i0 = 0;
+			int dayIndex = 0;
 			// Builds one pair of first and last indices per grid row, covering only the month's
 			// own days; padding days never start a row range.
 			foreach (ICell child in _days)
 			{
-				int col = (firstCell + i0) % ColumnCount;
+				int col = (firstCell + dayIndex) % ColumnCount;
 
 				// Starts a new row range at the first column once a range has begun and the
 				// month's last day is not yet passed.
 				if (col == 0 && first != -1)
-					first = i0;
+					first = dayIndex;
 
-				if (i0 == _firstDayIndex && first == -1)
-					first = i0;
+				if (dayIndex == _firstDayIndex && first == -1)
+					first = dayIndex;
 
 				if (col == ColumnCount - 1 && first != -1)
-					_rows.Add(new Pair<int, int>(first, i0));
+					_rows.Add(new Pair<int, int>(first, dayIndex));
 				else
-					if (i0 == _lastDayIndex)
-					_rows.Add(new Pair<int, int>(first, i0));
+					if (dayIndex == _lastDayIndex)
+					_rows.Add(new Pair<int, int>(first, dayIndex));
 
-				if (i0 == _lastDayIndex)
+				if (dayIndex == _lastDayIndex)
 					first = -1;
 
-				++i0;
+				++dayIndex;
 			}
 
 			CreateTimeCells();
@@ -1030,13 +1030,13 @@ namespace MindFusion.Scheduling.WinForms
 			if (_days == null || _days.Count == 0)
 				return base.GetFirstEndDate();
 
-			int indx = 0;
-			ICell child = _days[indx];
+			int index = 0;
+			ICell child = _days[index];
 			// Skips leading padding cells to reach the month's first day; the post-increment makes
 			// the first step re-read index 0, and the loop relies on at least one non-padding
 			// cell.
 			while (child is PaddingDayCell)
-				child = _days[indx++];
+				child = _days[index++];
 
 			return child.GetLastDate();
 		}
@@ -1046,11 +1046,11 @@ namespace MindFusion.Scheduling.WinForms
 			if (_days == null || _days.Count == 0)
 				return base.GetLastStartDate();
 
-			int indx = _days.Count - 1;
-			ICell child = _days[indx];
+			int index = _days.Count - 1;
+			ICell child = _days[index];
 			// Skips trailing padding cells from the end to reach the month's last day.
 			while (child is PaddingDayCell)
-				child = _days[indx--];
+				child = _days[index--];
 
 			return child.GetFirstDate();
 		}

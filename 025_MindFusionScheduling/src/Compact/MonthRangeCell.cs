@@ -271,7 +271,7 @@ namespace MindFusion.Scheduling.WinForms
 			{
 				State hasPrevious = State.Disabled;
 				State hasNext = State.Disabled;
-				State hasPrevious2 = State.Unspecified;
+				State showSubHeader = State.Unspecified;
 
 				if (Calendar.MonthSettings.ShowPaddingDays == State.Enabled)
 				{
@@ -280,12 +280,12 @@ namespace MindFusion.Scheduling.WinForms
 				}
 
 				if (Calendar.MonthSettings.CellLayout == MonthCellLayout.Linear && i != 0)
-					hasPrevious2 = State.Enabled;
+					showSubHeader = State.Enabled;
 
-				MonthCell month2 = new MonthCell(Calendar, this, Rectangle.Empty, 
-					current, hasPrevious, hasNext, hasPrevious2);
+				MonthCell monthCell = new MonthCell(Calendar, this, Rectangle.Empty, 
+					current, hasPrevious, hasNext, showSubHeader);
 				
-				_months.Add(month2);
+				_months.Add(monthCell);
 				
 				// The year rolls over when the calendar's month count is reached, so calendars
 				// with more than twelve months are handled.

@@ -93,19 +93,19 @@ namespace MindFusion.Scheduling.WinForms
 			switch (type) 
 			{
 				case TimeUnit.Second:
-					return (DateTime)(start + TimeSpans.Second);
+					return start + TimeSpans.Second;
 
 				case TimeUnit.Minute:
-					return (DateTime)(start + TimeSpans.Minute);
+					return start + TimeSpans.Minute;
 
 				case TimeUnit.Hour:
-					return (DateTime)(start + TimeSpans.Hour);
+					return start + TimeSpans.Hour;
 
 				case TimeUnit.Day:
-					return (DateTime)(start + TimeSpans.Day);
+					return start + TimeSpans.Day;
 
 				case TimeUnit.Week:
-					return (DateTime)(start + TimeSpans.FromDays(7));
+					return start + TimeSpans.FromDays(7);
 
 				// Adds the length of the start's own month, so a start on 1 February 2024 gives 1
 				// March 2024 (29 days).
