@@ -212,12 +212,12 @@ namespace MindFusion.Scheduling.WinForms
 				}
 
 				string header = FormatHeader(_startTime, settings); 
-				Rectangle hb = _headerBounds;
+				Rectangle headerTextBounds = _headerBounds;
 				// Header text is inset by the header borders so it does not paint over them.
-				hb = Utilities.InflateRectangleMaxHalf( hb, -style.HeaderBorderLeftWidth, -style.HeaderBorderTopWidth, 
+				headerTextBounds = Utilities.InflateRectangleMaxHalf( headerTextBounds, -style.HeaderBorderLeftWidth, -style.HeaderBorderTopWidth, 
 					-style.HeaderBorderRightWidth, -style.HeaderBorderBottomWidth );
 
-				painter.DrawHeaderText( header, hb, style );
+				painter.DrawHeaderText( header, headerTextBounds, style );
 
 				if ( Calendar.ShouldRaiseDraw() )
 				{
@@ -355,15 +355,15 @@ namespace MindFusion.Scheduling.WinForms
 			// Reduce by margin
 			rc.Inflate( - settings.Margin, - settings.Margin );
 
-			int hz = settings.HeaderSize;
+			int headerSize = settings.HeaderSize;
 			// Header size 0 means the header fills the whole cross dimension, leaving no contents.
-			if ( hz == 0 )
+			if ( headerSize == 0 )
 			{
 				if ( settings.HeaderPosition == Position.Left || 
 					 settings.HeaderPosition == Position.Right )
-					hz = rc.Width;
+					headerSize = rc.Width;
 				else
-					hz = rc.Height;
+					headerSize = rc.Height;
 			}
 			
 			// Header size is clamped to the space left after borders and margin; the remainder
@@ -371,33 +371,33 @@ namespace MindFusion.Scheduling.WinForms
 			switch ( settings.HeaderPosition )
 			{
 				case Position.Left:
-					if ( hz > rc.Width )
-						hz = rc.Width;
-					_headerBounds = new Rectangle( rc.X, rc.Y, hz, rc.Height );
-					rc.X += hz;
-					rc.Width -= hz;
+					if ( headerSize > rc.Width )
+						headerSize = rc.Width;
+					_headerBounds = new Rectangle( rc.X, rc.Y, headerSize, rc.Height );
+					rc.X += headerSize;
+					rc.Width -= headerSize;
 					break;
 
 				case Position.Top:
-					if ( hz > rc.Height )
-						hz = rc.Height;
-					_headerBounds = new Rectangle( rc.X, rc.Y, rc.Width, hz );
-					rc.Y += hz;
-					rc.Height -= hz;
+					if ( headerSize > rc.Height )
+						headerSize = rc.Height;
+					_headerBounds = new Rectangle( rc.X, rc.Y, rc.Width, headerSize );
+					rc.Y += headerSize;
+					rc.Height -= headerSize;
 					break;
 
 				case Position.Right:
-					if ( hz > rc.Width )
-						hz = rc.Width;
-					_headerBounds = new Rectangle( rc.Right - hz, rc.Y, hz, rc.Height );
-					rc.Width -= hz;
+					if ( headerSize > rc.Width )
+						headerSize = rc.Width;
+					_headerBounds = new Rectangle( rc.Right - headerSize, rc.Y, headerSize, rc.Height );
+					rc.Width -= headerSize;
 					break;
 
 				case Position.Bottom:
-					if (hz > rc.Height)
-						hz = rc.Height;
-					_headerBounds = new Rectangle( rc.X, rc.Bottom - hz, rc.Width, hz );
-					rc.Height -= hz;
+					if (headerSize > rc.Height)
+						headerSize = rc.Height;
+					_headerBounds = new Rectangle( rc.X, rc.Bottom - headerSize, rc.Width, headerSize );
+					rc.Height -= headerSize;
 					break;
 			}
 
