@@ -393,7 +393,7 @@ namespace MindFusion.Scheduling.WinForms
 		public override void UpdateBounds()
 		{
 			Rectangle rc = ClientBounds;
-			ListViewSettings set = Calendar.ListViewSettings;
+			ListViewSettings settings = Calendar.ListViewSettings;
 
 			// A zero-size client area clears both rectangles and skips child layout.
 			if (rc.Width == 0 && rc.Height == 0)
@@ -403,10 +403,10 @@ namespace MindFusion.Scheduling.WinForms
 				return;
 			}
 
-			Style groupStyle = set.GroupHeaderStyle;
+			Style groupStyle = settings.GroupHeaderStyle;
 
 			_headerBounds = Rectangle.Empty;
-			int headerSize = set.GroupHeaderSize;
+			int headerSize = settings.GroupHeaderSize;
 			// A GroupHeaderSize of zero means the size comes from the header font height.
 			if (headerSize == 0)
 			{
@@ -421,9 +421,9 @@ namespace MindFusion.Scheduling.WinForms
 				}
 			}
 
-			if (headerSize > 0 && set.ShowGroupHeader == State.Enabled)
+			if (headerSize > 0 && settings.ShowGroupHeader == State.Enabled)
 			{
-				if (set.IsVertical)
+				if (settings.IsVertical)
 				{
 					if (headerSize > rc.Width)
 						headerSize = rc.Width;
@@ -470,19 +470,19 @@ namespace MindFusion.Scheduling.WinForms
 			UpdateChildren();
 			UpdateTimeCellBounds();
 			itemProcessor = new CalendarItemProcessor(
-				Calendar, set.ItemOrientation, set.EnableMilestoneMode == State.Enabled);
+				Calendar, settings.ItemOrientation, settings.EnableMilestoneMode == State.Enabled);
 		}
 
 		protected override void UpdateChildren(bool fromScroll)
 		{
 			Rectangle rc = _contentsBounds;
-			ListViewSettings set = Calendar.ListViewSettings;
+			ListViewSettings settings = Calendar.ListViewSettings;
 
 			// A float size spreads the rounding error; each edge is rounded separately so adjacent
 			// cells meet without gaps, e.g. height 100 over 3 rows gives edges at 0, 33, 67 and
 			// 100.
 			float childSize;
-			if (set.IsVertical)
+			if (settings.IsVertical)
 				childSize = rc.Height / (float)VisibleRowCount;
 			else childSize = rc.Width / (float)VisibleColumnCount;
 
@@ -491,13 +491,13 @@ namespace MindFusion.Scheduling.WinForms
 				UnitCell child = _cells[i] as UnitCell;
 
 				int visSlot;
-				if (set.IsVertical)
+				if (settings.IsVertical)
 					visSlot = i - ScrollPosition.Y;
 				else
 					visSlot = i - ScrollPosition.X;
 				
 				Rectangle newBounds = Rectangle.Empty;
-				if (set.IsVertical)
+				if (settings.IsVertical)
 				{
 					newBounds.X = (int)Math.Round((double)rc.X);
 					newBounds.Y = (int)Math.Round((double)(rc.Y + visSlot * childSize));
@@ -515,11 +515,11 @@ namespace MindFusion.Scheduling.WinForms
 
 				// Spacing is split between the two sides, the leading side taking the rounded-up
 				// half; e.g. spacing 3 shifts by 2 and shrinks by 3.
-				int offset = (int)Math.Ceiling(set.CellSpacing / 2.0);
+				int offset = (int)Math.Ceiling(settings.CellSpacing / 2.0);
 				newBounds.X += offset;
 				newBounds.Y += offset;
-				newBounds.Width -= set.CellSpacing;
-				newBounds.Height -= set.CellSpacing;
+				newBounds.Width -= settings.CellSpacing;
+				newBounds.Height -= settings.CellSpacing;
 
 				child.Bounds = newBounds;
 			}
@@ -600,13 +600,13 @@ namespace MindFusion.Scheduling.WinForms
 
 		void CreateTimeCells()
 		{
-			ListViewSettings set = Calendar.ListViewSettings;
+			ListViewSettings settings = Calendar.ListViewSettings;
 
 			// The order of time cells matches _cells by flat index; UpdateTimeCellBounds relies on
 			// this when it walks rows and cells with one counter.
 			timeCells = new List<List<ITimeCell>>();
 			// same orientation
-			if (set.Orientation == set.ItemOrientation)
+			if (settings.Orientation == settings.ItemOrientation)
 			{
 				List<ITimeCell> timeCellRow = new List<ITimeCell>();
 				// add time cells
