@@ -1526,8 +1526,7 @@ namespace MindFusion.Scheduling.WinForms
         internal override TimeSpan GetKeyOffset(
             DateTime current, Keys key, bool allowTurn, System.Drawing.Rectangle contents, RightToLeft rtl)
         {
-            Keys k = key;
-            switch (k)
+            switch (key)
             {
                 case Keys.Left:
                     // Advance works in calendar units, so the difference depends on the date. For
