@@ -50,7 +50,7 @@ namespace MindFusion.Scheduling.WinForms
             _lightBrown._resourceViewSettings.SnapUnitCount = 1;
             // All fonts in this theme use _defaultFontName at 8 points. Only headers switch to
             // bold, except the bottom timeline header, which stays regular.
-            _lightBrown._resourceViewSettings.Style.Font = new Font(_defaultFontName, (float)8, FontStyle.Regular);
+            _lightBrown._resourceViewSettings.Style.Font = new Font(_defaultFontName, 8, FontStyle.Regular);
             // Main cell text follows the system ControlText colour, while WeekendStyle uses a
             // fixed Color.Black.
             _lightBrown._resourceViewSettings.Style.TextColor = SystemColors.ControlText;
@@ -77,7 +77,7 @@ namespace MindFusion.Scheduling.WinForms
             // FillColor and Brush carry the same colour in every style of this theme. Change both
             // together, or code reading one and code reading the other will disagree.
             _lightBrown._resourceViewSettings.Style.Brush = new SolidBrush(Color.FromArgb(255, 253, 200));
-            _lightBrown._resourceViewSettings.Style.HeaderFont = new Font(_defaultFontName, (float)8, FontStyle.Bold);
+            _lightBrown._resourceViewSettings.Style.HeaderFont = new Font(_defaultFontName, 8, FontStyle.Bold);
             // 167, 139, 53 is the brown header text colour. It is repeated for the header text of
             // all three timelines.
             _lightBrown._resourceViewSettings.Style.HeaderTextColor = Color.FromArgb(167, 139, 53);
@@ -114,7 +114,7 @@ namespace MindFusion.Scheduling.WinForms
             _lightBrown._resourceViewSettings.TimelineScale = 100;
             _lightBrown._resourceViewSettings.ViewStyle = ResourceViewStyle.Lanes;
             _lightBrown._resourceViewSettings.VisibleRows = 1;
-            _lightBrown._resourceViewSettings.WeekendStyle.Font = new Font(_defaultFontName, (float)8, FontStyle.Regular);
+            _lightBrown._resourceViewSettings.WeekendStyle.Font = new Font(_defaultFontName, 8, FontStyle.Regular);
             _lightBrown._resourceViewSettings.WeekendStyle.TextColor = Color.Black;
             _lightBrown._resourceViewSettings.WeekendStyle.TextShadowStyle = ShadowStyle.None;
             _lightBrown._resourceViewSettings.WeekendStyle.TextShadowColor = Color.Black;
@@ -139,7 +139,7 @@ namespace MindFusion.Scheduling.WinForms
             _lightBrown._resourceViewSettings.WeekendStyle.FillColor = Color.FromArgb(253, 246, 167);
             // Same colour as FillColor on the line above; keep the two in step.
             _lightBrown._resourceViewSettings.WeekendStyle.Brush = new SolidBrush(Color.FromArgb(253, 246, 167));
-            _lightBrown._resourceViewSettings.WeekendStyle.HeaderFont = new Font(_defaultFontName, (float)8, FontStyle.Bold);
+            _lightBrown._resourceViewSettings.WeekendStyle.HeaderFont = new Font(_defaultFontName, 8, FontStyle.Bold);
             _lightBrown._resourceViewSettings.WeekendStyle.HeaderTextColor = Color.White;
             _lightBrown._resourceViewSettings.WeekendStyle.HeaderTextShadowStyle = ShadowStyle.None;
             _lightBrown._resourceViewSettings.WeekendStyle.HeaderTextShadowColor = Color.Black;
@@ -177,7 +177,7 @@ namespace MindFusion.Scheduling.WinForms
             _lightBrown._resourceViewSettings.BottomTimelineSettings.Size = 24;
             _lightBrown._resourceViewSettings.BottomTimelineSettings.SpanCellCount = 0;
             _lightBrown._resourceViewSettings.BottomTimelineSettings.SpanTexts = State.Disabled;
-            _lightBrown._resourceViewSettings.BottomTimelineSettings.Style.Font = new Font(_defaultFontName, (float)8, FontStyle.Regular);
+            _lightBrown._resourceViewSettings.BottomTimelineSettings.Style.Font = new Font(_defaultFontName, 8, FontStyle.Regular);
             _lightBrown._resourceViewSettings.BottomTimelineSettings.Style.TextColor = SystemColors.ControlText;
             _lightBrown._resourceViewSettings.BottomTimelineSettings.Style.TextShadowStyle = ShadowStyle.None;
             _lightBrown._resourceViewSettings.BottomTimelineSettings.Style.TextShadowColor = Color.Black;
@@ -205,7 +205,7 @@ namespace MindFusion.Scheduling.WinForms
             _lightBrown._resourceViewSettings.BottomTimelineSettings.Style.Brush = new SolidBrush(SystemColors.Window);
             // Unlike the middle and top timelines, whose header fonts are bold, the day band's
             // header font is regular.
-            _lightBrown._resourceViewSettings.BottomTimelineSettings.Style.HeaderFont = new Font(_defaultFontName, (float)8, FontStyle.Regular);
+            _lightBrown._resourceViewSettings.BottomTimelineSettings.Style.HeaderFont = new Font(_defaultFontName, 8, FontStyle.Regular);
             _lightBrown._resourceViewSettings.BottomTimelineSettings.Style.HeaderTextColor = Color.FromArgb(167, 139, 53);
             _lightBrown._resourceViewSettings.BottomTimelineSettings.Style.HeaderTextShadowStyle = ShadowStyle.None;
             _lightBrown._resourceViewSettings.BottomTimelineSettings.Style.HeaderTextShadowColor = Color.Black;
@@ -240,7 +240,7 @@ namespace MindFusion.Scheduling.WinForms
             _lightBrown._resourceViewSettings.MiddleTimelineSettings.Size = 24;
             _lightBrown._resourceViewSettings.MiddleTimelineSettings.SpanCellCount = 0;
             _lightBrown._resourceViewSettings.MiddleTimelineSettings.SpanTexts = State.Disabled;
-            _lightBrown._resourceViewSettings.MiddleTimelineSettings.Style.Font = new Font(_defaultFontName, (float)8, FontStyle.Regular);
+            _lightBrown._resourceViewSettings.MiddleTimelineSettings.Style.Font = new Font(_defaultFontName, 8, FontStyle.Regular);
             _lightBrown._resourceViewSettings.MiddleTimelineSettings.Style.TextColor = SystemColors.ControlText;
             _lightBrown._resourceViewSettings.MiddleTimelineSettings.Style.TextShadowStyle = ShadowStyle.None;
             _lightBrown._resourceViewSettings.MiddleTimelineSettings.Style.TextShadowColor = Color.Black;
@@ -261,7 +261,7 @@ namespace MindFusion.Scheduling.WinForms
             _lightBrown._resourceViewSettings.MiddleTimelineSettings.Style.LineColor = SystemColors.WindowFrame;
             _lightBrown._resourceViewSettings.MiddleTimelineSettings.Style.FillColor = SystemColors.Window;
             _lightBrown._resourceViewSettings.MiddleTimelineSettings.Style.Brush = new SolidBrush(SystemColors.Window);
-            _lightBrown._resourceViewSettings.MiddleTimelineSettings.Style.HeaderFont = new Font(_defaultFontName, (float)8, FontStyle.Bold);
+            _lightBrown._resourceViewSettings.MiddleTimelineSettings.Style.HeaderFont = new Font(_defaultFontName, 8, FontStyle.Bold);
             _lightBrown._resourceViewSettings.MiddleTimelineSettings.Style.HeaderTextColor = Color.FromArgb(167, 139, 53);
             _lightBrown._resourceViewSettings.MiddleTimelineSettings.Style.HeaderTextShadowStyle = ShadowStyle.None;
             _lightBrown._resourceViewSettings.MiddleTimelineSettings.Style.HeaderTextShadowColor = Color.Black;
@@ -296,7 +296,7 @@ namespace MindFusion.Scheduling.WinForms
             _lightBrown._resourceViewSettings.TopTimelineSettings.Size = 30;
             _lightBrown._resourceViewSettings.TopTimelineSettings.SpanCellCount = 0;
             _lightBrown._resourceViewSettings.TopTimelineSettings.SpanTexts = State.Disabled;
-            _lightBrown._resourceViewSettings.TopTimelineSettings.Style.Font = new Font(_defaultFontName, (float)8, FontStyle.Regular);
+            _lightBrown._resourceViewSettings.TopTimelineSettings.Style.Font = new Font(_defaultFontName, 8, FontStyle.Regular);
             _lightBrown._resourceViewSettings.TopTimelineSettings.Style.TextColor = SystemColors.ControlText;
             _lightBrown._resourceViewSettings.TopTimelineSettings.Style.TextShadowStyle = ShadowStyle.None;
             _lightBrown._resourceViewSettings.TopTimelineSettings.Style.TextShadowColor = Color.Black;
@@ -317,7 +317,7 @@ namespace MindFusion.Scheduling.WinForms
             _lightBrown._resourceViewSettings.TopTimelineSettings.Style.LineColor = SystemColors.WindowFrame;
             _lightBrown._resourceViewSettings.TopTimelineSettings.Style.FillColor = SystemColors.Window;
             _lightBrown._resourceViewSettings.TopTimelineSettings.Style.Brush = new SolidBrush(SystemColors.Window);
-            _lightBrown._resourceViewSettings.TopTimelineSettings.Style.HeaderFont = new Font(_defaultFontName, (float)8, FontStyle.Bold);
+            _lightBrown._resourceViewSettings.TopTimelineSettings.Style.HeaderFont = new Font(_defaultFontName, 8, FontStyle.Bold);
             _lightBrown._resourceViewSettings.TopTimelineSettings.Style.HeaderTextColor = Color.FromArgb(167, 139, 53);
             _lightBrown._resourceViewSettings.TopTimelineSettings.Style.HeaderTextShadowStyle = ShadowStyle.None;
             _lightBrown._resourceViewSettings.TopTimelineSettings.Style.HeaderTextShadowColor = Color.Black;
