@@ -214,6 +214,9 @@ namespace MindFusion.Scheduling.WinForms
 			long mod = dtStart.Ticks % settings.CellTime.Ticks;
 			long endGap = dtEnd.Ticks % settings.CellTime.Ticks;
 			endGap = settings.CellTime.Ticks - endGap;
+			// Subtracting endGap's complement, or one tick when the end is on a cell boundary,
+			// yields a time inside the last cell the item occupies.
+			long endOffset = endGap == settings.CellTime.Ticks ? 1 : settings.CellTime.Ticks - endGap;
 
 			// check for item resize start
 			if (Orientation == Orientation.Vertical)
@@ -230,9 +233,7 @@ namespace MindFusion.Scheduling.WinForms
 					bounds.Bottom - (resizeSize - 1) <= point.Y && point.Y <= bounds.Bottom &&
 					item.AllowChangeEnd)
 				{
-					// Subtracting endGap's complement, or one tick when the end is on a cell boundary,
-					// yields a time inside the last cell the item occupies.
-					hitTestInfo.Date = item.EndTime - new TimeSpan(endGap == settings.CellTime.Ticks ? 1 : settings.CellTime.Ticks - endGap);
+					hitTestInfo.Date = item.EndTime - new TimeSpan(endOffset);
 					hitTestInfo.Result |= HitTestResults.ItemResizeEnd;
 				}
 			}
@@ -251,7 +252,7 @@ namespace MindFusion.Scheduling.WinForms
 					bounds.Right - (resizeSize - 1) <= point.X && point.X <= bounds.Right &&
 					!Calendar.IsRightToLeft && item.AllowChangeEnd)
 				{
-					hitTestInfo.Date = item.EndTime - new TimeSpan(endGap == settings.CellTime.Ticks ? 1 : settings.CellTime.Ticks - endGap);
+					hitTestInfo.Date = item.EndTime - new TimeSpan(endOffset);
 					hitTestInfo.Result |= HitTestResults.ItemResizeEnd;
 				}
 			}
