@@ -295,7 +295,7 @@ namespace MindFusion
 
 			string[] parts = s.Split(new char[] { ',' }, 3);
 
-			if(parts.Length < 2 || parts.Length > 3)
+			if(parts.Length < 2)
 				return null;
 
 			string family = parts[0].Trim();
