@@ -102,6 +102,12 @@ namespace Scheduling.Tests
 				Calendar calendar = Sample.Field<Calendar>(form, "calendar");
 				Rectangle february = calendar.GetElementBounds(CalendarElement.Cell, 1);
 				Point inside = new Point(february.Right - 20, february.Bottom - 20);
+				// The odd-weeks brush shades January, which starts in week 1, and not February.
+				using (Bitmap bitmap = Sample.Render(calendar))
+				{
+					Assert.Equal(0xE1, bitmap.GetPixel(inside.X - february.Width, inside.Y).R);
+					Assert.Equal(Color.White.ToArgb(), bitmap.GetPixel(inside.X, inside.Y).ToArgb());
+				}
 				Sample.Mouse(calendar, "Down", inside);
 				Sample.Mouse(calendar, "Up", inside);
 				Sample.Call(calendar, "OnKeyPress", new KeyPressEventArgs('T'));

@@ -126,19 +126,19 @@ namespace MindFusion.Scheduling.WinForms
 			DateTime date = child.GetFirstDate();
 			ListViewSettings settings = Calendar.ListViewSettings;
 
-			// Even week numbers take OddWeeksBrush and odd numbers take EvenWeeksBrush, as the
-			// code stands; when both brushes are null the base context is used.
+			// Odd week numbers take OddWeeksBrush and even numbers take EvenWeeksBrush; when both
+			// brushes are null the base context is used.
 			if (settings.OddWeeksBrush != null)
 			{
 				int week = Calendar.GetWeekOfYear(date);
-				if (week % 2 == 0)
+				if (week % 2 == 1)
 					return new DrawContext(context, null, settings.OddWeeksBrush);
 			}
 
 			if (settings.EvenWeeksBrush != null)
 			{
 				int week = Calendar.GetWeekOfYear(date);
-				if (week % 2 == 1)
+				if (week % 2 == 0)
 					return new DrawContext(context, null, settings.EvenWeeksBrush);
 			}
 
