@@ -1806,7 +1806,7 @@ namespace MindFusion.Scheduling
 			get { return _endDate; }
 			set
 			{
-				if (_endDate == value.Date)
+				if (_endDate == value)
 					return;
 				_endDate = value;
 				OnReset();

@@ -191,6 +191,7 @@ namespace Scheduling.Tests
 			using (Schedule schedule = new Schedule())
 			{
 				Appointment master = Recurring("every 3 days");
+				master.Recurrence.EndDate = new DateTime(2024, 3, 1, 12, 0, 0);
 				schedule.Items.Add(master);
 				ItemCollection items = schedule.GetAllItems(Jan1, new DateTime(2024, 1, 10));
 
@@ -205,6 +206,10 @@ namespace Scheduling.Tests
 				Assert.Equal("2024-01-04", Dates(new[] { master.Recurrence.GetOccurrence(1, ref deleted, true) }));
 				master.Recurrence.GetOccurrence(2, ref deleted);
 				Assert.True(deleted);
+
+				// Setting the same end date again, time and all, keeps the exceptions.
+				master.Recurrence.EndDate = new DateTime(2024, 3, 1, 12, 0, 0);
+				Assert.Equal(2, master.Recurrence.Exceptions.Count);
 			}
 		}
 	}
