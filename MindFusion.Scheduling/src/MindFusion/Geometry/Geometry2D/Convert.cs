@@ -23,7 +23,7 @@ namespace MindFusion.Geometry.Geometry2D
 			// A radius of effectively zero maps straight to the pole, whatever the angle.
 			if (Math.Abs(r) < float.Epsilon)
 			{
-				dekart = coordCenter;
+				dekart = new PointF(coordCenter.X, coordCenter.Y);
 				return;
 			}
 
