@@ -268,9 +268,8 @@ namespace MindFusion.Scheduling
                     }
                 }
                 
-                // With includeEnd true, the start is not matched by this test. Only points in
-                // (start, end] are inside.
-                if (start < date && (includeEnd ? date <= end : date < end))
+                // With includeEnd true, points in [start, end] are inside.
+                if (start <= date && (includeEnd ? date <= end : date < end))
                 {
                     return true;
                 }

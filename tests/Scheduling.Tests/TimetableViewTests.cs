@@ -130,6 +130,47 @@ namespace Scheduling.Tests
 		}
 
 		[Fact]
+		public void ASelectedEventAtTheFirstHour_ShowsItsEndBandAndItsMarkerOnItsBand()
+		{
+			using (Form form = new Form())
+			{
+				Calendar calendar = Show(form, c => c.TimetableSettings.ShowPadding = State.Disabled);
+				Appointment item = Sample.Add(calendar, Day, 0);
+				calendar.ItemSelection.Add(item);
+				Application.DoEvents();
+
+				Rectangle bounds = calendar.GetItemBounds(item);
+				using (Bitmap bitmap = Sample.Render(calendar))
+				{
+					Assert.Equal(bitmap.GetPixel(bounds.X + 10, bounds.Top - 1), bitmap.GetPixel(bounds.X + 10, bounds.Bottom + 1));
+					// The header above stays clear of the marker.
+					Assert.Equal(bitmap.GetPixel(bounds.X + 40, 1), bitmap.GetPixel(bounds.X, 1));
+				}
+			}
+		}
+
+		[Fact]
+		public void DraggingToAnEdgeOfAHorizontalTimetable_TurnsTheDayThatWay()
+		{
+			using (Form form = new Form())
+			{
+				Calendar calendar = Show(form, c =>
+				{
+					c.TimetableSettings.Orientation = Orientation.Horizontal;
+					c.TimetableSettings.EnableAutoDayChange = State.Enabled;
+				});
+				object controls = Sample.Field<object>(calendar, "_controls");
+				Rectangle contents = (Rectangle)Sample.Call(Sample.Call(calendar, "get_Root"), "get_ContentsBounds");
+				int y = contents.Top + contents.Height / 2;
+
+				Assert.True((bool)Sample.Call(controls, "DoAutoChangeDay", new Point(contents.Left + 10, y)));
+				Assert.Equal(Day.AddDays(-1), calendar.TimetableSettings.Dates[0]);
+				Assert.True((bool)Sample.Call(controls, "DoAutoChangeDay", new Point(contents.Right - 10, y)));
+				Assert.Equal(Day, calendar.TimetableSettings.Dates[0]);
+			}
+		}
+
+		[Fact]
 		public void EnsureVisibleScrollsColumnsAndTimeInBothOrientations()
 		{
 			foreach (Orientation orientation in new[] { Orientation.Vertical, Orientation.Horizontal })

@@ -730,8 +730,8 @@ namespace MindFusion.Scheduling.WinForms
 						bool previousDay = false;
 						bool nextDay = false;
 
-						if (posLeft) nextDay = true;
-						else if (posRight) previousDay = true;
+						if (posLeft) previousDay = true;
+						else if (posRight) nextDay = true;
 
 						if (previousDay)
 						{

@@ -438,9 +438,9 @@ namespace MindFusion.Scheduling.WinForms
 							size = 0;
 
 						int top = moveBand.Top;
-						// With padding hidden the marker origin is 0 rather than the band edge.
+						// With padding hidden the marker sits at the band edge.
 						if (settings.ShowPadding == State.Disabled)
-							top = 0;
+							padding = 0;
 
 						points = new Point[3];
 						points[0] = new Point(moveBand.Left, top + padding);
@@ -459,7 +459,7 @@ namespace MindFusion.Scheduling.WinForms
 						{
 							int left = moveBand.Left;
 							if (settings.ShowPadding == State.Disabled)
-								left = 0;
+								padding = 0;
 
 							points = new Point[3];
 							points[0] = new Point(left + padding, moveBand.Top);
