@@ -258,17 +258,7 @@ namespace MindFusion.Scheduling
             {
                 DateTime start = this._bounds[i];
                 DateTime end = this._bounds[i + 1];
-                // With includeEnd false, the range start counts as inside (inclusive start) and
-                // the end does not.
-                if (!includeEnd)
-                {
-                    if (start == date)
-                    {
-                        return true;
-                    }
-                }
-                
-                // With includeEnd true, points in [start, end] are inside.
+                // The range start always counts as inside; the end only with includeEnd.
                 if (start <= date && (includeEnd ? date <= end : date < end))
                 {
                     return true;
